@@ -7,7 +7,7 @@
  * Rounding happens in Leave handlers, so a value is only snapped once focus moves off its box.
  */
 using DalraNor.SakuraBar.GraphPaper;
-using DalraNor.SakuraBar.REnum;
+using static DalraNor.SakuraBar.REnum;
 using CustomClass;
 
 namespace VeltaTor

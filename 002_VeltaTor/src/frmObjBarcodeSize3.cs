@@ -10,7 +10,7 @@
 using CustomClass;
 using CustomComponent;
 using DalraNor.SakuraBar.GraphPaper;
-using DalraNor.SakuraBar.REnum;
+using static DalraNor.SakuraBar.REnum;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -6,7 +6,7 @@ using CustomComponent;
 using DalraNor.SakuraBar.AutoInput;
 using DalraNor.SakuraBar.BarcodeInput;
 using DalraNor.SakuraBar.FileColumnInput;
-using DalraNor.SakuraBar.REnum;
+using static DalraNor.SakuraBar.REnum;
 using DalraNor.SakuraBar.SelectAlign;
 
 namespace VeltaTor

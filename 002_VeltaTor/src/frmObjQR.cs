@@ -17,7 +17,7 @@ using DalraNor.SakuraBar;
 using DalraNor.SakuraBar.AutoInput;
 using DalraNor.SakuraBar.BarcodeInput;
 using DalraNor.SakuraBar.GraphPaper;
-using DalraNor.SakuraBar.REnum;
+using static DalraNor.SakuraBar.REnum;
 using DalraNor.SakuraBar.SelectAlign;
 using DalraNor.SakuraBar.FileColumnInput;
 using System.Text;

@@ -1,4 +1,3 @@
-using DalraNor.Prop;
 
 namespace DalraNor.SakuraBar.AutoInput
 {

@@ -7,7 +7,6 @@
  * joined text, focusing a box and throwing on failure. Most other interface members return fixed
  * values and discard assignments.
  */
-using DalraNor.Prop;
 
 namespace DalraNor.SakuraBar.AutoInput
 {

@@ -9,8 +9,8 @@ using CustomComponent;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using static DalraNor.SakuraBar.DomainLayer.RSakuraBar;
-using DalraNor.SakuraBar.DomainLayer;
+using static DalraNor.SakuraBar.RSakuraBar;
+using DalraNor.SakuraBar;
 
 namespace DalraNor.SakuraBar.AutoInput
 {

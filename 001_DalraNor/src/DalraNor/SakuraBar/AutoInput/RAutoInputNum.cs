@@ -10,7 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using DalraNor.SakuraBar.CustomComponent;
+using CustomComponent;
 
 namespace DalraNor.SakuraBar.AutoInput {
 	public class RAutoInputNum : UserControl, IAutoInputBarcode {

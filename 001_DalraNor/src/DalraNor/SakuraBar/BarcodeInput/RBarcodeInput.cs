@@ -7,7 +7,6 @@
  * is translated: the panel exposes a zero-based index per barcode type while the form holds its
  * own code, and the getter and setter map between the two.
  */
-using DalraNor.Common;
 using System;
 using System.Windows.Forms;
 

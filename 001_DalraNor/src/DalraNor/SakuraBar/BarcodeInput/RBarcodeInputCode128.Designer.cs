@@ -15,9 +15,9 @@ namespace DalraNor.SakuraBar.BarcodeInput
         /// </summary>
         private void InitializeComponent()
         {
-            this.txtData = new DalraNor.CustomComponent.RTextBox();
-            this.btnCode = new DalraNor.CustomComponent.RGradientButton();
-            this.btnClear = new DalraNor.CustomComponent.RGradientButton();
+            this.txtData = new CustomComponent.RTextBox();
+            this.btnCode = new CustomComponent.RGradientButton();
+            this.btnClear = new CustomComponent.RGradientButton();
             this.SuspendLayout();
             // 
             // txtData

@@ -16,8 +16,8 @@ namespace DalraNor.SakuraBar.BarcodeInput
         private void InitializeComponent()
         {
             this.label1 = new System.Windows.Forms.Label();
-            this.txtData = new DalraNor.CustomComponent.RTextBox();
-            this.btnClear = new DalraNor.CustomComponent.RGradientButton();
+            this.txtData = new CustomComponent.RTextBox();
+            this.btnClear = new CustomComponent.RGradientButton();
             this.lblCheckDigit = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

@@ -6,7 +6,7 @@
  * the library's message when the result is nonzero. BarcodeOption, CheckDigit, StartCode, StopCode
  * and DataInputLength return constants and discard anything assigned to them.
  */
-using DalraNor.SakuraBar.REnum;
+using static DalraNor.SakuraBar.REnum;
 using System;
 using System.Windows.Forms;
 

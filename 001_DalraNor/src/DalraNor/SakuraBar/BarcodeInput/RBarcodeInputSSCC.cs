@@ -7,7 +7,7 @@ using System;
 using CustomComponent;
 using System.ComponentModel;
 using System.Windows.Forms;
-using REnum;
+using static DalraNor.SakuraBar.REnum;
 
 namespace DalraNor.SakuraBar.BarcodeInput;
 

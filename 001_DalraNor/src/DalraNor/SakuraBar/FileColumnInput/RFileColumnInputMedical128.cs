@@ -10,7 +10,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using REnum;
+using static DalraNor.SakuraBar.REnum;
 namespace DalraNor.SakuraBar.FileColumnInput;
 
 public class RFileColumnInputMedical128 : UserControl, IFileColumnInput

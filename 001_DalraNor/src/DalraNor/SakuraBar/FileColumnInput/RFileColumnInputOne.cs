@@ -9,7 +9,7 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using REnum;
+using static DalraNor.SakuraBar.REnum;
 
 namespace DalraNor.SakuraBar.FileColumnInput
 {

@@ -42,9 +42,9 @@ namespace DalraNor.SakuraBar.FileColumnInput
             this.txtColumn3 = new DalraNor.SakuraBar.FileColumnInput.RFileColumnNoItem();
             this.txtColumn2 = new DalraNor.SakuraBar.FileColumnInput.RFileColumnNoItem();
             this.txtColumn1 = new DalraNor.SakuraBar.FileColumnInput.RFileColumnNoItem();
-            this.btnAdd = new DalraNor.CustomComponent.RGradientButton();
-            this.btnClear = new DalraNor.CustomComponent.RGradientButton();
-            this.grdData = new DalraNor.CustomComponent.RDataGridView();
+            this.btnAdd = new CustomComponent.RGradientButton();
+            this.btnClear = new CustomComponent.RGradientButton();
+            this.grdData = new CustomComponent.RDataGridView();
             this.pnlFieldNo.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grdData)).BeginInit();
             this.SuspendLayout();

@@ -8,7 +8,7 @@
  * answers.
  */
 using CustomComponent;
-using REnum;
+using static DalraNor.SakuraBar.REnum;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -13,11 +13,9 @@ using System;
 using System.Drawing;
 using System.Collections;
 using CustomClass;
-using CustomClass.RMisc;
 using static CustomClass.RResolution;
 using System.Drawing.Drawing2D;
 using DalraNor.SakuraBar;
-using SakuraAPI;
 namespace DalraNor.SakuraBar.GraphPaper
 {
 	/// <summary>

@@ -12,7 +12,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Collections;
-using static DalraNor.SakuraBar.CustomClass.RResolution;
+using static CustomClass.RResolution;
 using Drawing = System.Drawing;
 
 namespace DalraNor.SakuraBar.GraphPaper

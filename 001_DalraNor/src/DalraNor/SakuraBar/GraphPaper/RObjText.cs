@@ -14,7 +14,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Collections;
 using CustomClass;
-using QRCodeHelper;
 
 namespace DalraNor.SakuraBar.GraphPaper
 {
