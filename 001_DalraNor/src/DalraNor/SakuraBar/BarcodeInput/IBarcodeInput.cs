@@ -12,7 +12,7 @@ public interface IBarcodeInput
     int StartCode { get; set; }
     int StopCode { get; set; }
     int Seguments { get; set; }
-    int DataInputLength { get; }
+    int DataInputLength { get; set; }
     string Data1 { get; set; }
     string Data2 { get; set; }
     void VerifyInputData();
