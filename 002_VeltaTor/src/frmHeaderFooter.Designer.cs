@@ -296,7 +296,7 @@ namespace VeltaTor
             // 
             this.pnlForeColorHeader.BackColor = System.Drawing.Color.Black;
             this.pnlForeColorHeader.BorderColor = System.Drawing.Color.FromArgb(0, 0, 0);
-            this.pnlForeColorHeader.BorderStyleEx = CustomComponent.RGradientPanel.EnumBorderStyles.Solid;
+            this.pnlForeColorHeader.BorderStyleEx = CustomComponent.RGradientPanel.EnumBorderStyles.FixedSingle;
             this.pnlForeColorHeader.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pnlForeColorHeader.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
             this.pnlForeColorHeader.GradientOn = false;
@@ -724,7 +724,7 @@ namespace VeltaTor
             // 
             this.pnlForeColorFooter.BackColor = System.Drawing.Color.Black;
             this.pnlForeColorFooter.BorderColor = System.Drawing.Color.FromArgb(0, 0, 0);
-            this.pnlForeColorFooter.BorderStyleEx = CustomComponent.RGradientPanel.EnumBorderStyles.Solid;
+            this.pnlForeColorFooter.BorderStyleEx = CustomComponent.RGradientPanel.EnumBorderStyles.FixedSingle;
             this.pnlForeColorFooter.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pnlForeColorFooter.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
             this.pnlForeColorFooter.GradientOn = false;

@@ -326,7 +326,7 @@ public class frmLayoutOption : Form
         this.grpColor.Text = "色";
         this.pnlGridColor.BackColor = System.Drawing.Color.Black;
         this.pnlGridColor.BorderColor = System.Drawing.Color.FromArgb(0, 0, 0);
-        this.pnlGridColor.BorderStyleEx = CustomComponent.RGradientPanel.EnumBorderStyles.OutsetHighSoft;
+        this.pnlGridColor.BorderStyleEx = CustomComponent.RGradientPanel.EnumBorderStyles.RaisedOuter;
         this.pnlGridColor.Cursor = System.Windows.Forms.Cursors.Hand;
         this.pnlGridColor.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
         this.pnlGridColor.GradientOn = false;

@@ -289,7 +289,7 @@ public class frmObjBarcode : Form
 				return;
 			}
 		case DalraNor.SakuraBar.REnum.EnumBarcode.CODE128:
-		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1128:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1_128:
 			using (frmObjBarcodeSize2 frmObjBarcodeSize5 = new frmObjBarcodeSize2())
 			{
 				frmObjBarcodeSize5.SetObject(barObject, printerDPI);
@@ -299,12 +299,12 @@ public class frmObjBarcode : Form
 				}
 				return;
 			}
-		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1DatabarOmni:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1DATABAR:
 		{
 			DalraNor.SakuraBar.REnum.EnumGS1DataBarOption enumGS1DataBarOption = (DalraNor.SakuraBar.REnum.EnumGS1DataBarOption)cmbBarcodeOption.SelectedIndex;
-			// Matches option values 2 and 3, or EAN13_2Rows. These options get frmObjBarcodeSize5,
+			// Matches option values 2 and 3, or ExpandedStacked. These options get frmObjBarcodeSize5,
 			// and their size change can alter the segment count shown by both input controls.
-			if ((uint)(enumGS1DataBarOption - 2) <= 1u || enumGS1DataBarOption == DalraNor.SakuraBar.REnum.EnumGS1DataBarOption.EAN13_2Rows)
+			if ((uint)(enumGS1DataBarOption - 2) <= 1u || enumGS1DataBarOption == DalraNor.SakuraBar.REnum.EnumGS1DataBarOption.ExpandedStacked)
 			{
 				using (frmObjBarcodeSize5 frmObjBarcodeSize6 = new frmObjBarcodeSize5())
 				{
@@ -328,7 +328,7 @@ public class frmObjBarcode : Form
 				return;
 			}
 		}
-		case DalraNor.SakuraBar.REnum.EnumBarcode.POST:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.YUBAR:
 			using (frmObjBarcodeSize7 frmObjBarcodeSize8 = new frmObjBarcodeSize7())
 			{
 				frmObjBarcodeSize8.SetObject(barObject, printerDPI);
@@ -442,13 +442,13 @@ public class frmObjBarcode : Form
 			cmbBarcodeOption.Items.Add("物流ITF 14桁");
 			cmbBarcodeOption.Enabled = true;
 			break;
-		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1128:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1_128:
 			cmbBarcodeOption.Items.Add("医療用");
 			cmbBarcodeOption.Items.Add("料金代理収納用");
 			cmbBarcodeOption.Items.Add("SSCC");
 			cmbBarcodeOption.Enabled = true;
 			break;
-		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1DatabarOmni:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1DATABAR:
 			cmbBarcodeOption.Items.Add("ｵﾑﾆﾃﾞｨﾚｸｼｮﾅﾙ");
 			cmbBarcodeOption.Items.Add("ﾄﾗﾝｹｰﾄ");
 			cmbBarcodeOption.Items.Add("ｽﾀｯｸ");
@@ -458,7 +458,7 @@ public class frmObjBarcode : Form
 			cmbBarcodeOption.Items.Add("ｴｸｽﾊﾟﾝﾃﾞｯﾄﾞ・ｽﾀｯｸ");
 			cmbBarcodeOption.Enabled = true;
 			break;
-		case DalraNor.SakuraBar.REnum.EnumBarcode.POST:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.YUBAR:
 			cmbBarcodeOption.Items.Add("標準");
 			break;
 		}
@@ -519,8 +519,8 @@ public class frmObjBarcode : Form
 			cmbCheckDigit.SelectedIndex = 0;
 			break;
 		case DalraNor.SakuraBar.REnum.EnumBarcode.CODE128:
-		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1128:
-		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1DatabarOmni:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1_128:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1DATABAR:
 			// These types have no check-digit choice. After Clear the index is -1, and
 			// ChangeLayout and UpdateObject pass that -1 on, which matches the input controls'
 			// designer default.
@@ -528,7 +528,7 @@ public class frmObjBarcode : Form
 			cmbCheckDigit.Visible = false;
 			lblCheckDigit.Visible = false;
 			break;
-		case DalraNor.SakuraBar.REnum.EnumBarcode.POST:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.YUBAR:
 			cmbCheckDigit.Items.Clear();
 			cmbCheckDigit.Visible = false;
 			lblCheckDigit.Visible = false;
@@ -557,7 +557,7 @@ public class frmObjBarcode : Form
 			break;
 		case DalraNor.SakuraBar.REnum.EnumBarcode.ITF:
 		case DalraNor.SakuraBar.REnum.EnumBarcode.CODE128:
-		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1128:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1_128:
 			cmbUnderString.Items.Add("あり");
 			cmbUnderString.Items.Add("なし");
 			cmbUnderString.SelectedIndex = 0;
@@ -575,7 +575,7 @@ public class frmObjBarcode : Form
 			cmbUnderString.Visible = true;
 			cmbUnderString.Enabled = true;
 			break;
-		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1DatabarOmni:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1DATABAR:
 			cmbUnderString.Items.Add("一次元");
 			cmbUnderString.Items.Add("一次元／二次元");
 			cmbUnderString.Items.Add("なし");
@@ -584,7 +584,7 @@ public class frmObjBarcode : Form
 			cmbUnderString.Visible = true;
 			cmbUnderString.Enabled = true;
 			break;
-		case DalraNor.SakuraBar.REnum.EnumBarcode.POST:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.YUBAR:
 			cmbUnderString.Items.Add("なし");
 			cmbUnderString.SelectedIndex = 0;
 			// POST has a single entry and hides both the list and its label, so UnderString is
@@ -608,9 +608,9 @@ public class frmObjBarcode : Form
 		case DalraNor.SakuraBar.REnum.EnumBarcode.UPC:
 		case DalraNor.SakuraBar.REnum.EnumBarcode.ITF:
 		case DalraNor.SakuraBar.REnum.EnumBarcode.CODE39:
-		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1128:
-		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1DatabarOmni:
-		case DalraNor.SakuraBar.REnum.EnumBarcode.POST:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1_128:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1DATABAR:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.YUBAR:
 			cmbStartCode.Visible = false;
 			lblStartCode.Visible = false;
 			break;
@@ -658,9 +658,9 @@ public class frmObjBarcode : Form
 		case DalraNor.SakuraBar.REnum.EnumBarcode.ITF:
 		case DalraNor.SakuraBar.REnum.EnumBarcode.CODE39:
 		case DalraNor.SakuraBar.REnum.EnumBarcode.CODE128:
-		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1128:
-		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1DatabarOmni:
-		case DalraNor.SakuraBar.REnum.EnumBarcode.POST:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1_128:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.GS1DATABAR:
+		case DalraNor.SakuraBar.REnum.EnumBarcode.YUBAR:
 			cmbStopCode.Visible = false;
 			lblStopCode.Visible = false;
 			break;
@@ -712,7 +712,7 @@ public class frmObjBarcode : Form
 		{
 			rdoAutoCount.Text = "連続したバーコードを作成する場合（コピー）";
 		}
-		else if (enumBarcode == DalraNor.SakuraBar.REnum.EnumBarcode.GS1128)
+		else if (enumBarcode == DalraNor.SakuraBar.REnum.EnumBarcode.GS1_128)
 		{
 			if (selectedIndex == 2)
 			{
@@ -723,11 +723,11 @@ public class frmObjBarcode : Form
 				rdoAutoCount.Text = "連続したバーコードを作成する場合（コピー）";
 			}
 		}
-		else if (enumBarcode == DalraNor.SakuraBar.REnum.EnumBarcode.GS1DatabarOmni && (selectedIndex == 5 || selectedIndex == 6))
+		else if (enumBarcode == DalraNor.SakuraBar.REnum.EnumBarcode.GS1DATABAR && (selectedIndex == 5 || selectedIndex == 6))
 		{
 			rdoAutoCount.Text = "連続したバーコードを作成する場合（コピー）";
 		}
-		else if (enumBarcode == DalraNor.SakuraBar.REnum.EnumBarcode.POST)
+		else if (enumBarcode == DalraNor.SakuraBar.REnum.EnumBarcode.YUBAR)
 		{
 			rdoAutoCount.Text = "連続したバーコードを作成する場合（コピー）";
 		}
@@ -743,26 +743,26 @@ public class frmObjBarcode : Form
 		// GS1-128 with option 0 or 3, any GS1 DataBar variant, and POST each have a dedicated
 		// file-column input type. Every other case uses NORMAL and also tells the control which
 		// barcode type applies.
-		if (enumBarcode == DalraNor.SakuraBar.REnum.EnumBarcode.GS1128 && (selectedIndex == 0 || selectedIndex == 3))
+		if (enumBarcode == DalraNor.SakuraBar.REnum.EnumBarcode.GS1_128 && (selectedIndex == 0 || selectedIndex == 3))
 		{
-			flag = rFileColumnInput.InputType != EnumInputType.BARCODE_GS128;
-			rFileColumnInput.InputType = EnumInputType.BARCODE_GS128;
+			flag = rFileColumnInput.InputType != EnumInputType.Medical128;
+			rFileColumnInput.InputType = EnumInputType.Medical128;
 		}
-		else if (enumBarcode == DalraNor.SakuraBar.REnum.EnumBarcode.GS1DatabarOmni)
+		else if (enumBarcode == DalraNor.SakuraBar.REnum.EnumBarcode.GS1DATABAR)
 		{
-			flag = rFileColumnInput.InputType != EnumInputType.BARCODE_GS1;
-			rFileColumnInput.InputType = EnumInputType.BARCODE_GS1;
+			flag = rFileColumnInput.InputType != EnumInputType.GS1DataBar;
+			rFileColumnInput.InputType = EnumInputType.GS1DataBar;
 		}
-		else if (enumBarcode == DalraNor.SakuraBar.REnum.EnumBarcode.POST)
+		else if (enumBarcode == DalraNor.SakuraBar.REnum.EnumBarcode.YUBAR)
 		{
-			flag = rFileColumnInput.InputType != EnumInputType.BARCODE_POST;
-			rFileColumnInput.InputType = EnumInputType.BARCODE_POST;
+			flag = rFileColumnInput.InputType != EnumInputType.YuBar;
+			rFileColumnInput.InputType = EnumInputType.YuBar;
 		}
 		else
 		{
 			flag = rFileColumnInput.InputType != 0;
 			rFileColumnInput.Barcode = enumBarcode;
-			rFileColumnInput.InputType = EnumInputType.NORMAL;
+			rFileColumnInput.InputType = EnumInputType.One;
 		}
 		if (flag)
 		{
@@ -812,7 +812,7 @@ public class frmObjBarcode : Form
 		{
 			// A postal barcode gets a one-item type list, and other barcodes never get the postal
 			// item, so the type cannot be switched between postal and non-postal here.
-			if (rObjBarcode.Barcode == DalraNor.SakuraBar.REnum.EnumBarcode.POST)
+			if (rObjBarcode.Barcode == DalraNor.SakuraBar.REnum.EnumBarcode.YUBAR)
 			{
 				cmbBarcode.Items.Add(new ComboItem(9, "郵便カスタマバーコード"));
 				lblRemarks.Visible = false;
@@ -864,9 +864,9 @@ public class frmObjBarcode : Form
 		}
 		// Setting these raises CheckedChanged and runs SetControlEnabled. The explicit call at the
 		// end still runs after the file data and input values are in place.
-		rdoTextData.Checked = rObjBarcode.UseData == RObjBase.EnumUseData.DBVAL;
-		rdoAutoCount.Checked = rObjBarcode.UseData == RObjBase.EnumUseData.AUTONUM;
-		rdoTextFile.Checked = rObjBarcode.UseData == RObjBase.EnumUseData.FILE;
+		rdoTextData.Checked = rObjBarcode.UseData == RObjBase.EnumUseData.DirectData;
+		rdoAutoCount.Checked = rObjBarcode.UseData == RObjBase.EnumUseData.SequentialData;
+		rdoTextFile.Checked = rObjBarcode.UseData == RObjBase.EnumUseData.InsertData;
 		rBarcodeInput.DataInputLength = rObjBarcode.DataInputLength;
 		rBarcodeInput.Data1 = rObjBarcode.Data;
 		rBarcodeInput.Data2 = rObjBarcode.Data2;
@@ -892,7 +892,7 @@ public class frmObjBarcode : Form
 			// Excel files are previewed with up to 256 columns; other files use the graph's column
 			// limit. The encoding is Shift-JIS if that flag is set, otherwise UTF-8 if that flag
 			// is set, otherwise null, which leaves the choice to the reader.
-			dataAry = new List<string>(rFileRead.FileRead(graph.FilePath, graph.SheetName, graph.FieldNameRow, isRowsRead: true, graph.DataStartRow, (RFileRead.CheckExtension(graph.FilePath) == RFileRead.EnumFileTypes.xl) ? 256 : graph.FilePreviewMaxColumns, graph.GetMaxDataRow(graph.FilePreviewMaxRows), graph.IsHiddenDataPrint, graph.IsTextEncodingSJIS ? Encoding.GetEncoding("shift_jis") : (graph.IsTextEncodingUTF8 ? Encoding.UTF8 : null)));
+			dataAry = new List<string>(rFileRead.FileRead(graph.FilePath, graph.SheetName, graph.FieldNameRow, header: true, graph.DataStartRow, (RFileRead.CheckExtension(graph.FilePath) == RFileRead.EnumFileTypes.Excel) ? 256 : graph.FilePreviewMaxColumns, graph.GetMaxDataRow(graph.FilePreviewMaxRows), graph.IsHiddenDataPrint, graph.IsTextEncodingSJIS ? Encoding.GetEncoding("shift_jis") : (graph.IsTextEncodingUTF8 ? Encoding.UTF8 : null)));
 			separator = rFileRead.Separator;
 			rFileColumnInput.SetDispData(dataAry, separator);
 		}
@@ -919,15 +919,15 @@ public class frmObjBarcode : Form
 		{
 			// A checked radio maps to a data source; when neither of the first two is checked, the
 			// source falls back to FILE.
-			rObjBarcode.UseData = RObjBase.EnumUseData.DBVAL;
+			rObjBarcode.UseData = RObjBase.EnumUseData.DirectData;
 		}
 		else if (rdoAutoCount.Checked)
 		{
-			rObjBarcode.UseData = RObjBase.EnumUseData.AUTONUM;
+			rObjBarcode.UseData = RObjBase.EnumUseData.SequentialData;
 		}
 		else
 		{
-			rObjBarcode.UseData = RObjBase.EnumUseData.FILE;
+			rObjBarcode.UseData = RObjBase.EnumUseData.InsertData;
 		}
 		rObjBarcode.DataInputLength = rBarcodeInput.DataInputLength;
 		rObjBarcode.Data = rBarcodeInput.Data1;
@@ -1062,7 +1062,7 @@ public class frmObjBarcode : Form
 		this.rFileColumnInput.Barcode = DalraNor.SakuraBar.REnum.EnumBarcode.JAN;
 		this.rFileColumnInput.Column = new int[1] { 1 };
 		this.rFileColumnInput.ColumnCheck = new bool[1];
-		this.rFileColumnInput.InputType = DalraNor.SakuraBar.FileColumnInput.RFileColumnInput.EnumInputType.NORMAL;
+		this.rFileColumnInput.InputType = DalraNor.SakuraBar.FileColumnInput.RFileColumnInput.EnumInputType.One;
 		this.rFileColumnInput.IsFullData = false;
 		this.rFileColumnInput.IsSSInData = false;
 		this.rFileColumnInput.Location = new System.Drawing.Point(6, 330);
@@ -1271,7 +1271,7 @@ public class frmObjBarcode : Form
 		this.label7.Text = "回転";
 		this.pnlForeColor.BackColor = System.Drawing.Color.Black;
 		this.pnlForeColor.BorderColor = System.Drawing.Color.FromArgb(0, 0, 0);
-		this.pnlForeColor.BorderStyleEx = CustomComponent.RGradientPanel.EnumBorderStyles.BORDER_DASHDOT;
+		this.pnlForeColor.BorderStyleEx = CustomComponent.RGradientPanel.EnumBorderStyles.FixedSingle;
 		this.pnlForeColor.Cursor = System.Windows.Forms.Cursors.Hand;
 		this.pnlForeColor.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
 		this.pnlForeColor.GradientOn = false;

@@ -29,7 +29,7 @@ namespace VeltaTor
         private RResolution.SizeDecimal printerRealDPI;
         /// <summary>
         /// Barcode type from SetObject. It picks the width multiplier in txtModule_TextChanged and
-        /// the CODE128LL restrictions in SetControlEnabled.
+        /// the JAN13ADDON restrictions in SetControlEnabled.
         /// </summary>
         private EnumBarcodes barcode;
         /// <summary>
@@ -86,26 +86,26 @@ namespace VeltaTor
                 decimal myCalcWidth = 0;
                 switch (barcode)
                 {
-                    case EnumBarcodes.CODE_128:
+                    case EnumBarcodes.UPC_A:
                     case EnumBarcodes.JAN13:
                         // テスト用を作り、幅/バーコード
                         // そこから逆算
                         myCalcWidth = RResolution.Pix2MmAtDpi(RResolution.Mm2PixAtDpi(this.txtModule.DataValue, this.printerRealDPI.Width), this.printerRealDPI.Width) * (decimal)95.0;
                         break;
 
-                    case EnumBarcodes.CODE128LL:
+                    case EnumBarcodes.JAN13ADDON:
                         // テスト用を作り、幅/バーコード
                         // そこから逆算
                         myCalcWidth = RResolution.Pix2MmAtDpi(RResolution.Mm2PixAtDpi(this.txtModule.DataValue, this.printerRealDPI.Width), this.printerRealDPI.Width) * (decimal)149.0;
                         break;
 
-                    case EnumBarcodes.EAN13:
+                    case EnumBarcodes.JAN8:
                         // テスト用を作り、幅/バーコード
                         // そこから逆算
                         myCalcWidth = RResolution.Pix2MmAtDpi(RResolution.Mm2PixAtDpi(this.txtModule.DataValue, this.printerRealDPI.Width), this.printerRealDPI.Width) * (decimal)67.0;
                         break;
 
-                    case EnumBarcodes.UPCA:
+                    case EnumBarcodes.UPC_E:
                         // テスト用を作り、幅/バーコード
                         // そこから逆算
                         myCalcWidth = RResolution.Pix2MmAtDpi(RResolution.Mm2PixAtDpi(this.txtModule.DataValue, this.printerRealDPI.Width), this.printerRealDPI.Width) * (decimal)51.0;
@@ -214,9 +214,9 @@ namespace VeltaTor
         /// </summary>
         private void SetControlEnabled()
         {
-            // False only for CODE128LL. That type keeps just the detail mode, loses the flat
+            // False only for JAN13ADDON. That type keeps just the detail mode, loses the flat
             // option and has the under-string group hidden.
-            bool myCan2DBarcode = (this.barcode != EnumBarcodes.CODE128LL);
+            bool myCan2DBarcode = (this.barcode != EnumBarcodes.JAN13ADDON);
             this.rdoBarcodeEasy.Enabled = myCan2DBarcode; // 【I-017】
             this.grpBarcodeEasy.Enabled = this.rdoBarcodeEasy.Checked;
             this.grpBarcodeDetails.Enabled = this.rdoBarcodeDetails.Checked;
@@ -283,8 +283,8 @@ namespace VeltaTor
             this.printerRealDPI = dpi;
             this.barcode = obj.GetBarcodeType;
             this.rdoBarcodeEasy.Checked = (mySize.SettingKind == RObjBarcodeSize.EnumSettingKind.Easy);
-            this.rdoBarcodeDetails.Checked = (mySize.SettingKind == RObjBarcodeSize.EnumSettingKind.Detail);
-            this.rdoBarcodeWhole.Checked = (mySize.SettingKind == RObjBarcodeSize.EnumSettingKind.Whole);
+            this.rdoBarcodeDetails.Checked = (mySize.SettingKind == RObjBarcodeSize.EnumSettingKind.Details);
+            this.rdoBarcodeWhole.Checked = (mySize.SettingKind == RObjBarcodeSize.EnumSettingKind.WholeSize);
 
             // A change of index here runs UpdateSize, which fills txtModule and txtHeight with
             // preset values. The stored values are written after this so they win.
@@ -335,9 +335,9 @@ namespace VeltaTor
             if (this.rdoBarcodeEasy.Checked)
                 mySize.SettingKind = RObjBarcodeSize.EnumSettingKind.Easy;
             else if (this.rdoBarcodeDetails.Checked)
-                mySize.SettingKind = RObjBarcodeSize.EnumSettingKind.Detail;
+                mySize.SettingKind = RObjBarcodeSize.EnumSettingKind.Details;
             else
-                mySize.SettingKind = RObjBarcodeSize.EnumSettingKind.Whole;
+                mySize.SettingKind = RObjBarcodeSize.EnumSettingKind.WholeSize;
             // Every field is saved whatever the mode, so values for the other modes survive for a
             // later switch.
             mySize.EasySize = this.cmbSize.SelectedIndex;

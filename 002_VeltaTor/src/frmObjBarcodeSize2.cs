@@ -183,7 +183,7 @@ public partial class frmObjBarcodeSize2 : Form
 		this.cmbSize.Items.Clear();
 		// This type gets a single preset entry, so index 0 is the only valid EasySize for it; the
 		// other types get three.
-		if (this.barcode == REnum.EnumBarcodes.BAR_CODE_POSTNET)
+		if (this.barcode == REnum.EnumBarcodes.CONVENIENCE128)
 		{
 			this.cmbSize.Items.Add("標準");
 		}
@@ -196,12 +196,12 @@ public partial class frmObjBarcodeSize2 : Form
 		}
 
 		// ラジオボタン
-		this.rdoBarcodeEasy.Checked = (sizeObj.SettingKind == RObjBarcodeSize.EnumSettingKind.EASY_SET);
+		this.rdoBarcodeEasy.Checked = (sizeObj.SettingKind == RObjBarcodeSize.EnumSettingKind.Easy);
 		// Setting Checked raises CheckedChanged, whose handler calls UpdateSize and fills module
 		// width and height from presets; the stored values assigned further down overwrite them,
 		// so this order must stay.
-		this.rdoBarcodeDetails.Checked = (sizeObj.SettingKind == RObjBarcodeSize.EnumSettingKind.DETAILS_SET);
-		this.rdoBarcodeWhole.Checked = (sizeObj.SettingKind == RObjBarcodeSize.EnumSettingKind.WHOLE_SET);
+		this.rdoBarcodeDetails.Checked = (sizeObj.SettingKind == RObjBarcodeSize.EnumSettingKind.Details);
+		this.rdoBarcodeWhole.Checked = (sizeObj.SettingKind == RObjBarcodeSize.EnumSettingKind.WholeSize);
 
 		// 簡易設定
 		this.cmbSize.SelectedIndex = sizeObj.EasySize;// サイズ（小～）
@@ -265,15 +265,15 @@ public partial class frmObjBarcodeSize2 : Form
 		{
 			// Exactly one of the three radio buttons is checked, since they share one group box,
 			// so this chain always sets a kind.
-			sizeObj.SettingKind = RObjBarcodeSize.EnumSettingKind.EASY_SET;// 簡易設定
+			sizeObj.SettingKind = RObjBarcodeSize.EnumSettingKind.Easy;// 簡易設定
 		}
 		else if (this.rdoBarcodeDetails.Checked)
 		{
-			sizeObj.SettingKind = RObjBarcodeSize.EnumSettingKind.DETAILS_SET;// 詳細設定
+			sizeObj.SettingKind = RObjBarcodeSize.EnumSettingKind.Details;// 詳細設定
 		}
 		else
 		{
-			sizeObj.SettingKind = RObjBarcodeSize.EnumSettingKind.WHOLE_SET;// 全体幅設定
+			sizeObj.SettingKind = RObjBarcodeSize.EnumSettingKind.WholeSize;// 全体幅設定
 		}
 
 		// 簡易設定

@@ -183,8 +183,8 @@ namespace VeltaTor
       // Setting Checked fires the radio handler, and its UpdateSize runs with the old size index.
       // The assignments below overwrite those preset values with the stored ones, so they must
       // stay after these lines.
-      this.rdoBarcodeEasy.Checked = barcodeSize.SettingKind == RObjBarcodeSize.EnumSettingKind.EasySetting;
-      this.rdoBarcodeDetails.Checked = barcodeSize.SettingKind == RObjBarcodeSize.EnumSettingKind.DetailsSetting;
+      this.rdoBarcodeEasy.Checked = barcodeSize.SettingKind == RObjBarcodeSize.EnumSettingKind.Easy;
+      this.rdoBarcodeDetails.Checked = barcodeSize.SettingKind == RObjBarcodeSize.EnumSettingKind.Details;
       this.rdoBarcodeWhole.Checked = barcodeSize.SettingKind == RObjBarcodeSize.EnumSettingKind.WholeSize;
       this.cmbSize.SelectedIndex = barcodeSize.EasySize;
       this.txtModule.DataValue = RResolution.ReCalcMMAtDpi(barcodeSize.ModuleWidth, this.printerRealDPI.Width);
@@ -218,9 +218,9 @@ namespace VeltaTor
       RObjBarcodeSize barcodeSize = obj.GetBarcodeSize();
       // If no radio button is checked, the mode falls back to whole-width.
       if (this.rdoBarcodeEasy.Checked)
-        barcodeSize.SettingKind = RObjBarcodeSize.EnumSettingKind.EasySetting;
+        barcodeSize.SettingKind = RObjBarcodeSize.EnumSettingKind.Easy;
       else if (this.rdoBarcodeDetails.Checked)
-        barcodeSize.SettingKind = RObjBarcodeSize.EnumSettingKind.DetailsSetting;
+        barcodeSize.SettingKind = RObjBarcodeSize.EnumSettingKind.Details;
       else
         barcodeSize.SettingKind = RObjBarcodeSize.EnumSettingKind.WholeSize;
       barcodeSize.EasySize = this.cmbSize.SelectedIndex;

@@ -407,22 +407,22 @@ public class frmObjBarcodeSize5 : Form
 		// DPI; each minimum below multiplies that dot count and converts it back to mm at vertical
 		// DPI.
 		int mmAtModule = RResolution.Mm2PixAtDpi(txtModule.DataValue, printerRealDPI.Width);
-		// Other barcode types keep both multipliers at 1. For RSS14Stacked with a 2-dot module,
+		// Other barcode types keep both multipliers at 1. For GS1STACKED with a 2-dot module,
 		// the minimums are 10 dots for the 1D height, 14 for the lower row, 2 for each separator
 		// and 4 for the 2D height.
 		int amp = 1;
 		int ampStackUnder = 1;
-		if (barcode == REnum.EnumBarcodes.RSS14Stacked)
+		if (barcode == REnum.EnumBarcodes.GS1STACKED)
 		{
 			amp = 5;
 			ampStackUnder = 7;
 		}
-		else if (barcode == REnum.EnumBarcodes.RSS14StackedOmni)
+		else if (barcode == REnum.EnumBarcodes.GS1OMNISTACKED)
 		{
 			amp = 33;
 			ampStackUnder = 33;
 		}
-		else if (barcode == REnum.EnumBarcodes.RSSExpandedStacked)
+		else if (barcode == REnum.EnumBarcodes.GS1EXPSTACKED)
 		{
 			amp = 34;
 			// A zero multiplier makes the lower-row minimum 0 mm; SetObject hides that panel for
@@ -465,14 +465,14 @@ public class frmObjBarcodeSize5 : Form
 		// These two fields must be set before any line below, since conversions and the minimum
 		// calculation read them.
 		barcode = obj.GetBarcodeType;
-		pnlStackedHeight.Visible = barcode != REnum.EnumBarcodes.RSSExpandedStacked;
-		pnlSegments.Visible = barcode == REnum.EnumBarcodes.RSSExpandedStacked;
-		grpStackedWhole.Visible = barcode != REnum.EnumBarcodes.RSSExpandedStacked;
+		pnlStackedHeight.Visible = barcode != REnum.EnumBarcodes.GS1EXPSTACKED;
+		pnlSegments.Visible = barcode == REnum.EnumBarcodes.GS1EXPSTACKED;
+		grpStackedWhole.Visible = barcode != REnum.EnumBarcodes.GS1EXPSTACKED;
 		// Setting the radios and cmbSize fires their handlers, which run UpdateSize; the stored
 		// module width and heights are assigned afterwards so they overwrite those preset values.
-		rdoBarcodeEasy.Checked = bcSize.SettingKind == RObjBarcodeSize.EnumSettingKind.EasySetting;
-		rdoBarcodeDetails.Checked = bcSize.SettingKind == RObjBarcodeSize.EnumSettingKind.DetailSetting;
-		rdoBarcodeWhole.Checked = bcSize.SettingKind == RObjBarcodeSize.EnumSettingKind.WholeSetting;
+		rdoBarcodeEasy.Checked = bcSize.SettingKind == RObjBarcodeSize.EnumSettingKind.Easy;
+		rdoBarcodeDetails.Checked = bcSize.SettingKind == RObjBarcodeSize.EnumSettingKind.Details;
+		rdoBarcodeWhole.Checked = bcSize.SettingKind == RObjBarcodeSize.EnumSettingKind.WholeSize;
 		cmbSize.SelectedIndex = bcSize.EasySize;
 		txtModule.DataValue = RResolution.ReCalcMMAtDpi(bcSize.ModuleWidth, printerRealDPI.Width);
 		txtHeight.DataValue = RResolution.ReCalcMMAtDpi(bcSize.BacodeHeight, printerRealDPI.Height);
@@ -515,15 +515,15 @@ public class frmObjBarcodeSize5 : Form
 		//詳細設定
 		if (rdoBarcodeEasy.Checked)
 		{
-			bcSize.SettingKind = RObjBarcodeSize.EnumSettingKind.EasySetting;
+			bcSize.SettingKind = RObjBarcodeSize.EnumSettingKind.Easy;
 		}
 		else if (rdoBarcodeDetails.Checked)
 		{
-			bcSize.SettingKind = RObjBarcodeSize.EnumSettingKind.DetailSetting;
+			bcSize.SettingKind = RObjBarcodeSize.EnumSettingKind.Details;
 		}
 		else
 		{
-			bcSize.SettingKind = RObjBarcodeSize.EnumSettingKind.WholeSetting;
+			bcSize.SettingKind = RObjBarcodeSize.EnumSettingKind.WholeSize;
 		}
 		bcSize.EasySize = cmbSize.SelectedIndex;
 		bcSize.ModuleWidth = txtModule.DataValue;

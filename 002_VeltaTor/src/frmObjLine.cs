@@ -136,6 +136,42 @@ namespace VeltaTor
             }
         }
 
+        private void popupMenu_Click(object sender, EventArgs e)
+        {
+            // Sets the chosen style on the line clickButtonTag targets.
+            CustomComponent.RGradientPanel.EnumLineStyle style = (CustomComponent.RGradientPanel.EnumLineStyle)((ToolStripItem)sender).Tag;
+            switch (this.clickButtonTag)
+            {
+                case 0:
+                    this.pnlPreview.LeftLine = style;
+                    return;
+
+                case 1:
+                    this.pnlPreview.TopLine = style;
+                    return;
+
+                case 2:
+                    this.pnlPreview.RightLine = style;
+                    return;
+
+                case 3:
+                    this.pnlPreview.BottomLine = style;
+                    return;
+
+                case 4:
+                    this.pnlPreview.DiagonalTB = style;
+                    return;
+
+                case 5:
+                    this.pnlPreview.DiagonalBT = style;
+                    return;
+
+                case 6:
+                    this.pnlPreview.Circle = style;
+                    return;
+            }
+        }
+
         private void nudSize_ValueChanged(object sender, EventArgs e)
         {
             // With chkAllSize checked, the current value overwrites all six widths, whatever line
@@ -233,13 +269,13 @@ namespace VeltaTor
             this.pnlBackColor.BackColor = dst.BackColor;
             this.pnlPreview.BackColor = dst.BackColor;
             this.chkBGTrans.Checked = dst.IsBgTransparent;
-            this.pnlPreview.LeftLine = dst.LeftLine;
-            this.pnlPreview.TopLine = dst.TopLine;
-            this.pnlPreview.RightLine = dst.RightLine;
-            this.pnlPreview.BottomLine = dst.BottomLine;
-            this.pnlPreview.DiagonalTB = dst.DiagonalTB;
-            this.pnlPreview.DiagonalBT = dst.DiagonalBT;
-            this.pnlPreview.Circle = dst.Circle;
+            this.pnlPreview.LeftLine = (CustomComponent.RGradientPanel.EnumLineStyle)dst.LeftLine;
+            this.pnlPreview.TopLine = (CustomComponent.RGradientPanel.EnumLineStyle)dst.TopLine;
+            this.pnlPreview.RightLine = (CustomComponent.RGradientPanel.EnumLineStyle)dst.RightLine;
+            this.pnlPreview.BottomLine = (CustomComponent.RGradientPanel.EnumLineStyle)dst.BottomLine;
+            this.pnlPreview.DiagonalTB = (CustomComponent.RGradientPanel.EnumLineStyle)dst.DiagonalTB;
+            this.pnlPreview.DiagonalBT = (CustomComponent.RGradientPanel.EnumLineStyle)dst.DiagonalBT;
+            this.pnlPreview.Circle = (CustomComponent.RGradientPanel.EnumLineStyle)dst.Circle;
             this.pnlPreview.LineSizeLeft = dst.LineSizeLeft;
             // LineSizeTop is set before nudSize.Value, so the ValueChanged that follows writes
             // back the same width while the top line is targeted. A width outside nudSize's
@@ -264,13 +300,13 @@ namespace VeltaTor
                 dst.LineColor = this.pnlForeColor.BackColor;
                 dst.BackColor = this.pnlBackColor.BackColor;
                 dst.IsBgTransparent = this.chkBGTrans.Checked;
-                dst.LeftLine = this.pnlPreview.LeftLine;
-                dst.TopLine = this.pnlPreview.TopLine;
-                dst.RightLine = this.pnlPreview.RightLine;
-                dst.BottomLine = this.pnlPreview.BottomLine;
-                dst.DiagonalTB = this.pnlPreview.DiagonalTB;
-                dst.DiagonalBT = this.pnlPreview.DiagonalBT;
-                dst.Circle = this.pnlPreview.Circle;
+                dst.LeftLine = (DalraNor.SakuraBar.GraphPaper.RObjShape.EnumLineStyle)this.pnlPreview.LeftLine;
+                dst.TopLine = (DalraNor.SakuraBar.GraphPaper.RObjShape.EnumLineStyle)this.pnlPreview.TopLine;
+                dst.RightLine = (DalraNor.SakuraBar.GraphPaper.RObjShape.EnumLineStyle)this.pnlPreview.RightLine;
+                dst.BottomLine = (DalraNor.SakuraBar.GraphPaper.RObjShape.EnumLineStyle)this.pnlPreview.BottomLine;
+                dst.DiagonalTB = (DalraNor.SakuraBar.GraphPaper.RObjShape.EnumLineStyle)this.pnlPreview.DiagonalTB;
+                dst.DiagonalBT = (DalraNor.SakuraBar.GraphPaper.RObjShape.EnumLineStyle)this.pnlPreview.DiagonalBT;
+                dst.Circle = (DalraNor.SakuraBar.GraphPaper.RObjShape.EnumLineStyle)this.pnlPreview.Circle;
                 dst.LineSizeLeft = this.pnlPreview.LineSizeLeft;
                 dst.LineSizeTop = this.pnlPreview.LineSizeTop;
                 dst.LineSizeRight = this.pnlPreview.LineSizeRight;
@@ -594,7 +630,7 @@ namespace VeltaTor
             // pnlBackColor
             // 
             this.pnlBackColor.BorderColor = System.Drawing.Color.FromArgb(0, 0, 0);
-            this.pnlBackColor.BorderStyleEx = CustomComponent.RGradientPanel.EnumBorderStyles.Single;
+            this.pnlBackColor.BorderStyleEx = CustomComponent.RGradientPanel.EnumBorderStyles.FixedSingle;
             this.pnlBackColor.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pnlBackColor.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
             this.pnlBackColor.GradientOn = false;
@@ -610,7 +646,7 @@ namespace VeltaTor
             // 
             this.pnlForeColor.BackColor = System.Drawing.Color.Black;
             this.pnlForeColor.BorderColor = System.Drawing.Color.FromArgb(0, 0, 0);
-            this.pnlForeColor.BorderStyleEx = CustomComponent.RGradientPanel.EnumBorderStyles.Single;
+            this.pnlForeColor.BorderStyleEx = CustomComponent.RGradientPanel.EnumBorderStyles.FixedSingle;
             this.pnlForeColor.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pnlForeColor.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
             this.pnlForeColor.GradientOn = false;

@@ -186,7 +186,7 @@ namespace VeltaTor
 			this.rFileColumnInput.Barcode = EnumBarcode.QR;
 			this.rFileColumnInput.Column = new int[] { 1 };
 			this.rFileColumnInput.ColumnCheck = new bool[] { true, false, false, false, false, false, false, false, false, false };
-			this.rFileColumnInput.InputType = RFileColumnInput.EnumInputType.includeAI;
+			this.rFileColumnInput.InputType = RFileColumnInput.EnumInputType.QR;
 			this.rFileColumnInput.IsFullData = false;
 			this.rFileColumnInput.IsSSInData = false;
 			this.rFileColumnInput.Location = new Point(5, 214);
@@ -325,7 +325,7 @@ namespace VeltaTor
 			//
 			this.pnlForeColor.BackColor = Color.Black;
 			this.pnlForeColor.BorderColor = Color.FromArgb(0, 0, 0);
-			this.pnlForeColor.BorderStyleEx = RGradientPanel.EnumBorderStyles.Rectangle;
+			this.pnlForeColor.BorderStyleEx = RGradientPanel.EnumBorderStyles.FixedSingle;
 			this.pnlForeColor.Cursor = Cursors.Hand;
 			this.pnlForeColor.GradientMode = LinearGradientMode.Horizontal;
 			this.pnlForeColor.GradientOn = false;
@@ -631,7 +631,7 @@ namespace VeltaTor
 			//
 			this.pnlForeColorFont.BackColor = Color.Black;
 			this.pnlForeColorFont.BorderColor = Color.FromArgb(0, 0, 0);
-			this.pnlForeColorFont.BorderStyleEx = RGradientPanel.EnumBorderStyles.Rectangle;
+			this.pnlForeColorFont.BorderStyleEx = RGradientPanel.EnumBorderStyles.FixedSingle;
 			this.pnlForeColorFont.Cursor = Cursors.Hand;
 			this.pnlForeColorFont.GradientMode = LinearGradientMode.Horizontal;
 			this.pnlForeColorFont.GradientOn = false;

@@ -138,12 +138,12 @@ namespace VeltaTor
 			// QR uses includeAI and the other types use all.
 			bool isNotSetFileData = false;
 			if ((tagIndex == 0)) {
-				isNotSetFileData = !(this.rFileColumnInput.InputType == RFileColumnInput.EnumInputType.includeAI);
+				isNotSetFileData = !(this.rFileColumnInput.InputType == RFileColumnInput.EnumInputType.QR);
 				this.rFileColumnInput.Barcode = barcodeId;
-				this.rFileColumnInput.InputType = RFileColumnInput.EnumInputType.includeAI;
+				this.rFileColumnInput.InputType = RFileColumnInput.EnumInputType.QR;
 			} else {
-				isNotSetFileData = !(this.rFileColumnInput.InputType == RFileColumnInput.EnumInputType.all);
-				this.rFileColumnInput.InputType = RFileColumnInput.EnumInputType.all;
+				isNotSetFileData = !(this.rFileColumnInput.InputType == RFileColumnInput.EnumInputType.GS1QR);
+				this.rFileColumnInput.InputType = RFileColumnInput.EnumInputType.GS1QR;
 			}
 			// Reset on every layout change. SetObject runs this first and then restores the
 			// object's separator.
@@ -229,10 +229,10 @@ namespace VeltaTor
 		{
 			EnumQROption qrType = (EnumQROption)(this.cmbQRType.SelectedIndex);
 			using (ColorDialog dlg = new ColorDialog()) {
-				dlg.Color = (qrType == EnumQROption.Visual ? this.pnlForeColorFont.BackColor : this.pnlForeColor.BackColor);
+				dlg.Color = (qrType == EnumQROption.GS1QR_TEXT ? this.pnlForeColorFont.BackColor : this.pnlForeColor.BackColor);
 				dlg.CustomColors = frmMain.ColorTable;
 				if ((dlg.ShowDialog(this) == DialogResult.OK)) {
-					if ((qrType == EnumQROption.Visual)) {
+					if ((qrType == EnumQROption.GS1QR_TEXT)) {
 						this.pnlForeColorFont.BackColor = dlg.Color;
 					} else {
 						this.pnlForeColor.BackColor = dlg.Color;
@@ -304,7 +304,7 @@ namespace VeltaTor
 			// the button and keeps the form open.
 			if ((this.rdoTextData.Checked)) {
 				string errMsg = "";
-				if ((qrType == EnumQROption.Visual)) {
+				if ((qrType == EnumQROption.GS1QR_TEXT)) {
 					string code;
 					// The decoded code is not used; only the error message matters.
 					errMsg = RQRCode.QR1QRTextVerifyData(this.rBarcodeInput.Data1, out code);
@@ -326,7 +326,7 @@ namespace VeltaTor
 						MessageBox.Show(errMsg, this.rdoAutoCount.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 						this.DialogResult = DialogResult.None;
 					}
-				} else if ((qrType == EnumQROption.Visual)) {
+				} else if ((qrType == EnumQROption.GS1QR_TEXT)) {
 					string code;
 					string errMsg = RQRCode.QR1QRTextVerifyData(this.rAutoInputBarcode.HeadStr, out code);
 					if ((errMsg.Length > 0)) {
@@ -398,9 +398,9 @@ namespace VeltaTor
 			} finally {
 				this.isStopEvent = false;
 			}
-			this.rdoTextData.Checked = (objExp.UseData == RObjBase.EnumUseData.text);
-			this.rdoAutoCount.Checked = (objExp.UseData == RObjBase.EnumUseData.autoCount);
-			this.rdoTextFile.Checked = (objExp.UseData == RObjBase.EnumUseData.fileData);
+			this.rdoTextData.Checked = (objExp.UseData == RObjBase.EnumUseData.DirectData);
+			this.rdoAutoCount.Checked = (objExp.UseData == RObjBase.EnumUseData.SequentialData);
+			this.rdoTextFile.Checked = (objExp.UseData == RObjBase.EnumUseData.InsertData);
 			this.rBarcodeInput.Data1 = objExp.Data;
 			this.rAutoInputBarcode.HeadStr = objExp.AutoNumberHeader;
 			this.rAutoInputBarcode.StartNum = objExp.AutoNumberStart;
@@ -414,7 +414,7 @@ namespace VeltaTor
 			this.rFileColumnInput.ColumnCheck = objExp.ColumnCheck;
 			this.rFileColumnInput.Column = objExp.Columns;
 
-			if ((objExp.QRType == EnumQROption.Visual)) {
+			if ((objExp.QRType == EnumQROption.GS1QR_TEXT)) {
 				if ((this.newFont != null)) {
 					this.newFont.Dispose();
 					this.newFont = null;
@@ -431,7 +431,7 @@ namespace VeltaTor
 				this.cmbRotateFont.SelectedIndex = (int)(objExp.Rotate) - 1;
 				this.txtExpRateH.DataValue = objExp.ExpRateH;
 				this.txtExpRateV.DataValue = objExp.ExpRateV;
-				this.rdoOptionCut.Checked = objExp.TextChangeLine == RObjText.EnumTextLine.Cut;
+				this.rdoOptionCut.Checked = objExp.TextChangeLine == RObjText.EnumTextLine.None;
 				this.rdoOptionAuto.Checked = objExp.TextChangeLine == RObjText.EnumTextLine.Auto;
 				this.rdoOptionEqual.Checked = objExp.TextChangeLine == RObjText.EnumTextLine.Equal;
 				this.rdoOptionScaleDown.Checked = objExp.TextChangeLine == RObjText.EnumTextLine.ScaleDown;
@@ -466,11 +466,11 @@ namespace VeltaTor
 			this.qrObject.Assign(objExp);
 			objExp.QRType = (EnumQROption)(this.cmbQRType.SelectedIndex);
 			if ((this.rdoTextData.Checked)) {
-				objExp.UseData = RObjBase.EnumUseData.text;
+				objExp.UseData = RObjBase.EnumUseData.DirectData;
 			} else if ((this.rdoAutoCount.Checked)) {
-				objExp.UseData = RObjBase.EnumUseData.autoCount;
+				objExp.UseData = RObjBase.EnumUseData.SequentialData;
 			} else {
-				objExp.UseData = RObjBase.EnumUseData.fileData;
+				objExp.UseData = RObjBase.EnumUseData.InsertData;
 			}
 			objExp.Data = this.rBarcodeInput.Data1;
 			objExp.Columns = this.rFileColumnInput.Column;
@@ -486,7 +486,7 @@ namespace VeltaTor
 			objExp.ColumnCheck = this.rFileColumnInput.ColumnCheck;
 			objExp.Columns = this.rFileColumnInput.Column;
 
-			if ((objExp.QRType == EnumQROption.Visual)) {
+			if ((objExp.QRType == EnumQROption.GS1QR_TEXT)) {
 				// Cloned so the object keeps a font that stays valid after this form disposes
 				// newFont.
 				objExp.PrintFont = (Font)this.newFont.Clone();
@@ -495,7 +495,7 @@ namespace VeltaTor
 				objExp.ExpRateH = (int)(this.txtExpRateH.DataValue);
 				objExp.ExpRateV = (int)(this.txtExpRateV.DataValue);
 				if ((this.rdoOptionCut.Checked)) {
-					objExp.TextChangeLine = RObjText.EnumTextLine.Cut;
+					objExp.TextChangeLine = RObjText.EnumTextLine.None;
 				} else if ((this.rdoOptionAuto.Checked)) {
 					objExp.TextChangeLine = RObjText.EnumTextLine.Auto;
 				} else if ((this.rdoOptionEqual.Checked)) {

@@ -458,7 +458,7 @@ namespace VeltaTor
             this.pnlGraph.MMLeft = new decimal(new int[] { 0, 0, 0, 0 });
             this.pnlGraph.MMTop = new decimal(new int[] { 0, 0, 0, 0 });
             this.pnlGraph.MMWidth = new decimal(new int[] { 0, 0, 0, 0 });
-            this.pnlGraph.Mode = DalraNor.SakuraBar.GraphPaper.RGraphPaperPanel.EnumDispMode.Edit;
+            this.pnlGraph.Mode = DalraNor.SakuraBar.GraphPaper.RGraphPaperPanel.EnumDispMode.Layout;
             this.pnlGraph.Name = "pnlGraph";
             this.pnlGraph.Objects = ((System.Collections.ArrayList)(resources.GetObject("pnlGraph.Objects")));
             this.pnlGraph.PaperHeigth = new decimal(new int[] { 1000, 0, 0, 65536 });

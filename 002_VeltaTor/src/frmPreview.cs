@@ -155,14 +155,14 @@ namespace VeltaTor
 
         private void btnDispChange_Click(object sender, EventArgs e)
         {
-            // Any mode other than Data, including the designer's Edit default, switches to Data.
-            if (pnlGraph.Mode== RGraphPaperPanel.EnumDispMode.Data)
+            // Any mode other than PreviewLabel, including the designer's Layout default, switches to PreviewLabel.
+            if (pnlGraph.Mode== RGraphPaperPanel.EnumDispMode.PreviewLabel)
             {
-                pnlGraph.Mode = RGraphPaperPanel.EnumDispMode.Print;
+                pnlGraph.Mode = RGraphPaperPanel.EnumDispMode.PreviewPaper;
             }
             else
             {
-                pnlGraph.Mode = RGraphPaperPanel.EnumDispMode.Data;
+                pnlGraph.Mode = RGraphPaperPanel.EnumDispMode.PreviewLabel;
             }
             // Converts the current number to the new unit and resets its range so the position
             // stays on the same sheet.
@@ -180,7 +180,7 @@ namespace VeltaTor
                 return;
             }
 
-            if(pnlGraph.Mode== RGraphPaperPanel.EnumDispMode.Data)
+            if(pnlGraph.Mode== RGraphPaperPanel.EnumDispMode.PreviewLabel)
             {
                 if((int)txtPage.DataValue > dataMax)
                 {
@@ -355,7 +355,7 @@ namespace VeltaTor
             // SetPageMax sets the real range afterwards.
             txtPage.MaxValue = 9999999999;
 
-            if (pnlGraph.Mode == RGraphPaperPanel.EnumDispMode.Data)
+            if (pnlGraph.Mode == RGraphPaperPanel.EnumDispMode.PreviewLabel)
             {
                 lblPage.Text = "ラベル";
                 // Page to first label on that page: with 6 labels per sheet, page 3 becomes 6 × (3
@@ -375,7 +375,7 @@ namespace VeltaTor
 
         private void SetPageMax()
         {
-            if (pnlGraph.Mode == RGraphPaperPanel.EnumDispMode.Data)
+            if (pnlGraph.Mode == RGraphPaperPanel.EnumDispMode.PreviewLabel)
             {
                 lblPageMax.Text = "/" + dataMax.ToString();
                 txtPage.MaxValue = dataMax;
