@@ -135,7 +135,7 @@ namespace VeltaTor
 			this.rAutoInputBarcode.SetBarcode(barcodeId, tagIndex);
 
 			// The file column control is refilled only when its input type really changes. Plain
-			// QR uses includeAI and the other types use all.
+			// QR uses QR and the other types use GS1QR.
 			bool isNotSetFileData = false;
 			if ((tagIndex == 0)) {
 				isNotSetFileData = !(this.rFileColumnInput.InputType == RFileColumnInput.EnumInputType.QR);
