@@ -521,8 +521,8 @@ namespace DalraNor.SakuraBar
             }
 
             DrawQRPixcelInfo info = new();
-            // Only EnumQRType.QR gives model 2; every other type goes to the GS1 model.
-            info.Model = qr.QRType == GraphPaper.RObjQR.EnumQRType.QR ? RQR_MODEL_2 : RQR_MODEL_GS1;
+            // Only EnumQROption.QR gives model 2; every other type goes to the GS1 model.
+            info.Model = qr.QRType == REnum.EnumQROption.QR ? RQR_MODEL_2 : RQR_MODEL_GS1;
             info.Mode = (int)qr.Mode;
             info.Level = (int)qr.Level;
             info.Version = qr.VersionLock;
@@ -544,7 +544,7 @@ namespace DalraNor.SakuraBar
 
             // Linking, extended error correction, encryption and the markers apply only to plain
             // QR. For other types these fields keep the struct defaults of 0 and null.
-            if (qr.QRType == GraphPaper.RObjQR.EnumQRType.QR)
+            if (qr.QRType == REnum.EnumQROption.QR)
             {
                 info.LinkCount = qr.LinkCount;
                 info.LinkId = qr.LinkId;
@@ -585,7 +585,7 @@ namespace DalraNor.SakuraBar
             }
             
             DrawQRInfo info = new();
-            info.Model = qr.QRType == GraphPaper.RObjQR.EnumQRType.QR ? RQR_MODEL_2 : RQR_MODEL_GS1;
+            info.Model = qr.QRType == REnum.EnumQROption.QR ? RQR_MODEL_2 : RQR_MODEL_GS1;
             info.Mode = (int)qr.Mode;
             info.Level = (int)qr.Level;
             info.Version = qr.VersionLock;
@@ -614,7 +614,7 @@ namespace DalraNor.SakuraBar
             info.Align = GetQRAlign(qr.TextAlign);
             info.Rotate = (int)qr.Rotate;
 
-            if (qr.QRType == GraphPaper.RObjQR.EnumQRType.QR)
+            if (qr.QRType == REnum.EnumQROption.QR)
             {
                 info.LinkCount = qr.LinkCount;
                 info.LinkId = qr.LinkId;

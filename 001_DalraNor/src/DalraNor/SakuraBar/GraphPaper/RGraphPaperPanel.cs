@@ -309,6 +309,8 @@ namespace DalraNor.SakuraBar.GraphPaper
             PreviewLabel,
             PreviewPaper,
             Print,
+            // A placeholder-frame mode that RObjBarcode tests for; the panel never enters it.
+            VirtualFrame,
         }
         /// <summary>
         /// Handed to each new table and to a table's LoadData.
@@ -2206,8 +2208,8 @@ namespace DalraNor.SakuraBar.GraphPaper
                 this.Cursor = cur;
             }
 
-            // In Move state every selected object is shifted by the active object's drag delta.
-            if (this.activeObject.MouseButtonState == RObjBase.EnumMouseState.Move)
+            // In the Down (drag) state every selected object is shifted by the active object's drag delta.
+            if (this.activeObject.MouseButtonState == RObjBase.EnumMouseState.Down)
             {
                 this.ObjectMove();
             }
@@ -2244,7 +2246,7 @@ namespace DalraNor.SakuraBar.GraphPaper
                 RObjBase.EnumMouseState state = this.activeObject.MouseButtonState;
                 this.activeObject.ObjectMouseUp(e);
 
-                if (state == RObjBase.EnumMouseState.Move)
+                if (state == RObjBase.EnumMouseState.Down)
                 {
                     // A press and release without movement leaves positions untouched.
                     if (moveFlag)
@@ -3400,14 +3402,14 @@ namespace DalraNor.SakuraBar.GraphPaper
             {
                 switch (this.activeObject.MouseButtonState)
                 {
-                    case RObjBase.EnumMouseState.Move:
+                    case RObjBase.EnumMouseState.Down:
                         moveFlag = true;
                         OnMoveObject();
                         break;
-                    // Right, Down and RightDown are edge handles, so these states report a resize.
-                    case RObjBase.EnumMouseState.Right:
-                    case RObjBase.EnumMouseState.Down:
-                    case RObjBase.EnumMouseState.RightDown:
+                    // RightResize, BottomResize and RightBottomResize are edge handles, so these states report a resize.
+                    case RObjBase.EnumMouseState.RightResize:
+                    case RObjBase.EnumMouseState.BottomResize:
+                    case RObjBase.EnumMouseState.RightBottomResize:
                         moveFlag = true;
                         OnResizeObject();
                         break;
@@ -3870,7 +3872,7 @@ namespace DalraNor.SakuraBar.GraphPaper
                     case RObjBase.EnumObjectKind.Picture:
                     case RObjBase.EnumObjectKind.QR:
 
-                        if (o.UseData != RObjBase.EnumUseData.Direct)
+                        if (o.UseData != RObjBase.EnumUseData.DirectData)
                         {
                             break;
                         }
@@ -3906,7 +3908,7 @@ namespace DalraNor.SakuraBar.GraphPaper
             }
             // Direct data is the same on every label; a GS1 QR text object shows the message from
             // verifying its data instead of the raw data.
-            if (obj.UseData == RObjBase.EnumUseData.Direct)
+            if (obj.UseData == RObjBase.EnumUseData.DirectData)
             {
                 if ((obj.Kind == RObjBase.EnumObjectKind.QR) && (((RObjQR)obj).QRType == REnum.EnumQROption.GS1QR_TEXT))
                 {
@@ -3981,7 +3983,7 @@ namespace DalraNor.SakuraBar.GraphPaper
                 // drop out together with their AI. AIs 01 and 10 with fields 12345678901231 and A1
                 // give (01)12345678901231(10)A1.
                 if ((objBarcode.Barcode == REnum.EnumBarcode.GS1_128) &&
-                    ((objBarcode.BarcodeOption == REnum.EnumBarcodeOption.NORMAL) || (objBarcode.BarcodeOption == REnum.EnumBarcodeOption.MWEXPANSION)) &&
+                    ((objBarcode.BarcodeOption == (int)REnum.EnumGS1_128Option.Medical) || (objBarcode.BarcodeOption == (int)REnum.EnumGS1_128Option.Auto)) &&
                     (objBarcode.IsFullData == false))
                 {
                     String dat = "";
@@ -4024,8 +4026,8 @@ namespace DalraNor.SakuraBar.GraphPaper
                     catch { objBarcode.DrawData2 = ""; }
                 }
                 else if (
-                    (objBarcode.Barcode == REnum.EnumBarcode.JAN13)
-                    && (objBarcode.BarcodeOption == REnum.EnumBarcodeOption.ADDON)
+                    (objBarcode.Barcode == REnum.EnumBarcode.JAN)
+                    && (objBarcode.BarcodeOption == (int)REnum.EnumJanOption.JAN13ADDON)
                     )
                 {
                     // When the field is a 13-character code, a space and an add-on, the 13th
@@ -4191,7 +4193,7 @@ namespace DalraNor.SakuraBar.GraphPaper
                 // them.
                 if (o.Kind == RObjBase.EnumObjectKind.Picture)
                 {
-                    if (o.UseData == RObjBase.EnumUseData.Direct)
+                    if (o.UseData == RObjBase.EnumUseData.DirectData)
                     {
                         ((RObjGraphic)o).LoadBitmap(EnumDispMode.Layout);
                     }
@@ -4607,7 +4609,7 @@ namespace DalraNor.SakuraBar.GraphPaper
             msg = "";
 
             // Direct and running-number data are not checked here.
-            if (obj.UseData == RObjBase.EnumUseData.Direct)
+            if (obj.UseData == RObjBase.EnumUseData.DirectData)
             {
                 return true;
             }

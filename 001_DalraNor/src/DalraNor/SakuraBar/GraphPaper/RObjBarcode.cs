@@ -95,7 +95,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 
 		#region ÉÅÉìÉoïœêî
 		/// <summary> ÉoÅ[ÉRÅ[ÉhÉTÉCÉY </summary>
-		private RObjBarcodeSize[] barcodeSize = new RObjBarcodeSize[(int)REnum.EnumBarcodes.Max];
+		private RObjBarcodeSize[] barcodeSize = new RObjBarcodeSize[(int)REnum.EnumBarcodes.MAXLENGTH];
 		/// <summary> ÉoÅ[ÉRÅ[ÉhéÌóﬁ </summary>
 		private REnum.EnumBarcode barcode;
 		/// <summary> ÉoÅ[ÉRÅ[ÉhÉIÉvÉVÉáÉì </summary>
@@ -544,7 +544,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 			// again when sizes are cleared.
 			underStringFont = new Font("ＭＳ ゴシック", 9);
 			// ÉoÅ[ÉRÅ[ÉhÉTÉCÉYÉCÉjÉVÉÉÉâÉCÉY
-			for(int i = 0; i < (int)REnum.EnumBarcodes.Max; i++)
+			for(int i = 0; i < (int)REnum.EnumBarcodes.MAXLENGTH; i++)
 			{
 				// Each slot is created before SetDefaultBarcodeSize runs, because that method
 				// writes straight into barcodeSize[i]. The loop covers every kind from 0 up to but
@@ -597,7 +597,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 			e = e && other.UnderString.Equals(underString);
 			// Every size slot is compared, not only the one for the current kind, so two barcodes
 			// showing the same symbology still differ if any unused slot differs.
-			for(int i=0; i<(int)REnum.EnumBarcodes.Max; i++) e = e && other.GetBarcodeSize((REnum.EnumBarcodes)i).Equals(barcodeSize[i]);
+			for(int i=0; i<(int)REnum.EnumBarcodes.MAXLENGTH; i++) e = e && other.GetBarcodeSize((REnum.EnumBarcodes)i).Equals(barcodeSize[i]);
 			// Font comparison goes through Font.Equals, which compares by value, so two separately
 			// created fonts with the same family, size and style compare equal.
 			e = e && other.UnderStringFont.Equals(underStringFont);
@@ -654,7 +654,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 				isDispUnderStringSS.GetHashCode() ^
 				isFlatBarcode.GetHashCode();
 			for(int i=0; i<ai.Length; i++) h ^= ai[i].GetHashCode();
-			for(int i=0; i<(int)REnum.EnumBarcodes.Max; i++) h ^= barcodeSize[i].GetHashCode();
+			for(int i=0; i<(int)REnum.EnumBarcodes.MAXLENGTH; i++) h ^= barcodeSize[i].GetHashCode();
 			return h;
 		}
 		#endregion
@@ -902,7 +902,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 			b.BarcodeAlign = barcodeAlign;
 			// Each size slot is pushed into the target through SetBarcodeSize with an explicit
 			// kind, so all slots are transferred, not just the current one.
-			for(int i=0; i<(int)REnum.EnumBarcodes.Max; i++) b.SetBarcodeSize((REnum.EnumBarcodes)i, barcodeSize[i]);
+			for(int i=0; i<(int)REnum.EnumBarcodes.MAXLENGTH; i++) b.SetBarcodeSize((REnum.EnumBarcodes)i, barcodeSize[i]);
 			// The target's setter builds its own font instance, so the two objects never share one
 			// caption font.
 			b.UnderStringFont = underStringFont;
@@ -941,7 +941,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 			al.Add((int)rotate);
 			al.Add((int)barcodeAlign);
 			// ÉoÅ[ÉRÅ[ÉhÉTÉCÉYÉCÉjÉVÉÉÉâÉCÉY
-			for(int i=0; i<(int)REnum.EnumBarcodes.Max; i++) al.Add(barcodeSize[i].SaveData());
+			for(int i=0; i<(int)REnum.EnumBarcodes.MAXLENGTH; i++) al.Add(barcodeSize[i].SaveData());
 			// ÉoÅ[ÉRÅ[Éhâ∫ê≥íË
 			al.Add(underStringFont.FontFamily.Name);
 			// The caption font is stored as family name, style and size rather than as a Font
@@ -1002,15 +1002,15 @@ namespace DalraNor.SakuraBar.GraphPaper
 			rotate = (EnumRotation)al[i1++];
 			barcodeAlign = (ContentAlignment)al[i1++];
 			// ÉoÅ[ÉRÅ[ÉhÉTÉCÉYÉCÉjÉVÉÉÉâÉCÉY
-			int i2 = (int)REnum.EnumBarcodes.Max;
+			int i2 = (int)REnum.EnumBarcodes.MAXLENGTH;
 			// Older files saved fewer size slots: 11 for 1.00 and 1.01, and Max minus 3, 2 or 1
 			// for versions below 3.00, 6.00 and 7.00, so "5.10" reads Max minus 2. Slots beyond
 			// the count keep the defaults the constructor set, so kinds added later load with
 			// factory sizes.
 			if(filever == "1.00" || filever == "1.01") i2 = 11;
-			else if(filever.CompareTo("3.00") < 0) i2 = (int)REnum.EnumBarcodes.Max - 3;
-			else if(filever.CompareTo("6.00") < 0) i2 = (int)REnum.EnumBarcodes.Max - 2;
-			else if(filever.CompareTo("7.00") < 0) i2 = (int)REnum.EnumBarcodes.Max - 1;
+			else if(filever.CompareTo("3.00") < 0) i2 = (int)REnum.EnumBarcodes.MAXLENGTH - 3;
+			else if(filever.CompareTo("6.00") < 0) i2 = (int)REnum.EnumBarcodes.MAXLENGTH - 2;
+			else if(filever.CompareTo("7.00") < 0) i2 = (int)REnum.EnumBarcodes.MAXLENGTH - 1;
 			for(int i=0; i<i2; i++)
 			{
 				// Each slot reads its own nested list, so one outer entry is consumed per slot.

@@ -2057,7 +2057,7 @@ public class RObjBase : IDisposable, IEquatable<RObjBase>
     {
         Color color;
         Rectangle rect;
-        if (mode == RGraphPaperPanel.EnumDispMode.Edit)
+        if (mode == RGraphPaperPanel.EnumDispMode.Layout)
         {
             color = systemBackColor;
             rect = ClientRectangle;
@@ -2094,7 +2094,7 @@ public class RObjBase : IDisposable, IEquatable<RObjBase>
     /// </summary>
     public virtual void DrawObjectFocus(Graphics g, SizeDecimal dpi, RGraphPaperPanel.EnumDispMode mode)
     {
-        if (mode != RGraphPaperPanel.EnumDispMode.Edit)
+        if (mode != RGraphPaperPanel.EnumDispMode.Layout)
         {
             return;
         }
@@ -2150,7 +2150,7 @@ public class RObjBase : IDisposable, IEquatable<RObjBase>
     /// </summary>
     public virtual void DrawFrame(Graphics g, SizeDecimal dpi, RGraphPaperPanel.EnumDispMode mode)
     {
-        if (mode == RGraphPaperPanel.EnumDispMode.Edit)
+        if (mode == RGraphPaperPanel.EnumDispMode.Layout)
         {
             using Pen pen = new Pen(borderColor);
             Rectangle rect = ClientRectangle;
@@ -2167,7 +2167,7 @@ public class RObjBase : IDisposable, IEquatable<RObjBase>
     /// </summary>
     public virtual void DrawText(Graphics g, SizeDecimal dpi, RGraphPaperPanel.EnumDispMode mode)
     {
-        if (mode != RGraphPaperPanel.EnumDispMode.Edit)
+        if (mode != RGraphPaperPanel.EnumDispMode.Layout)
         {
             return;
         }

@@ -308,7 +308,7 @@ namespace DalraNor.SakuraBar.GraphPaper
             }
 
             // プレビュー表示で写真非表示の場合
-            if (mode == RGraphPaperPanel.EnumDispMode.Preview)
+            if (mode == RGraphPaperPanel.EnumDispMode.PreviewLabel || mode == RGraphPaperPanel.EnumDispMode.PreviewPaper)
             {
                 // With pictures hidden or no image, preview uses the base drawing instead of an
                 // empty box.
@@ -331,7 +331,7 @@ namespace DalraNor.SakuraBar.GraphPaper
         {
             // The background is filled only in preview; in layout and print the image is drawn
             // over whatever is already there.
-            if (mode == RGraphPaperPanel.EnumDispMode.Preview)
+            if (mode == RGraphPaperPanel.EnumDispMode.PreviewLabel || mode == RGraphPaperPanel.EnumDispMode.PreviewPaper)
             {
                 base.DrawBackGround(g, dpi, mode);
             }
@@ -475,7 +475,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 
             try
             {
-                if (this.UseData == EnumUseData.DataReference)
+                if (this.UseData == EnumUseData.DirectData)
                 {
                     // For a referenced file the image is read only when none is held, so print
                     // mode reuses one already loaded.
@@ -488,7 +488,7 @@ namespace DalraNor.SakuraBar.GraphPaper
                 {
                     // Direct data is not loaded in preview, so after the release above preview has
                     // no image and Paint falls back to the base drawing.
-                    if (mode != RGraphPaperPanel.EnumDispMode.Preview)
+                    if (mode != RGraphPaperPanel.EnumDispMode.PreviewLabel && mode != RGraphPaperPanel.EnumDispMode.PreviewPaper)
                     {
                         if (this.DrawData == null || this.DrawData == "")
                         {

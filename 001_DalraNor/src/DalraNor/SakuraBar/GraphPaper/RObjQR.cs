@@ -604,7 +604,7 @@ namespace DalraNor.SakuraBar.GraphPaper
             // on top.
             this.DrawBackGround(g, dpi, mode);
 
-            if (mode == RGraphPaperPanel.EnumDispMode.Preview)
+            if (mode == RGraphPaperPanel.EnumDispMode.PreviewLabel || mode == RGraphPaperPanel.EnumDispMode.PreviewPaper)
             {
                 // Preview never draws the code. The text-only GS1 type uses the overload that also
                 // takes the printer dpi; every other type shows its text.
@@ -641,7 +641,7 @@ namespace DalraNor.SakuraBar.GraphPaper
         {
             // Paint never calls this in preview; this check keeps any other caller from drawing
             // the code there.
-            if (mode == RGraphPaperPanel.EnumDispMode.Preview)
+            if (mode == RGraphPaperPanel.EnumDispMode.PreviewLabel || mode == RGraphPaperPanel.EnumDispMode.PreviewPaper)
             {
                 return;
             }

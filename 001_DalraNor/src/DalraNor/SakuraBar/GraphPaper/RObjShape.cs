@@ -748,7 +748,7 @@ namespace DalraNor.SakuraBar.GraphPaper
                 r.X += l.Width;
                 r.Width -= l.Width;
             }
-            else if (mode == GraphPaper.RGraphPaperPanel.EnumDispMode.Display)
+            else if (mode == GraphPaper.RGraphPaperPanel.EnumDispMode.Layout)
             {
                 // With no left line, Display mode trims 5 pixels from both the left and the right
                 // instead, so X 10, Width 100 becomes X 15, Width 90. Preview and print keep the
@@ -763,7 +763,7 @@ namespace DalraNor.SakuraBar.GraphPaper
                 r.Y += t.Height;
                 r.Height -= t.Height;
             }
-            else if (mode == GraphPaper.RGraphPaperPanel.EnumDispMode.Display)
+            else if (mode == GraphPaper.RGraphPaperPanel.EnumDispMode.Layout)
             {
                 r.Inflate(0, -5);
             }
@@ -813,7 +813,7 @@ namespace DalraNor.SakuraBar.GraphPaper
             // while preview and print leave the area untouched.
             if (isBgTransparent == true)
             {
-                if (mode == RGraphPaperPanel.EnumDispMode.Display)
+                if (mode == RGraphPaperPanel.EnumDispMode.Layout)
                 {
                     base.DrawBackGround(g, dpi, mode);
                 }
@@ -828,7 +828,7 @@ namespace DalraNor.SakuraBar.GraphPaper
             // Screen and preview use ClientRectangle. Print converts the millimetre bounds to
             // pixels at dpi, takes width and height as the converted right and bottom edges minus
             // the converted left and top, and adds the offsets.
-            if (mode == RGraphPaperPanel.EnumDispMode.Display)
+            if (mode == RGraphPaperPanel.EnumDispMode.Layout)
             {
                 r = ClientRectangle;
                 c = BackColor;

@@ -584,7 +584,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 				RObjBase addObject = AddRObject(EnumObjectKind.Text, obj.MMLeft, obj.MMTop);
 				// Text cells start with the paper's default font; the size is cast to a whole
 				// number before the font is built.
-				addObject.PrintFont = new Font(this.Parent.DefaultFontName, (int)this.Parent.DefaultFontSize, this.Parent.DefaultFontStyle);
+				addObject.PrintFont = new Font(this.Parent.DefaultFontName, (int)this.Parent.DefaultFontSize, (FontStyle)this.Parent.DefaultFontStyle);
 				addObject.MMWidth = obj.MMWidth;
 				addObject.MMHeight = obj.MMHeight;
 				addObject.Rate = obj.Rate;
@@ -854,7 +854,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 				for(int j = 0; j < colCount; j++)
 				{
 					RObjTableChildText child = (RObjTableChildText)AddRObject(RObjBase.EnumObjectKind.Text, left, top);
-					child.PrintFont = new Font(p.DefaultFontName, (int)p.DefaultFontSize, p.DefaultFontStyle);
+					child.PrintFont = new Font(p.DefaultFontName, (int)p.DefaultFontSize, (FontStyle)p.DefaultFontStyle);
 					child.MMWidth = size.Width;
 					child.MMHeight = size.Height;
 					left += child.MMWidth;
@@ -2195,7 +2195,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 			//描画位置を再計算
 			foreach(RObjBase o in objects)
 			{
-				if(mode == RGraphPaperPanel.EnumDispMode.Display)
+				if(mode == RGraphPaperPanel.EnumDispMode.Layout)
 				{
 					o.OffsetX = Left - Parent.PaperScrollValue.X;
 					o.OffsetY = Top - Parent.PaperScrollValue.Y;

@@ -1607,7 +1607,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 
 			// QR objects show the text returned by QR1QRTextVerifyData for their data instead of
 			// the raw Data string.
-			if (Parent.IsDispTextData && UseData == EnumUseData.Private)
+			if (Parent.IsDispTextData && UseData == EnumUseData.DirectData)
 			{
 				var type = this.GetType();
 				if (type == typeof(RObjQR)			// QRのRObjQR
@@ -1660,7 +1660,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 				using (SolidBrush sb = new SolidBrush(ForeColor))
 				{
 					// 文字の基準位置設定
-					if (Parent.IsDispTextData && UseData == EnumUseData.Private)
+					if (Parent.IsDispTextData && UseData == EnumUseData.DirectData)
 					{
 						GetStringAlignment(ref sf);
 						SetAutoWrap(ref sf);
