@@ -143,20 +143,14 @@ namespace CustomClass
             return new Size(res.X, res.Y);
         }
 
-        /// <summary>The printer's measured DPI.</summary>
+        /// <summary>
+        /// The printer's measured DPI. Mono has no measurement graphics for a printer, and its print
+        /// page Graphics draws at exactly the printer's resolution, so that is the measured DPI.
+        /// </summary>
         public static SizeDecimal GetDefaultDPIReal(PrintDocument printDocument)
         {
-            using (Graphics g = printDocument.PrinterSettings.CreateMeasurementGraphics())
-            {
-                try
-                {
-                    return GetDPIReal(g.GetHdc());
-                }
-                finally
-                {
-                    g.ReleaseHdc();
-                }
-            }
+            Size dpi = GetDefaultDPI(printDocument);
+            return new SizeDecimal(dpi.Width, dpi.Height);
         }
 
         /// <summary>Screen dots per mm at a zoom rate.</summary>
