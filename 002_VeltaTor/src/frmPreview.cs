@@ -3,7 +3,7 @@
  * may set PrinterSettingFilePath. When the form is shown it hides its owner and starts a
  * background load, whose progress reports keep the label and page counts up to date. The page box,
  * the Back and Next buttons and the mode toggle all drive pnlGraph.PreviewFirstNum, which counts
- * labels in Data mode and pages in Print mode; dataMax, pageMax and labelCnt convert between the
+ * labels in PreviewLabel mode and pages in PreviewPaper mode; dataMax, pageMax and labelCnt convert between the
  * two. Load and barcode-check events are marshalled to the UI thread and are ignored once isClosed
  * is set. Ctrl+P or the print button ends the dialog with OK, and GetPreviewValue then hands the
  * settings back.
@@ -64,12 +64,12 @@ namespace VeltaTor
 
         /// <summary>
         /// Number of labels read so far; it is updated on every load progress report and bounds the
-        /// page box in Data mode.
+        /// page box in PreviewLabel mode.
         /// </summary>
         private int dataMax;
         /// <summary>
         /// Sheets needed for dataMax labels, computed as ceiling(dataMax / labelCnt); it bounds the
-        /// page box in Print mode.
+        /// page box in PreviewPaper mode.
         /// </summary>
         private int pageMax;
 
@@ -155,7 +155,8 @@ namespace VeltaTor
 
         private void btnDispChange_Click(object sender, EventArgs e)
         {
-            // Any mode other than PreviewLabel, including the designer's Layout default, switches to PreviewLabel.
+            // Any mode other than PreviewLabel, including the designer's Layout default, switches to
+            // PreviewLabel.
             if (pnlGraph.Mode== RGraphPaperPanel.EnumDispMode.PreviewLabel)
             {
                 pnlGraph.Mode = RGraphPaperPanel.EnumDispMode.PreviewPaper;
