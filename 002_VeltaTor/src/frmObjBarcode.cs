@@ -740,8 +740,8 @@ public class frmObjBarcode : Form
 		rAutoInputBarcode.StartCode = cmbStartCode.SelectedIndex;
 		rAutoInputBarcode.StopCode = cmbStopCode.SelectedIndex;
 		bool flag;
-		// GS1-128 with option 0 or 3, any GS1 DataBar variant, and POST each have a dedicated
-		// file-column input type. Every other case uses NORMAL and also tells the control which
+		// GS1-128 with option 0 or 3, any GS1 DataBar variant, and YUBAR each have a dedicated
+		// file-column input type. Every other case uses One and also tells the control which
 		// barcode type applies.
 		if (enumBarcode == DalraNor.SakuraBar.REnum.EnumBarcode.GS1_128 && (selectedIndex == 0 || selectedIndex == 3))
 		{
