@@ -3,7 +3,7 @@
  * may set PrinterSettingFilePath. When the form is shown it hides its owner and starts a
  * background load, whose progress reports keep the label and page counts up to date. The page box,
  * the Back and Next buttons and the mode toggle all drive pnlGraph.PreviewFirstNum, which counts
- * labels in Data mode and pages in Print mode; dataMax, pageMax and labelCnt convert between the
+ * labels in PreviewLabel mode and pages in PreviewPaper mode; dataMax, pageMax and labelCnt convert between the
  * two. Load and barcode-check events are marshalled to the UI thread and are ignored once isClosed
  * is set. Ctrl+P or the print button ends the dialog with OK, and GetPreviewValue then hands the
  * settings back.
@@ -64,12 +64,12 @@ namespace VeltaTor
 
         /// <summary>
         /// Number of labels read so far; it is updated on every load progress report and bounds the
-        /// page box in Data mode.
+        /// page box in PreviewLabel mode.
         /// </summary>
         private int dataMax;
         /// <summary>
         /// Sheets needed for dataMax labels, computed as ceiling(dataMax / labelCnt); it bounds the
-        /// page box in Print mode.
+        /// page box in PreviewPaper mode.
         /// </summary>
         private int pageMax;
 
@@ -155,14 +155,15 @@ namespace VeltaTor
 
         private void btnDispChange_Click(object sender, EventArgs e)
         {
-            // Any mode other than Data, including the designer's Edit default, switches to Data.
-            if (pnlGraph.Mode== RGraphPaperPanel.EnumDispMode.Data)
+            // Any mode other than PreviewLabel, including the designer's Layout default, switches to
+            // PreviewLabel.
+            if (pnlGraph.Mode== RGraphPaperPanel.EnumDispMode.PreviewLabel)
             {
-                pnlGraph.Mode = RGraphPaperPanel.EnumDispMode.Print;
+                pnlGraph.Mode = RGraphPaperPanel.EnumDispMode.PreviewPaper;
             }
             else
             {
-                pnlGraph.Mode = RGraphPaperPanel.EnumDispMode.Data;
+                pnlGraph.Mode = RGraphPaperPanel.EnumDispMode.PreviewLabel;
             }
             // Converts the current number to the new unit and resets its range so the position
             // stays on the same sheet.
@@ -180,7 +181,7 @@ namespace VeltaTor
                 return;
             }
 
-            if(pnlGraph.Mode== RGraphPaperPanel.EnumDispMode.Data)
+            if(pnlGraph.Mode== RGraphPaperPanel.EnumDispMode.PreviewLabel)
             {
                 if((int)txtPage.DataValue > dataMax)
                 {
@@ -355,7 +356,7 @@ namespace VeltaTor
             // SetPageMax sets the real range afterwards.
             txtPage.MaxValue = 9999999999;
 
-            if (pnlGraph.Mode == RGraphPaperPanel.EnumDispMode.Data)
+            if (pnlGraph.Mode == RGraphPaperPanel.EnumDispMode.PreviewLabel)
             {
                 lblPage.Text = "ラベル";
                 // Page to first label on that page: with 6 labels per sheet, page 3 becomes 6 × (3
@@ -375,7 +376,7 @@ namespace VeltaTor
 
         private void SetPageMax()
         {
-            if (pnlGraph.Mode == RGraphPaperPanel.EnumDispMode.Data)
+            if (pnlGraph.Mode == RGraphPaperPanel.EnumDispMode.PreviewLabel)
             {
                 lblPageMax.Text = "/" + dataMax.ToString();
                 txtPage.MaxValue = dataMax;
