@@ -123,10 +123,16 @@ static uint32_t argb(int colorref)
 void render_dpi(void *hdc, double *dpix, double *dpiy)
 {
     float fx = 96, fy = 96;
-    if (hdc == NULL || GdipGetDpiX(hdc, &fx) != 0 || fx <= 0)
-        fx = 96;
-    if (hdc == NULL || GdipGetDpiY(hdc, &fy) != 0 || fy <= 0)
-        fy = 96;
+    void *dc = hdc;
+    /* the graphics is busy while its DC is out: release it for the query, then take it again */
+    if (hdc != NULL) {
+        GdipReleaseDC(hdc, hdc);
+        if (GdipGetDpiX(hdc, &fx) != 0 || fx <= 0)
+            fx = 96;
+        if (GdipGetDpiY(hdc, &fy) != 0 || fy <= 0)
+            fy = 96;
+        GdipGetDC(hdc, &dc);
+    }
     *dpix = fx;
     *dpiy = fy;
 }

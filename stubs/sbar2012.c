@@ -832,7 +832,7 @@ static int build(const Prep *p, const struct zint_symbol *s, Params *q, Layout *
                 snprintf(a, sizeof a, "%s", plus + 1);
             }
             snprintf(m, sizeof m, "%s", t);
-            ty = barsH - font * 0.5 + q->posY;
+            ty = barsH + q->posY;
             double L = left;
             char g1[16], g2[16];
             if (p->ean == 13 && strlen(m) == 13) {

@@ -13,6 +13,8 @@
 
 extern int GdipGetDpiX(void *g, float *dpi);
 extern int GdipGetDpiY(void *g, float *dpi);
+extern int GdipGetDC(void *g, void **hdc);
+extern int GdipReleaseDC(void *g, void *hdc);
 
 #define HORZSIZE 4
 #define VERTSIZE 6
@@ -30,11 +32,15 @@ extern int GdipGetDpiY(void *g, float *dpi);
 int GetDeviceCaps(void *hdc, int index)
 {
     float dx = 96, dy = 96;
+    void *dc = hdc;
+    /* the graphics is busy while its DC is out: release it for the query, then take it again */
     if (hdc != NULL) {
+        GdipReleaseDC(hdc, hdc);
         if (GdipGetDpiX(hdc, &dx) != 0 || dx <= 0)
             dx = 96;
         if (GdipGetDpiY(hdc, &dy) != 0 || dy <= 0)
             dy = 96;
+        GdipGetDC(hdc, &dc);
     }
     switch (index) {
     case HORZSIZE: return 508;
