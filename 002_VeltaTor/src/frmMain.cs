@@ -1,0 +1,428 @@
+/*
+ * The main window: one RGraphPaperPanel with a ruler on top and on the left, and a menu that
+ * opens, saves, previews and prints layouts, adds objects, edits the selection and opens the
+ * settings dialogs. Double-clicking a barcode, QR code or shape (or a barcode or QR cell of a
+ * table) opens its dialog. The layout and printer folders are kept in the registry under the
+ * program's key. A copy of the panel taken at every load and save (savedGraph) tells IsUpdateData
+ * whether the layout has unsaved changes. Menus and controls are built in code.
+ */
+using CustomClass;
+using DalraNor.SakuraBar;
+using DalraNor.SakuraBar.GraphPaper;
+using System.Drawing.Printing;
+
+namespace VeltaTor
+{
+    public class frmMain : Form
+    {
+        private const string REGISTRY_KEY = "Software\\Melvatec\\SakuraBarV8\\Labeler";
+
+        /// <summary>
+        /// The display settings handed to frmPreview and read back from it.
+        /// </summary>
+        public struct PreviewValue
+        {
+            public RGraphPaperPanel.EnumDispMode mode;
+            public bool isLabelLine;
+            public bool isGridLine;
+            public int rate;
+        }
+
+        /// <summary>
+        /// The custom colours kept across every ColorDialog.
+        /// </summary>
+        public static int[] ColorTable { get; set; }
+
+        private RGraphPaperPanel pnlGraph = new RGraphPaperPanel();
+        private RGraphPaperPanel savedGraph;
+        private frmAlign align;
+        private ToolStripMenuItem mnuLockAll;
+        private ToolStripMenuItem mnuAlign;
+        private PreviewValue previewValue = new PreviewValue { mode = RGraphPaperPanel.EnumDispMode.PreviewLabel, rate = 100 };
+
+        private string layoutDataFolderPath;
+        private string printerDataFolderPath;
+
+        private string labelDataName = "";
+        /// <summary>
+        /// The open layout's name, without folder and extension; "" when none is open.
+        /// </summary>
+        public string GetLabelDataName
+        {
+            get { return labelDataName; }
+            set
+            {
+                labelDataName = value;
+                Text = labelDataName == "" ? "VeltaTor" : "VeltaTor - " + labelDataName;
+            }
+        }
+
+        private string PrinterSettingFilePath
+        {
+            get { return Path.Combine(printerDataFolderPath, labelDataName + ".prt"); }
+        }
+
+        public frmMain()
+        {
+            Text = "VeltaTor";
+            Size = new Size(1000, 720);
+
+            RPanelRuler rulerH = new RPanelRuler { Dock = DockStyle.Top, Height = 20, RulerMargin = 20 };
+            RPanelRuler rulerV = new RPanelRuler { Dock = DockStyle.Left, Width = 20, Orientation = RPanelRuler.EnumRulerOrientation.Vertical };
+            pnlGraph.Dock = DockStyle.Fill;
+            pnlGraph.RulerH = rulerH;
+            pnlGraph.RulerV = rulerV;
+            pnlGraph.GraphKind = RObjBase.EnumObjectKind.Ex;
+            pnlGraph.Mode = RGraphPaperPanel.EnumDispMode.Layout;
+            pnlGraph.Scroll += (s, e) => pnlGraph.RulerScroll(pnlGraph.AutoScrollPosition, e.ScrollOrientation);
+            pnlGraph.DblClickObject += (s, e) => EditObject((RObjBase)s);
+            pnlGraph.TableCellDblClickObject += (s, cell, e) => EditObject((RObjBase)cell);
+
+            MenuStrip menu = new MenuStrip();
+            ToolStripMenuItem file = new ToolStripMenuItem("&File");
+            file.DropDownItems.Add("&New", null, (s, e) => NewLayout());
+            file.DropDownItems.Add("&Open...", null, (s, e) => { if (ConfirmSave()) OpenLayout(); });
+            file.DropDownItems.Add("&Save", null, (s, e) => SaveFile(true));
+            file.DropDownItems.Add("&Data file...", null, (s, e) => SelectDataFile());
+            file.DropDownItems.Add("Pre&view...", null, (s, e) => Preview());
+            file.DropDownItems.Add("&Print", null, (s, e) => Print());
+            file.DropDownItems.Add("E&xit", null, (s, e) => Close());
+            ToolStripMenuItem insert = new ToolStripMenuItem("&Insert");
+            insert.DropDownItems.Add("&Text", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.Text, true));
+            insert.DropDownItems.Add("&Barcode", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.Barcode, true));
+            insert.DropDownItems.Add("P&ostal barcode", null, (s, e) =>
+            {
+                if (pnlGraph.AddObject(RObjBase.EnumObjectKind.Barcode, true) is RObjBarcode bar)
+                {
+                    bar.Barcode = REnum.EnumBarcode.YUBAR;
+                }
+            });
+            insert.DropDownItems.Add("&QR code", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.QR, true));
+            insert.DropDownItems.Add("&Shape", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.Shape, true));
+            insert.DropDownItems.Add("&Picture", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.Picture, true));
+            insert.DropDownItems.Add("T&able", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.Table, new Point(2, 2), new RResolution.SizeDecimal(20, 10), 0.5m, true));
+            ToolStripMenuItem edit = new ToolStripMenuItem("&Edit");
+            edit.DropDownItems.Add("&Copy", null, (s, e) => pnlGraph.CopySelectObject());
+            edit.DropDownItems.Add("&Delete", null, (s, e) => pnlGraph.DeleteSelectObject());
+            edit.DropDownItems.Add("Send to &back", null, (s, e) =>
+            {
+                if (pnlGraph.ActiveObject != null)
+                {
+                    pnlGraph.SortObjectsToLast(pnlGraph.ActiveObject);
+                    pnlGraph.Invalidate();
+                }
+            });
+            mnuLockAll = new ToolStripMenuItem("&Lock all") { CheckOnClick = true };
+            mnuLockAll.Click += (s, e) => pnlGraph.LockedAll = mnuLockAll.Checked;
+            edit.DropDownItems.Add(mnuLockAll);
+            mnuAlign = new ToolStripMenuItem("&Align") { CheckOnClick = true };
+            mnuAlign.Click += (s, e) => align.Visible = mnuAlign.Checked;
+            edit.DropDownItems.Add(mnuAlign);
+            edit.DropDownOpening += (s, e) =>
+            {
+                pnlGraph.UpdateAllLock();
+                mnuLockAll.Checked = pnlGraph.LockedAll;
+            };
+            ToolStripMenuItem settings = new ToolStripMenuItem("&Settings");
+            settings.DropDownItems.Add("&Header and footer...", null, (s, e) => EditHeaderFooter());
+            settings.DropDownItems.Add("&Options...", null, (s, e) => EditOption());
+            menu.Items.AddRange(new ToolStripItem[] { file, insert, edit, settings });
+
+            // Docking runs from the last control added: the menu and the top ruler span the width,
+            // the left ruler comes below them and the panel fills the rest.
+            Controls.Add(pnlGraph);
+            Controls.Add(rulerV);
+            Controls.Add(rulerH);
+            Controls.Add(menu);
+            MainMenuStrip = menu;
+
+            align = new frmAlign(ref pnlGraph) { Owner = this };
+
+            LoadFolders();
+            Directory.CreateDirectory(layoutDataFolderPath);
+            Directory.CreateDirectory(printerDataFolderPath);
+            RCommon.SaveRegistry(REGISTRY_KEY, "LayoutDataFolderPath", layoutDataFolderPath);
+            RCommon.SaveRegistry(REGISTRY_KEY, "PrinterDataFolderPath", printerDataFolderPath);
+
+            Shown += (s, e) => OpenLayout();
+            FormClosing += (s, e) => e.Cancel = !ConfirmSave();
+        }
+
+        /// <summary>
+        /// Reads the two folders from the registry, defaulting to folders under the documents.
+        /// </summary>
+        private void LoadFolders()
+        {
+            string docs = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+            layoutDataFolderPath = (string)RCommon.LoadRegistry(REGISTRY_KEY, "LayoutDataFolderPath", Path.Combine(docs, "LabelData"));
+            printerDataFolderPath = (string)RCommon.LoadRegistry(REGISTRY_KEY, "PrinterDataFolderPath", Path.Combine(docs, "PrinterData"));
+        }
+
+        /// <summary>
+        /// Whether the layout differs from the copy taken at the last load or save.
+        /// </summary>
+        public bool IsUpdateData()
+        {
+            return !pnlGraph.Equals(savedGraph);
+        }
+
+        private void TakeCopy()
+        {
+            savedGraph?.Dispose();
+            savedGraph = new RGraphPaperPanel();
+            pnlGraph.Assign(savedGraph);
+        }
+
+        /// <summary>
+        /// Saves the open layout to &lt;layout folder&gt;/&lt;name&gt;.sb8; isMessage shows a message when
+        /// done.
+        /// </summary>
+        public bool SaveFile(bool isMessage)
+        {
+            if (!pnlGraph.SaveToBinaryFile(Path.Combine(layoutDataFolderPath, labelDataName + ".sb8")))
+            {
+                return false;
+            }
+            TakeCopy();
+            if (isMessage)
+            {
+                MessageBox.Show("Saved.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Clears the panel to a new empty layout with no name, after the open one was deleted.
+        /// </summary>
+        public void InitData()
+        {
+            pnlGraph.DataCrear();
+            pnlGraph.Refresh();
+            GetLabelDataName = "";
+            TakeCopy();
+        }
+
+        /// <summary>
+        /// Asks whether to save unsaved changes; false when the user cancels or saving fails.
+        /// </summary>
+        private bool ConfirmSave()
+        {
+            if (labelDataName == "" || !IsUpdateData())
+            {
+                return true;
+            }
+            DialogResult result = MessageBox.Show("Save the changes to " + labelDataName + "?", Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            if (result == DialogResult.Cancel)
+            {
+                return false;
+            }
+            return result == DialogResult.No || SaveFile(false);
+        }
+
+        /// <summary>
+        /// Shows frmOpen until a layout is open or the user cancels; with none open the program
+        /// ends.
+        /// </summary>
+        private void OpenLayout()
+        {
+            DialogResult result;
+            do
+            {
+                using (frmOpen form = new frmOpen())
+                {
+                    form.Owner = this;
+                    form.DataFile = labelDataName;
+                    form.LayoutDataFolderPath = layoutDataFolderPath;
+                    form.PrinterDataFolderPath = printerDataFolderPath;
+                    form.IsCloseDisp = labelDataName != "";
+                    result = form.ShowDialog(this);
+                    LoadFolders();
+                    if (result == DialogResult.OK)
+                    {
+                        string path = form.GetLayoutDataFilePath;
+                        if (form.IsNewLabel)
+                        {
+                            // frmOpen joins a new name to the folder with a backslash.
+                            CreateLayout(Path.GetFileNameWithoutExtension(path.Replace('\\', '/')));
+                        }
+                        else if (pnlGraph.LoadFromBinaryFile(path, path.EndsWith(".sb6")))
+                        {
+                            pnlGraph.Refresh();
+                            GetLabelDataName = Path.GetFileNameWithoutExtension(path);
+                            TakeCopy();
+                        }
+                        else
+                        {
+                            InitData();
+                        }
+                    }
+                }
+            } while (result == DialogResult.OK && labelDataName == "");
+
+            if (labelDataName == "")
+            {
+                Close();
+            }
+        }
+
+        private void NewLayout()
+        {
+            if (!ConfirmSave())
+            {
+                return;
+            }
+            using (frmOpenNew form = new frmOpenNew())
+            {
+                form.LayoutDataFolderPath = layoutDataFolderPath;
+                form.PrinterDataFolderPath = printerDataFolderPath;
+                form.DataFileExt = ".sb8";
+                form.ShowOpenDataFolderButton = false;
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    CreateLayout(form.GetFilePath());
+                }
+            }
+        }
+
+        /// <summary>
+        /// Starts a new empty layout under the given name and saves it at once.
+        /// </summary>
+        private void CreateLayout(string name)
+        {
+            pnlGraph.DataCrear();
+            pnlGraph.Refresh();
+            GetLabelDataName = name;
+            SaveFile(false);
+        }
+
+        /// <summary>
+        /// Sets the merge data file, and for a workbook or database its first sheet or table.
+        /// </summary>
+        private void SelectDataFile()
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "Data files|*.csv;*.tsv;*.txt;*.xls;*.xlsx;*.mdb;*.accdb|All files|*.*";
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                pnlGraph.FilePath = dlg.FileName;
+                string ext = Path.GetExtension(dlg.FileName).ToLower();
+                using (RFileRead read = new RFileRead())
+                {
+                    if (ext == ".xls" || ext == ".xlsx")
+                    {
+                        pnlGraph.SheetName = read.GetExcelSheetsName(dlg.FileName).FirstOrDefault() ?? "";
+                    }
+                    else if (ext == ".mdb" || ext == ".accdb")
+                    {
+                        pnlGraph.SheetName = read.GetAccessTablesName(dlg.FileName).FirstOrDefault() ?? "";
+                    }
+                }
+                pnlGraph.Refresh();
+            }
+        }
+
+        private void Preview()
+        {
+            using (frmPreview form = new frmPreview())
+            {
+                form.Owner = this;
+                form.PrinterSettingFilePath = PrinterSettingFilePath;
+                form.SetObject(pnlGraph, previewValue);
+                DialogResult result = form.ShowDialog(this);
+                form.GetPreviewValue(ref pnlGraph, ref previewValue);
+                // frmPreview hides this window when it is shown.
+                Show();
+                if (result == DialogResult.OK)
+                {
+                    Print();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Prints the layout on the printer and settings kept in the layout's .prt file.
+        /// </summary>
+        private void Print()
+        {
+            PrintDocument printDoc = new PrintDocument();
+            RPrinterDialogSupport.LoadPrinterSetting(PrinterSettingFilePath, printDoc);
+            printDoc.BeginPrint += (s, e) => e.Cancel = !pnlGraph.InitLabelPrint(e);
+            printDoc.PrintPage += (s, e) => pnlGraph.DrawPrint(e);
+            printDoc.EndPrint += (s, e) => pnlGraph.EndLabelPrint(e);
+            pnlGraph.SetPrintDocument(ref printDoc);
+            printDoc.Print();
+        }
+
+        /// <summary>
+        /// Opens the dialog for a barcode, QR code or shape, or a barcode or QR cell of a table.
+        /// </summary>
+        private void EditObject(RObjBase obj)
+        {
+            switch (obj?.Kind)
+            {
+                case RObjBase.EnumObjectKind.Barcode:
+                    using (frmObjBarcode form = new frmObjBarcode())
+                    {
+                        form.SetObject(pnlGraph, obj);
+                        if (form.ShowDialog(this) == DialogResult.OK)
+                        {
+                            form.UpdateObject(obj);
+                        }
+                    }
+                    break;
+                case RObjBase.EnumObjectKind.QR:
+                    using (frmObjQR form = new frmObjQR())
+                    {
+                        form.SetObject(pnlGraph, obj);
+                        if (form.ShowDialog(this) == DialogResult.OK)
+                        {
+                            form.UpdateObject(obj);
+                        }
+                    }
+                    break;
+                case RObjBase.EnumObjectKind.Shape:
+                    using (frmObjLine form = new frmObjLine())
+                    {
+                        form.SetObject(obj);
+                        if (form.ShowDialog(this) == DialogResult.OK)
+                        {
+                            form.UpdateObject(obj);
+                        }
+                    }
+                    break;
+            }
+            pnlGraph.Refresh();
+        }
+
+        private void EditHeaderFooter()
+        {
+            using (frmHeaderFooter form = new frmHeaderFooter())
+            {
+                form.SetObject(pnlGraph);
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    form.UpdateObject(pnlGraph);
+                    pnlGraph.Refresh();
+                }
+            }
+        }
+
+        private void EditOption()
+        {
+            using (frmLayoutOption form = new frmLayoutOption())
+            {
+                form.LayoutDataFolderPath = layoutDataFolderPath;
+                form.PrinterDataFolderPath = printerDataFolderPath;
+                form.SetObject(pnlGraph);
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    form.UpdateObject(pnlGraph);
+                }
+            }
+            LoadFolders();
+        }
+    }
+}
