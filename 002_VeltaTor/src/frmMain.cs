@@ -116,7 +116,14 @@ namespace VeltaTor
             mnuLockAll.Click += (s, e) => pnlGraph.LockedAll = mnuLockAll.Checked;
             edit.DropDownItems.Add(mnuLockAll);
             mnuAlign = new ToolStripMenuItem("&Align") { CheckOnClick = true };
-            mnuAlign.Click += (s, e) => align.Visible = mnuAlign.Checked;
+            mnuAlign.Click += (s, e) =>
+            {
+                if (align == null)
+                {
+                    align = new frmAlign(ref pnlGraph) { Owner = this };
+                }
+                align.Visible = mnuAlign.Checked;
+            };
             edit.DropDownItems.Add(mnuAlign);
             edit.DropDownOpening += (s, e) =>
             {
@@ -135,8 +142,6 @@ namespace VeltaTor
             Controls.Add(rulerH);
             Controls.Add(menu);
             MainMenuStrip = menu;
-
-            align = new frmAlign(ref pnlGraph) { Owner = this };
 
             LoadFolders();
             Directory.CreateDirectory(layoutDataFolderPath);
