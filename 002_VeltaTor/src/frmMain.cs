@@ -168,7 +168,13 @@ namespace VeltaTor
         /// </summary>
         public bool IsUpdateData()
         {
-            return !pnlGraph.Equals(savedGraph);
+            // Compared as a fresh copy, since a table cell's focus colour follows the selection and
+            // takes part in Equals.
+            using (RGraphPaperPanel graph = new RGraphPaperPanel())
+            {
+                pnlGraph.Assign(graph);
+                return !graph.Equals(savedGraph);
+            }
         }
 
         private void TakeCopy()
