@@ -120,7 +120,7 @@ namespace VeltaTor
             {
                 if (align == null)
                 {
-                    align = new frmAlign(ref pnlGraph) { Owner = this };
+                    align = new frmAlign(ref pnlGraph) { Owner = this, Location = pnlGraph.PointToScreen(new Point(pnlGraph.Width - 200, 10)) };
                 }
                 align.Visible = mnuAlign.Checked;
             };
