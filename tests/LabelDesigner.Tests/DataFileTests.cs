@@ -16,10 +16,10 @@ public class DataFileTests
         string path = Path.Combine(Path.GetTempPath(), "labeldata-" + Guid.NewGuid() + ".csv");
         File.WriteAllText(path, "code,name\n4901234567894,Apple\n4909876543218,Cherry\n");
         using RFileRead reader = new RFileRead();
-        List<string> rows = reader.FileRead(path, "", 1, false, 2, 10, 0, false);
-        Assert.Equal(2, rows.Count);
-        Assert.Equal("4901234567894", reader.GetData(0, 0, true));
-        Assert.Equal("Cherry", reader.GetData(1, 1, true));
+        List<string> rows = reader.FileRead(path, "", 1, false, 2, 2, 0, false);
+        Assert.Equal(new List<string> { "code,name", "4901234567894,Apple", "4909876543218,Cherry" }, rows);
+        Assert.Equal("4901234567894", reader.GetData(0, 1, true));
+        Assert.Equal("Cherry", reader.GetData(1, 2, true));
     }
 
     [Fact]
@@ -31,12 +31,12 @@ public class DataFileTests
         Assert.Equal(new List<string> { "Sheet1", "Data" }, reader.GetExcelSheetsName(path));
 
         List<string> visible = reader.FileRead(path, "Data", 1, true, 2, 3, 0, false);
-        Assert.Equal(new[] { "Code\tName\tPrice", "1001\tApple\t100", "1003\tCherry\t250" },
-            visible.Select(r => string.Join("\t", r.Split('\t').Take(3))).ToArray());
+        Assert.Equal(new[] { "Code Name Price", "1001 Apple 100", "1003 Cherry 250" },
+            visible.Select(r => r.Replace(RFileRead.separator, " ")).ToArray());
 
         List<string> all = reader.FileRead(path, "Data", 1, true, 2, 3, 0, true);
         Assert.Equal(4, all.Count);
-        Assert.StartsWith("1002\tBanana\t1.5", all[2]);
+        Assert.Equal(new List<string> { "1002", "Banana", "1.5" }, RFileRead.GetRowData(all, 2, true));
     }
 
     /// <summary>Writes a minimal .xlsx: "Sheet1", then "Data" whose row 3 is hidden.</summary>

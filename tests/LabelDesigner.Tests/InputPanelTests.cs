@@ -10,12 +10,15 @@ namespace LabelDesigner.Tests;
 
 public class InputPanelTests
 {
+    private static IEnumerable<Control> All(Control parent) =>
+        parent.Controls.Cast<Control>().SelectMany(c => All(c).Prepend(c));
+
     [Fact]
     public void TypedDataHostBuildsTheKindsPanelAndVerifiesItsEntry()
     {
         using RBarcodeInput host = new RBarcodeInput();
         host.SetBarcode(REnum.EnumBarcode.JAN, 2);
-        Assert.IsType<RBarcodeInputJan8>(host.Controls.Cast<Control>().Last());
+        Assert.Single(All(host).OfType<RBarcodeInputJan8>());
 
         host.Data1 = "4901234";
         host.VerifyInputData();
@@ -30,7 +33,7 @@ public class InputPanelTests
     {
         using RAutoInputBarcode host = new RAutoInputBarcode();
         host.SetBarcode(REnum.EnumBarcode.CODE39, 0);
-        Assert.IsType<RAutoInputCode39>(host.Controls.Cast<Control>().Last());
+        Assert.Single(All(host).OfType<RAutoInputCode39>());
 
         host.HeadStr = "A";
         host.Format = 2;
@@ -41,8 +44,9 @@ public class InputPanelTests
         host.VerifyInputData();
         Assert.Equal("A14", host.GetEndData);
 
-        host.StartNum = 95;
-        host.AddNum = 10;
+        host.Format = 6;
+        host.StartNum = 999990;
+        host.AddNum = 20;
         host.SetCalcNum();
         Exception e = Assert.ThrowsAny<Exception>(() => host.VerifyInputData());
         Assert.Contains("終了番号", e.Message);
