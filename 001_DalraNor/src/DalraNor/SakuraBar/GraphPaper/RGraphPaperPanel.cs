@@ -4854,6 +4854,13 @@ namespace DalraNor.SakuraBar.GraphPaper
                 return;
             }
 
+            // The page is drawn on a bitmap at the printer's resolution, then put on the paper:
+            // libgdiplus places text on a print page in points whatever the page unit.
+            using Bitmap pageImage = new Bitmap(printPaperPixcelSize.Width, printPaperPixcelSize.Height);
+            pageImage.SetResolution((float)printerDpi.Width, (float)printerDpi.Height);
+            using Graphics pageGraphics = Graphics.FromImage(pageImage);
+            g = pageGraphics;
+            g.SmoothingMode = SmoothingMode.AntiAlias;
             RectangleF saveRegion = g.ClipBounds;
             try
             {
@@ -4961,6 +4968,7 @@ namespace DalraNor.SakuraBar.GraphPaper
                         e.HasMorePages = true;
                     }
                 }
+                e.Graphics.DrawImage(pageImage, 0, 0, pageImage.Width, pageImage.Height);
             }
         }
 
