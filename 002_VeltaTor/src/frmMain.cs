@@ -360,6 +360,8 @@ namespace VeltaTor
         {
             PrintDocument printDoc = new PrintDocument();
             RPrinterDialogSupport.LoadPrinterSetting(PrinterSettingFilePath, printDoc);
+            // The panel prints from FromPage on, and nothing from page 0: all pages start at 1.
+            printDoc.PrinterSettings.FromPage = 1;
             printDoc.BeginPrint += (s, e) => e.Cancel = !pnlGraph.InitLabelPrint(e);
             printDoc.PrintPage += (s, e) => pnlGraph.DrawPrint(e);
             printDoc.EndPrint += (s, e) => pnlGraph.EndLabelPrint(e);
