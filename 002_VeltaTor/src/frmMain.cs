@@ -253,8 +253,7 @@ namespace VeltaTor
                         string path = form.GetLayoutDataFilePath;
                         if (form.IsNewLabel)
                         {
-                            // frmOpen joins a new name to the folder with a backslash.
-                            CreateLayout(Path.GetFileNameWithoutExtension(path.Replace('\\', '/')));
+                            CreateLayout(Path.GetFileNameWithoutExtension(path));
                         }
                         else if (pnlGraph.LoadFromBinaryFile(path, path.EndsWith(".sb6")))
                         {

@@ -115,7 +115,7 @@ namespace VeltaTor
                 // returns the selected entry's existing .sb8 or .sb6 path.
                 if (isNew)
                 {
-                    return layoutDataFolderPath + "\\" + newFile + ".sb8";
+                    return layoutDataFolderPath + Path.DirectorySeparatorChar + newFile + ".sb8";
                 }
                 else
                 {
@@ -305,7 +305,7 @@ namespace VeltaTor
             int cnt = 0;
             // The copy name is always built from the .sb8 path, even when only a .sb6 file exists.
             string path = GetFilePath();
-            string folderName = Path.GetDirectoryName(path) + "\\";
+            string folderName = Path.GetDirectoryName(path) + Path.DirectorySeparatorChar;
             string fileName = Path.GetFileNameWithoutExtension(path);
             string extName = Path.GetExtension(path);
             fileName = fileName + " コピー(";
@@ -499,7 +499,7 @@ namespace VeltaTor
             ArrayList al = new ArrayList();
 
             // .sb8を優先、なければ.sb6
-            string sb8Path = layoutDataFolderPath + "\\" + lstName.SelectedItem?.ToString() + ".sb8";
+            string sb8Path = layoutDataFolderPath + Path.DirectorySeparatorChar + lstName.SelectedItem?.ToString() + ".sb8";
             // The .sb8 path is always added. The .sb6 path is added only when no .sb8 exists, so a
             // layout with both files touches only the .sb8.
             al.Add(sb8Path);
@@ -507,15 +507,15 @@ namespace VeltaTor
             if (!File.Exists(sb8Path))
             {
                 // .sb8がなければ.sb6も対象に
-                al.Add(layoutDataFolderPath + "\\" + lstName.SelectedItem?.ToString() + ".sb6");
+                al.Add(layoutDataFolderPath + Path.DirectorySeparatorChar + lstName.SelectedItem?.ToString() + ".sb6");
             }
             
             // The printer files live in the printer folder and share the layout's name. Callers
             // check File.Exists for each path.
-            al.Add(printerDataFolderPath + "\\" + lstName.SelectedItem?.ToString() + ".prt");
-            al.Add(printerDataFolderPath + "\\" + lstName.SelectedItem?.ToString() + ".prt.printerName");
-            al.Add(printerDataFolderPath + "\\" + lstName.SelectedItem?.ToString() + ".tmp");
-            al.Add(printerDataFolderPath + "\\" + lstName.SelectedItem?.ToString() + ".tmp.printerName");
+            al.Add(printerDataFolderPath + Path.DirectorySeparatorChar + lstName.SelectedItem?.ToString() + ".prt");
+            al.Add(printerDataFolderPath + Path.DirectorySeparatorChar + lstName.SelectedItem?.ToString() + ".prt.printerName");
+            al.Add(printerDataFolderPath + Path.DirectorySeparatorChar + lstName.SelectedItem?.ToString() + ".tmp");
+            al.Add(printerDataFolderPath + Path.DirectorySeparatorChar + lstName.SelectedItem?.ToString() + ".tmp.printerName");
 
             return al;
         }

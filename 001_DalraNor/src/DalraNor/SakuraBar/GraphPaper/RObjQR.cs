@@ -243,8 +243,8 @@ namespace DalraNor.SakuraBar.GraphPaper
                 // Turns escapes in the stored text back into control characters: backslash-n
                 // becomes CR LF, backslash-t a tab, then a doubled backslash a single one. Stored
                 // A\nB is returned as A, CR LF, B. The setter stores text unchanged, so the
-                // escapes stay in the saved data.
-                return base.DrawData.Replace("\\n", "\r\n").Replace("\\t", "\t").Replace("\\\\", "\\");
+                // escapes stay in the saved data. A new code has no draw text yet and draws none.
+                return (base.DrawData ?? "").Replace("\\n", "\r\n").Replace("\\t", "\t").Replace("\\\\", "\\");
             }
             set
             {
