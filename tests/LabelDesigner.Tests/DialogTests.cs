@@ -1,0 +1,77 @@
+/*
+ * The settings dialogs' contract: SetObject loads an object, a change is made in the dialog and
+ * UpdateObject writes it back. Also the rename dialog, which moves a layout with its printer files.
+ */
+using System.Reflection;
+using CustomClass;
+using DalraNor.SakuraBar;
+using DalraNor.SakuraBar.GraphPaper;
+using VeltaTor;
+using static LabelDesigner.Tests.MainWindowTests;
+
+namespace LabelDesigner.Tests;
+
+public class DialogTests
+{
+    private static readonly RResolution.SizeDecimal Dpi300 = new RResolution.SizeDecimal(300, 300);
+
+    [Fact]
+    public void BarcodeSizePresetRefillsTheModuleWidth()
+    {
+        using RGraphPaperPanel panel = new RGraphPaperPanel();
+        RObjBarcode bar = new RObjBarcode(panel) { Barcode = REnum.EnumBarcode.CODE128 };
+        using frmObjBarcodeSize2 form = new frmObjBarcodeSize2();
+        form.SetObject(bar, Dpi300);
+        Field<ComboBox>(form, "cmbSize").SelectedIndex = 2;
+        form.UpdateObject(bar);
+
+        RObjBarcodeSize size = bar.GetBarcodeSize();
+        Assert.Equal(2, size.EasySize);
+        // The preset snapped to the printer's dots, as the box shows it (three places).
+        Assert.Equal(Math.Round(RResolution.ReCalcMMAtDpi(RObjBarcode.GetModuleWidth(REnum.EnumBarcodes.CODE128, 2), 300M), 3), size.ModuleWidth);
+    }
+
+    [Fact]
+    public void QrDetailsMapTheLevelListOntoTheLevelsAndLockQrOnlySettingsForGs1()
+    {
+        using RGraphPaperPanel panel = new RGraphPaperPanel();
+        RObjQR qr = new RObjQR(panel);
+        using frmObjQRDetailes form = new frmObjQRDetailes();
+        form.SetObject(qr, Dpi300);
+        ComboBox level = Field<ComboBox>(form, "cmbLevel");
+        Assert.Equal(1, level.SelectedIndex);
+        level.SelectedIndex = 3;
+        form.UpdateObject(qr);
+        Assert.Equal(REnum.EnumLevel.H, qr.Level);
+
+        qr.QRType = REnum.EnumQROption.GS1QR;
+        using frmObjQRDetailes gs1 = new frmObjQRDetailes();
+        gs1.SetObject(qr, Dpi300);
+        Assert.False(Field<GroupBox>(gs1, "grpQROnly").Enabled);
+    }
+
+    [Fact]
+    public void RenameMovesTheLayoutAndItsPrinterFilesAndRefusesAnUnchangedName()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "rename-" + Guid.NewGuid());
+        string layout = Directory.CreateDirectory(Path.Combine(dir, "layout")).FullName;
+        string printer = Directory.CreateDirectory(Path.Combine(dir, "printer")).FullName;
+        foreach (string file in new[] { Path.Combine(layout, "Old.sb8"), Path.Combine(printer, "Old.prt"), Path.Combine(printer, "Old.prt.printerName") })
+        {
+            File.WriteAllText(file, "x");
+        }
+
+        using frmOpenChangeName form = new frmOpenChangeName { PrinterDataFolderPath = printer };
+        form.LayoutDataFilePath = Path.Combine(layout, "Old.sb8");
+        MethodInfo ok = typeof(frmOpenChangeName).GetMethod("btnOk_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+        ok.Invoke(form, new object[] { null, EventArgs.Empty });
+        Assert.NotEqual(DialogResult.OK, form.DialogResult);
+
+        Field<TextBox>(form, "txtFileName").Text = "New";
+        ok.Invoke(form, new object[] { null, EventArgs.Empty });
+        Assert.Equal(DialogResult.OK, form.DialogResult);
+        Assert.Equal(Path.Combine(layout, "New.sb8"), form.LayoutDataFilePath);
+        Assert.Equal(new[] { "New.sb8" }, Directory.GetFiles(layout).Select(Path.GetFileName));
+        Assert.Equal(new[] { "New.prt", "New.prt.printerName" }, Directory.GetFiles(printer).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
+    }
+}
