@@ -7,11 +7,12 @@ export MONO_IOMAP=all
 stubs/printer.sh start
 dotnet build LabelDesigner.slnx -c Release -nologo -v q
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+log=$(mktemp)
 set +e
-xvfb-run -a mono "$runner" tests/LabelDesigner.Tests/bin/Release/net48/LabelDesigner.Tests.dll -noshadow | tee /tmp/label-tests.log
+xvfb-run -a mono "$runner" tests/LabelDesigner.Tests/bin/Release/net48/LabelDesigner.Tests.dll -noshadow | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
-summary=$(grep -oE "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" /tmp/label-tests.log | tail -1)
+summary=$(grep -oE "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+" "$log" | tail -1)
 total=$(echo "$summary" | sed -E 's/Total: ([0-9]+).*/\1/')
 errors=$(echo "$summary" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
 failed=$(echo "$summary" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
