@@ -1,0 +1,73 @@
+/*
+ * Printing through the main window's File > Print onto the stand-in PDF printer (stubs/printer.sh,
+ * output in $LABEL_PDF_OUT or /tmp/label-pdf): a sheet of two labels filled from a three-row data
+ * file comes out as a PDF of two pages.
+ */
+using System.Diagnostics;
+using System.Reflection;
+using CustomClass;
+using DalraNor.SakuraBar.GraphPaper;
+using VeltaTor;
+
+namespace LabelDesigner.Tests;
+
+public class PrintTests : IDisposable
+{
+    private const string Key = "Software\\Melvatec\\SakuraBarV8\\Labeler";
+    private static readonly string Docs = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+    // The user's folders (or the program's defaults), put back after the test.
+    private readonly object layoutFolder = RCommon.LoadRegistry(Key, "LayoutDataFolderPath", Path.Combine(Docs, "LabelData"));
+    private readonly object printerFolder = RCommon.LoadRegistry(Key, "PrinterDataFolderPath", Path.Combine(Docs, "PrinterData"));
+
+    public void Dispose()
+    {
+        RCommon.SaveRegistry(Key, "LayoutDataFolderPath", layoutFolder);
+        RCommon.SaveRegistry(Key, "PrinterDataFolderPath", printerFolder);
+    }
+
+    [Fact]
+    public void ThreeRowsOnASheetOfTwoLabelsPrintTwoPages()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "print-" + Guid.NewGuid());
+        Directory.CreateDirectory(dir);
+        RCommon.SaveRegistry(Key, "LayoutDataFolderPath", Path.Combine(dir, "layout"));
+        RCommon.SaveRegistry(Key, "PrinterDataFolderPath", Path.Combine(dir, "printer"));
+        string csv = Path.Combine(dir, "rows.csv");
+        File.WriteAllText(csv, "name\nApple\nCherry\nGrape\n");
+        string outDir = Environment.GetEnvironmentVariable("LABEL_PDF_OUT") ?? "/tmp/label-pdf";
+        string[] before = Directory.GetFiles(outDir, "*.pdf");
+
+        using (frmMain main = new frmMain())
+        {
+            RGraphPaperPanel panel = (RGraphPaperPanel)typeof(frmMain).GetField("pnlGraph", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            panel.LabelCountH = 1;
+            panel.LabelCountV = 2;
+            panel.PaperWidth = 80;
+            panel.PaperHeigth = 40;
+            panel.FilePath = csv;
+            panel.DataStartRow = 2;
+            RObjBase text = panel.AddObject(RObjBase.EnumObjectKind.Text, false);
+            text.UseData = RObjBase.EnumUseData.InsertData;
+            text.Columns = new[] { 1 };
+
+            main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(m => m.Text == "&File")
+                .DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "&Print").PerformClick();
+        }
+
+        // cups-pdf writes the file a moment after Print returns.
+        string pages = "";
+        Stopwatch wait = Stopwatch.StartNew();
+        while (pages == "" && wait.Elapsed < TimeSpan.FromSeconds(60))
+        {
+            System.Threading.Thread.Sleep(500);
+            foreach (string pdf in Directory.GetFiles(outDir, "*.pdf").Except(before))
+            {
+                using Process info = Process.Start(new ProcessStartInfo("pdfinfo", "\"" + pdf + "\"") { RedirectStandardOutput = true, UseShellExecute = false });
+                string output = info.StandardOutput.ReadToEnd();
+                info.WaitForExit();
+                pages = info.ExitCode == 0 ? output.Split('\n').Single(l => l.StartsWith("Pages:")).Substring(6).Trim() : "";
+            }
+        }
+        Assert.Equal("2", pages);
+    }
+}
