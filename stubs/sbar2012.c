@@ -906,6 +906,15 @@ static int draw(const char *inCode, Params *q, void *hdc, double x, double y, in
     return r ? r : p.warning;
 }
 
+/* the fields that the pixel and the millimetre info structs share, unit-free */
+#define COPY_COMMON(q, info) do { \
+    (q).kind = (info)->Barcode; (q).cd = (info)->CheckDigit; (q).isFlat = (info)->IsFlat; \
+    (q).isStacked = (info)->IsStacked; (q).segments = (info)->Seguments; \
+    (q).fore = (info)->ForeColor; (q).back = (info)->BackColor; (q).backFlag = (info)->BackColorFlag; \
+    (q).align = (info)->BarcodeAlign; (q).rotate = (info)->Rotate; \
+    (q).drawString = (info)->DrawString; (q).stringAlign = (info)->StringAlign; \
+} while (0)
+
 int SBarDrawPixcel(const char *inCode, DrawBarcodePixcelInfo *info, void *hDC, int x, int y,
                    int *width, int *height)
 {
@@ -913,18 +922,7 @@ int SBarDrawPixcel(const char *inCode, DrawBarcodePixcelInfo *info, void *hDC, i
     double dpix, dpiy;
     memset(&q, 0, sizeof q);
     render_dpi(hDC, &dpix, &dpiy);
-    q.kind = info->Barcode;
-    q.cd = info->CheckDigit;
-    q.isFlat = info->IsFlat;
-    q.isStacked = info->IsStacked;
-    q.segments = info->Seguments;
-    q.fore = info->ForeColor;
-    q.back = info->BackColor;
-    q.backFlag = info->BackColorFlag;
-    q.align = info->BarcodeAlign;
-    q.rotate = info->Rotate;
-    q.drawString = info->DrawString;
-    q.stringAlign = info->StringAlign;
+    COPY_COMMON(q, info);
     q.mw = info->ModuleWidth > 0 ? info->ModuleWidth : 1;
     q.addBlack = info->AddModuleWidthBlack;
     q.height = info->Height;
@@ -952,18 +950,7 @@ int SBarDrawWhole(const char *inCode, double wholeWidth, DrawBarcodeInfo *info, 
     int turned = info->Rotate == 2 || info->Rotate == 4;
     dlen = turned ? dy : dx;
     double dh = turned ? dx : dy;
-    q.kind = info->Barcode;
-    q.cd = info->CheckDigit;
-    q.isFlat = info->IsFlat;
-    q.isStacked = info->IsStacked;
-    q.segments = info->Seguments;
-    q.fore = info->ForeColor;
-    q.back = info->BackColor;
-    q.backFlag = info->BackColorFlag;
-    q.align = info->BarcodeAlign;
-    q.rotate = info->Rotate;
-    q.drawString = info->DrawString;
-    q.stringAlign = info->StringAlign;
+    COPY_COMMON(q, info);
     q.mw = MM2PX(info->ModuleWidth, dlen);
     q.whole = MM2PX(wholeWidth, dlen);
     q.addBlack = MM2PX(info->AddModuleWidthBlack, dlen);

@@ -22,18 +22,22 @@ using CustomClass;
 public class frmObjBarcodeSize6 : Form
 {
 	private Font newFont;
-	private RResolution.SizeDecimal printerRealDPI;
-	private REnum.EnumBarcodes barcode;
+	protected RResolution.SizeDecimal printerRealDPI;
+	protected REnum.EnumBarcodes barcode;
 	private bool isStopEvent;
 
-	private RadioButton rdoBarcodeEasy, rdoBarcodeDetails, rdoBarcodeWhole;
-	private GroupBox grpBarcodeEasy, grpBarcodeDetails, grpBarcodeWhole, grpBarcodeCorrect, grpUnderString;
-	private ComboBox cmbSize, cmbCorrect, cmbAlign;
-	private RNumTextBox txtModule, txtHeight, txtWidthWhole, txtHeightWhole, txtCorrect, txtQuietZone, txtStrPosY;
+	private RadioButton rdoBarcodeEasy, rdoBarcodeDetails;
+	protected RadioButton rdoBarcodeWhole;
+	private GroupBox grpBarcodeEasy, grpBarcodeCorrect, grpUnderString;
+	protected GroupBox grpBarcodeDetails, grpBarcodeWhole;
+	protected ComboBox cmbSize;
+	private ComboBox cmbCorrect, cmbAlign;
+	protected RNumTextBox txtModule, txtHeight;
+	private RNumTextBox txtWidthWhole, txtHeightWhole, txtCorrect, txtQuietZone, txtStrPosY;
 	private Label lblCorrect;
 	private RFontComboBox cmbFont;
 	private RNumComboBox cmbFontSize;
-	private RGradientButton btnOk, btnCancel;
+	protected RGradientButton btnOk, btnCancel;
 
 	public frmObjBarcodeSize6()
 	{
@@ -86,7 +90,7 @@ public class frmObjBarcodeSize6 : Form
 	/// <summary>
 	/// 画面へ設定する
 	/// </summary>
-	public void SetObject(RObjBarcode obj, RResolution.SizeDecimal dpi)
+	public virtual void SetObject(RObjBarcode obj, RResolution.SizeDecimal dpi)
 	{
 		RObjBarcodeSize sizeObj = obj.GetBarcodeSize();
 		this.printerRealDPI = dpi;
@@ -119,7 +123,7 @@ public class frmObjBarcodeSize6 : Form
 	/// <summary>
 	/// オブジェクトへ設定する
 	/// </summary>
-	public void UpdateObject(RObjBarcode obj)
+	public virtual void UpdateObject(RObjBarcode obj)
 	{
 		RObjBarcodeSize sizeObj = obj.GetBarcodeSize();
 		if (this.rdoBarcodeEasy.Checked)
@@ -158,7 +162,7 @@ public class frmObjBarcodeSize6 : Form
 	/// <summary>
 	/// [サイズ]設定
 	/// </summary>
-	private void UpdateSize()
+	protected virtual void UpdateSize()
 	{
 		this.txtModule.DataValue = RResolution.ReCalcMMAtDpi(RObjBarcode.GetModuleWidth(this.barcode, this.cmbSize.SelectedIndex), this.printerRealDPI.Width);
 		this.txtHeight.DataValue = RResolution.ReCalcMMAtDpi(RObjBarcode.GetBarcodeHeight(this.barcode, this.cmbSize.SelectedIndex), this.printerRealDPI.Height);
@@ -176,7 +180,7 @@ public class frmObjBarcodeSize6 : Form
 	/// <summary>
 	/// Adds a caption and a millimetre (or dot) box to a group.
 	/// </summary>
-	private static RNumTextBox AddNumBox(Control parent, string caption, string unit, int y, string format, decimal max)
+	protected static RNumTextBox AddNumBox(Control parent, string caption, string unit, int y, string format, decimal max)
 	{
 		RNumTextBox txt = new RNumTextBox { Location = new Point(130, y), Size = new Size(70, 23), NumberFormat = format, MaxValue = max, TextAlign = HorizontalAlignment.Right, ImeMode = ImeMode.Disable };
 		parent.Controls.Add(new Label { Text = caption, Location = new Point(12, y + 3), AutoSize = true });
