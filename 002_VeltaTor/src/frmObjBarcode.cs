@@ -376,8 +376,8 @@ public class frmObjBarcode : Form
 
 	/// <summary>
 	/// Takes focus first so the focused input control's Leave/Validating events run before
-	/// verification. A failed check shows the message and sets DialogResult to None, which keeps
-	/// the form open. File-column input is not verified here.
+	/// verification. A failed check shows the message and returns with DialogResult None, which keeps
+	/// the form open; otherwise DialogResult is set to OK. File-column input is not verified here.
 	/// </summary>
 	private void btnOk_Click(object sender, EventArgs e)
 	{
@@ -393,6 +393,7 @@ public class frmObjBarcode : Form
 				rBarcodeInput.Focus();
 				MessageBox.Show(ex.Message, rdoTextData.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				base.DialogResult = DialogResult.None;
+				return;
 			}
 		}
 		else if (rdoAutoCount.Checked)
@@ -406,8 +407,10 @@ public class frmObjBarcode : Form
 				rAutoInputBarcode.Focus();
 				MessageBox.Show(ex2.Message, rdoAutoCount.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				base.DialogResult = DialogResult.None;
+				return;
 			}
 		}
+		base.DialogResult = DialogResult.OK;
 	}
 
 	/// <summary>
@@ -1324,7 +1327,6 @@ public class frmObjBarcode : Form
 		this.btnCancel.UseVisualStyleBackColor = false;
 		this.btnOk.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 		this.btnOk.Cursor = System.Windows.Forms.Cursors.Hand;
-		this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
 		this.btnOk.EndColor = System.Drawing.Color.LightCyan;
 		this.btnOk.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
 		this.btnOk.Location = new System.Drawing.Point(602, 11);

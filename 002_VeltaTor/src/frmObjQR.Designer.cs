@@ -395,7 +395,6 @@ namespace VeltaTor
 			//
 			this.btnOk.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.btnOk.Cursor = Cursors.Hand;
-			this.btnOk.DialogResult = DialogResult.OK;
 			this.btnOk.EndColor = Color.LightCyan;
 			this.btnOk.GradientMode = LinearGradientMode.ForwardDiagonal;
 			this.btnOk.Location = new Point(558, 13);

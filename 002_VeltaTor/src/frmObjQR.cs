@@ -300,8 +300,9 @@ namespace VeltaTor
 
 			EnumQROption qrType = (EnumQROption)(this.cmbQRType.SelectedIndex);
 
-			// Any check that fails sets DialogResult to None, which cancels the OK result set on
-			// the button and keeps the form open.
+			// Any check that fails sets result to None, which keeps the form open; otherwise the
+			// form closes with OK.
+			DialogResult result = DialogResult.OK;
 			if ((this.rdoTextData.Checked)) {
 				string errMsg = "";
 				if ((qrType == EnumQROption.GS1QR_TEXT)) {
@@ -315,7 +316,7 @@ namespace VeltaTor
 				if ((errMsg.Length > 0)) {
 					this.rBarcodeInput.Focus();
 					MessageBox.Show(errMsg, this.rdoTextData.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-					this.DialogResult = DialogResult.None;
+					result = DialogResult.None;
 				}
 			} else if ((this.rdoAutoCount.Checked)) {
 				// GS1QR and text counters only make copies, so only the fixed header is checked.
@@ -324,7 +325,7 @@ namespace VeltaTor
 					if ((errMsg.Length > 0)) {
 						this.rAutoInputBarcode.Focus();
 						MessageBox.Show(errMsg, this.rdoAutoCount.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-						this.DialogResult = DialogResult.None;
+						result = DialogResult.None;
 					}
 				} else if ((qrType == EnumQROption.GS1QR_TEXT)) {
 					string code;
@@ -332,7 +333,7 @@ namespace VeltaTor
 					if ((errMsg.Length > 0)) {
 						this.rAutoInputBarcode.Focus();
 						MessageBox.Show(errMsg, this.rdoAutoCount.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-						this.DialogResult = DialogResult.None;
+						result = DialogResult.None;
 					}
 				} else {
 					try {
@@ -341,7 +342,7 @@ namespace VeltaTor
 					} catch (Exception ex) {
 						this.rAutoInputBarcode.Focus();
 						MessageBox.Show(ex.Message, this.rdoAutoCount.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-						this.DialogResult = DialogResult.None;
+						result = DialogResult.None;
 					}
 					// A plain QR counter checks both the first and the last generated value. The
 					// end value is checked only when the start value passes, so at most one
@@ -353,10 +354,11 @@ namespace VeltaTor
 					if ((errMsg.Length > 0)) {
 						this.rAutoInputBarcode.Focus();
 						MessageBox.Show(errMsg, this.rdoAutoCount.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-						this.DialogResult = DialogResult.None;
+						result = DialogResult.None;
 					}
 				}
 			}
+			this.DialogResult = result;
 		}
 
 		/// <summary>

@@ -180,7 +180,6 @@ namespace VeltaTor
             //
             btnOk.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             btnOk.Cursor = System.Windows.Forms.Cursors.Hand;
-            btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             btnOk.EndColor = System.Drawing.Color.LightCyan;
             btnOk.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
             btnOk.Location = new System.Drawing.Point(372, 372);

@@ -458,9 +458,11 @@ namespace VeltaTor
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            // btnOk already has DialogResult.OK set, so the form closes unless CheckOpenFile
-            // resets DialogResult to None. The return value is not needed here.
-            CheckOpenFile();
+            // The form closes with OK only when CheckOpenFile passes; otherwise it stays open.
+            if (CheckOpenFile())
+            {
+                this.DialogResult = DialogResult.OK;
+            }
         }
 
         /// <summary>

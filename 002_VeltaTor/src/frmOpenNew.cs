@@ -77,7 +77,9 @@ namespace VeltaTor
             {
                 MessageBox.Show(MSG002, MSG001, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 DialogResult = DialogResult.None;
+                return;
             }
+            DialogResult = DialogResult.OK;
         }
 
         private void btnOpenFolder_Click(object sender, EventArgs e)
@@ -94,7 +96,7 @@ namespace VeltaTor
         {
             txtFileName = new TextBox { ImeMode = ImeMode.Hiragana, Location = new Point(14, 30), MaxLength = 256, Size = new Size(540, 23) };
             btnOpenFolder = new CustomComponent.RGradientButton { Location = new Point(14, 63), Size = new Size(120, 25), StartColor = Color.LightCyan, EndColor = Color.LightCyan, Text = "保存先フォルダ" };
-            btnOk = new CustomComponent.RGradientButton { DialogResult = DialogResult.OK, Location = new Point(372, 63), Size = new Size(88, 25), StartColor = Color.LightCyan, EndColor = Color.LightCyan, Text = "作成" };
+            btnOk = new CustomComponent.RGradientButton { Location = new Point(372, 63), Size = new Size(88, 25), StartColor = Color.LightCyan, EndColor = Color.LightCyan, Text = "作成" };
             btnCancel = new CustomComponent.RGradientButton { DialogResult = DialogResult.Cancel, Location = new Point(467, 63), Size = new Size(88, 25), StartColor = Color.LightCyan, EndColor = Color.LightCyan, Text = "キャンセル" };
             btnOk.Click += btnOk_Click;
             btnOpenFolder.Click += btnOpenFolder_Click;

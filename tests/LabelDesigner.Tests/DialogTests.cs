@@ -1,10 +1,12 @@
 /*
  * The settings dialogs' contract: SetObject loads an object, a change is made in the dialog and
- * UpdateObject writes it back. Also the rename dialog, which moves a layout with its printer files.
+ * UpdateObject writes it back. Also the rename dialog, which moves a layout with its printer files,
+ * and the barcode dialog, which stays open on a wrong entry.
  */
 using System.Reflection;
 using CustomClass;
 using DalraNor.SakuraBar;
+using DalraNor.SakuraBar.BarcodeInput;
 using DalraNor.SakuraBar.GraphPaper;
 using VeltaTor;
 using static LabelDesigner.Tests.MainWindowTests;
@@ -73,5 +75,41 @@ public class DialogTests
         Assert.Equal(Path.Combine(layout, "New.sb8"), form.LayoutDataFilePath);
         Assert.Equal(new[] { "New.sb8" }, Directory.GetFiles(layout).Select(Path.GetFileName));
         Assert.Equal(new[] { "New.prt", "New.prt.printerName" }, Directory.GetFiles(printer).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
+    }
+
+    [Fact]
+    public void BarcodeDialogStaysOpenOnAWrongEntryAndClosesWithOkOnARightOne()
+    {
+        using RGraphPaperPanel panel = new RGraphPaperPanel();
+        RObjBarcode bar = new RObjBarcode(panel) { UseData = RObjBase.EnumUseData.DirectData };
+        using frmObjBarcode form = new frmObjBarcode();
+        form.SetObject(panel, bar);
+        RBarcodeInput input = Field<RBarcodeInput>(form, "rBarcodeInput");
+        string caption = null, closedWith = null;
+        // The entry the dialog starts closing with: Mono starts closing as soon as DialogResult is set.
+        form.FormClosing += (s, e) => closedWith ??= input.Data1;
+        WhenShown<frmObjBarcode>(f =>
+        {
+            // The error message is modal, so it is closed from a timer in its own loop.
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(b => b.GetType().Name == "MessageBoxForm");
+                if (box != null)
+                {
+                    timer.Dispose();
+                    caption = box.Text;
+                    box.Close();
+                }
+            };
+            timer.Start();
+            input.Data1 = "12345";
+            Field<Button>(f, "btnOk").PerformClick();
+            input.Data1 = "490123456789";
+            Field<Button>(f, "btnOk").PerformClick();
+        });
+        Assert.Equal(DialogResult.OK, form.ShowDialog());
+        Assert.Equal(Field<RadioButton>(form, "rdoTextData").Text, caption);
+        Assert.Equal("490123456789", closedWith);
     }
 }
