@@ -819,7 +819,7 @@ static int build(const Prep *p, const struct zint_symbol *s, Params *q, Layout *
     if (font > 0) {
         char t[300];
         const char *src = p->useZintText ? (s->text[0] ? (const char *)s->text : p->hrt)
-                          : (q->drawString == 3 ? p->text : p->textss);
+                          : (q->drawString == 3 || !p->textss[0] ? p->text : p->textss);
         snprintf(t, sizeof t, "%s", src);
         double ty = barsH + q->posY;
         snprintf(l->fontname, sizeof l->fontname, "%s", q->font);

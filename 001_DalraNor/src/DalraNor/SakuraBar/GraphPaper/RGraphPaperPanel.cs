@@ -309,7 +309,7 @@ namespace DalraNor.SakuraBar.GraphPaper
             PreviewLabel,
             PreviewPaper,
             Print,
-            // A placeholder-frame mode that RObjBarcode tests for; the panel never enters it.
+            // A placeholder-frame mode that RObjBarcode and RObjQR test for; the panel never enters it.
             VirtualFrame,
         }
         /// <summary>
@@ -3671,6 +3671,10 @@ namespace DalraNor.SakuraBar.GraphPaper
             foreach (RObjBase obj in this.SelectObjects)
             {
                 RObjBase newObj = this.AddObject(obj.Kind, false);
+                if (newObj == null)
+                {
+                    continue;
+                }
                 copyObjs.Add(newObj);
 
                 // All properties are copied from the source, then the copy is offset 3 mm right

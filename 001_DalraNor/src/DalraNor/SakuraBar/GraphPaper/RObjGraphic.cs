@@ -307,10 +307,10 @@ namespace DalraNor.SakuraBar.GraphPaper
                 return;
             }
 
-            // プレビュー表示で写真非表示の場合
-            if (mode == RGraphPaperPanel.EnumDispMode.PreviewLabel || mode == RGraphPaperPanel.EnumDispMode.PreviewPaper)
+            // レイアウト表示で写真非表示の場合
+            if (mode == RGraphPaperPanel.EnumDispMode.Layout)
             {
-                // With pictures hidden or no image, preview uses the base drawing instead of an
+                // With pictures hidden or no image, layout uses the base drawing instead of an
                 // empty box.
                 if (!this.Parent.IsDispPicture || bmp == null)
                 {
@@ -329,9 +329,9 @@ namespace DalraNor.SakuraBar.GraphPaper
 
         public override void DrawBackGround(Graphics g, RResolution.SizeDecimal dpi, RGraphPaperPanel.EnumDispMode mode)
         {
-            // The background is filled only in preview; in layout and print the image is drawn
+            // The background is filled only in layout; in preview and print the image is drawn
             // over whatever is already there.
-            if (mode == RGraphPaperPanel.EnumDispMode.PreviewLabel || mode == RGraphPaperPanel.EnumDispMode.PreviewPaper)
+            if (mode == RGraphPaperPanel.EnumDispMode.Layout)
             {
                 base.DrawBackGround(g, dpi, mode);
             }

@@ -604,9 +604,9 @@ namespace DalraNor.SakuraBar.GraphPaper
             // on top.
             this.DrawBackGround(g, dpi, mode);
 
-            if (mode == RGraphPaperPanel.EnumDispMode.PreviewLabel || mode == RGraphPaperPanel.EnumDispMode.PreviewPaper)
+            if (mode == RGraphPaperPanel.EnumDispMode.VirtualFrame)
             {
-                // Preview never draws the code. The text-only GS1 type uses the overload that also
+                // VirtualFrame never draws the code. The text-only GS1 type uses the overload that also
                 // takes the printer dpi; every other type shows its text.
                 if (this.QRType == REnum.EnumQROption.GS1QR_TEXT)
                 {
@@ -619,7 +619,7 @@ namespace DalraNor.SakuraBar.GraphPaper
             }
             else
             {
-                // In layout and print, the text-only GS1 type still draws text and every other
+                // In layout, preview and print, the text-only GS1 type still draws text and every other
                 // type draws the code.
                 if (this.QRType == REnum.EnumQROption.GS1QR_TEXT)
                 {
@@ -639,9 +639,9 @@ namespace DalraNor.SakuraBar.GraphPaper
 
         public virtual void DrawQR(Graphics g, RResolution.SizeDecimal dpi, RResolution.SizeDecimal printerDpi, RGraphPaperPanel.EnumDispMode mode)
         {
-            // Paint never calls this in preview; this check keeps any other caller from drawing
+            // Paint never calls this in VirtualFrame; this check keeps any other caller from drawing
             // the code there.
-            if (mode == RGraphPaperPanel.EnumDispMode.PreviewLabel || mode == RGraphPaperPanel.EnumDispMode.PreviewPaper)
+            if (mode == RGraphPaperPanel.EnumDispMode.VirtualFrame)
             {
                 return;
             }

@@ -1679,7 +1679,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 				{
 					SelectObjectControl(isControl, obj);
 				}
-				if(obj.MouseButtonState != EnumMouseState.Up)
+				if(obj.MouseButtonState != EnumMouseState.Down)
 				{
 					MouseButtonState = obj.MouseButtonState;
 					clicks.Add(obj);
@@ -1706,7 +1706,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 
 			// With no handle pressed the base class handles the move; otherwise the groups or the
 			// whole table are resized.
-			if(MouseButtonState == EnumMouseState.Up)
+			if(MouseButtonState == EnumMouseState.Down)
 			{
 				retValue = base.ObjectMouseMove(e, p);
 			}

@@ -1,0 +1,65 @@
+/*
+ * The drawing panel as the main window and the preview use it: a QR code shows in the label
+ * preview, and a table dragged by one of its cells moves.
+ */
+using System.Reflection;
+using CustomClass;
+using DalraNor.SakuraBar.GraphPaper;
+
+namespace LabelDesigner.Tests;
+
+public class PanelTests
+{
+    private static RGraphPaperPanel NewPanel() => new RGraphPaperPanel
+    {
+        Dock = DockStyle.Fill, GraphKind = RObjBase.EnumObjectKind.Ex, Mode = RGraphPaperPanel.EnumDispMode.Layout,
+    };
+
+    [Fact]
+    public void QrCodeIsDrawnInTheLabelPreview()
+    {
+        using RGraphPaperPanel panel = NewPanel();
+        panel.Size = new Size(600, 600);
+        panel.PrinterRealDpiH = panel.PrinterRealDpiV = 300;
+        RObjQR qr = (RObjQR)panel.AddObject(RObjBase.EnumObjectKind.QR, true);
+        qr.UseData = RObjBase.EnumUseData.DirectData;
+        qr.Data = "LABEL-0001";
+        // As frmPreview sets up its panel: the label view (grid off, so only the code is dark), then the data.
+        panel.Mode = RGraphPaperPanel.EnumDispMode.PreviewLabel;
+        panel.IsDrawGrid = false;
+        panel.LoadData(true, out _);
+
+        using Bitmap bmp = new Bitmap(600, 600);
+        panel.DrawToBitmap(bmp, new Rectangle(0, 0, 600, 600));
+        Rectangle r = qr.ClientRectangle;
+        int dark = Enumerable.Range(r.Left, r.Width).Sum(x => Enumerable.Range(r.Top, r.Height).Count(y => bmp.GetPixel(x, y).GetBrightness() < 0.5f));
+        Assert.True(dark > 100, $"{dark} dark pixels in {r}");
+    }
+
+    [Fact]
+    public void TableDraggedByACellMoves()
+    {
+        using Form form = new Form { Size = new Size(600, 500) };
+        RGraphPaperPanel panel = NewPanel();
+        form.Controls.Add(panel);
+        form.Show();
+        Application.DoEvents();
+        RObjBase table = panel.AddObject(RObjBase.EnumObjectKind.Table, new Point(2, 2), new RResolution.SizeDecimal(20, 10), 0.5m, true);
+        decimal left = table.MMLeft, top = table.MMTop;
+
+        // The panel reads the pointer from the screen, so the pointer is put where each event is.
+        Point start = new Point(table.ClientRectangle.Left + 20, table.ClientRectangle.Top + 10);
+        void Mouse(string on, int dx, int dy)
+        {
+            Cursor.Position = panel.PointToScreen(new Point(start.X + dx, start.Y + dy));
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, start.X + dx, start.Y + dy, 0);
+            typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { e });
+        }
+        Mouse("OnMouseDown", 0, 0);
+        Mouse("OnMouseMove", 20, 0);
+        Mouse("OnMouseMove", 40, 20);
+        Mouse("OnMouseUp", 40, 20);
+
+        Assert.True(table.MMLeft > left && table.MMTop > top, $"({left}, {top}) -> ({table.MMLeft}, {table.MMTop})");
+    }
+}
