@@ -2,14 +2,16 @@
  * The main window: one RGraphPaperPanel with a ruler on top and on the left, and a menu that
  * opens, saves, previews and prints layouts, adds objects, edits the selection and opens the
  * settings dialogs. Double-clicking a barcode, QR code or shape (or a barcode or QR cell of a
- * table) opens its dialog. The layout and printer folders are kept in the registry under the
- * program's key. A copy of the panel taken at every load and save (savedGraph) tells IsUpdateData
+ * table) opens its dialog. A property grid on the right shows the selected object, the selected
+ * table cells or, with nothing selected, the sheet (the panel itself). The layout and printer
+ * folders and the Settings > Options values are kept in the registry under the program's key. A copy of the panel taken at every load and save (savedGraph) tells IsUpdateData
  * whether the layout has unsaved changes. Menus and controls are built in code.
  */
 using CustomClass;
 using DalraNor.SakuraBar;
 using DalraNor.SakuraBar.GraphPaper;
 using System.Drawing.Printing;
+using System.Globalization;
 
 namespace VeltaTor
 {
@@ -35,6 +37,7 @@ namespace VeltaTor
 
         private RGraphPaperPanel pnlGraph = new RGraphPaperPanel();
         private RGraphPaperPanel savedGraph;
+        private PropertyGrid grdProperty = new PropertyGrid { Dock = DockStyle.Right, Width = 280 };
         private frmAlign align;
         private ToolStripMenuItem mnuLockAll;
         private ToolStripMenuItem mnuAlign;
@@ -77,34 +80,51 @@ namespace VeltaTor
             pnlGraph.Scroll += (s, e) => pnlGraph.RulerScroll(pnlGraph.AutoScrollPosition, e.ScrollOrientation);
             pnlGraph.DblClickObject += (s, e) => EditObject((RObjBase)s);
             pnlGraph.TableCellDblClickObject += (s, cell, e) => EditObject((RObjBase)cell);
+            pnlGraph.ActiveChange += s => grdProperty.SelectedObject = s ?? pnlGraph;
+            pnlGraph.TableCellSelectChange += (s, cells, size) =>
+            {
+                if (cells.Length > 0)
+                {
+                    grdProperty.SelectedObjects = cells;
+                }
+            };
+            // The panel's own keys (arrows move the selection, Ctrl+A selects all) need the focus.
+            pnlGraph.MouseDown += (s, e) => pnlGraph.Focus();
+            grdProperty.SelectedObject = pnlGraph;
+            grdProperty.PropertyValueChanged += (s, e) =>
+            {
+                pnlGraph.Refresh();
+                rulerH.Refresh();
+                rulerV.Refresh();
+            };
 
             MenuStrip menu = new MenuStrip();
-            ToolStripMenuItem file = new ToolStripMenuItem("&File");
-            file.DropDownItems.Add("&New", null, (s, e) => NewLayout());
-            file.DropDownItems.Add("&Open...", null, (s, e) => { if (ConfirmSave()) OpenLayout(); });
-            file.DropDownItems.Add("&Save", null, (s, e) => SaveFile(true));
-            file.DropDownItems.Add("&Data file...", null, (s, e) => SelectDataFile());
-            file.DropDownItems.Add("Pre&view...", null, (s, e) => Preview());
-            file.DropDownItems.Add("&Print", null, (s, e) => Print());
-            file.DropDownItems.Add("E&xit", null, (s, e) => Close());
-            ToolStripMenuItem insert = new ToolStripMenuItem("&Insert");
-            insert.DropDownItems.Add("&Text", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.Text, true));
-            insert.DropDownItems.Add("&Barcode", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.Barcode, true));
-            insert.DropDownItems.Add("P&ostal barcode", null, (s, e) =>
+            ToolStripMenuItem file = new ToolStripMenuItem("ファイル(&F)");
+            file.DropDownItems.Add("新規作成(&N)", null, (s, e) => NewLayout());
+            file.DropDownItems.Add("開く(&O)...", null, (s, e) => { if (ConfirmSave()) OpenLayout(); });
+            file.DropDownItems.Add("保存(&S)", null, (s, e) => SaveFile(true));
+            file.DropDownItems.Add("差込データファイル(&D)...", null, (s, e) => SelectDataFile());
+            file.DropDownItems.Add("印刷プレビュー(&V)...", null, (s, e) => Preview());
+            file.DropDownItems.Add("印刷(&P)...", null, (s, e) => Print());
+            file.DropDownItems.Add("終了(&X)", null, (s, e) => Close());
+            ToolStripMenuItem insert = new ToolStripMenuItem("挿入(&I)");
+            insert.DropDownItems.Add("テキスト(&T)", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.Text, true));
+            insert.DropDownItems.Add("バーコード(&B)", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.Barcode, true));
+            insert.DropDownItems.Add("郵便バーコード(&O)", null, (s, e) =>
             {
                 if (pnlGraph.AddObject(RObjBase.EnumObjectKind.Barcode, true) is RObjBarcode bar)
                 {
                     bar.Barcode = REnum.EnumBarcode.YUBAR;
                 }
             });
-            insert.DropDownItems.Add("&QR code", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.QR, true));
-            insert.DropDownItems.Add("&Shape", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.Shape, true));
-            insert.DropDownItems.Add("&Picture", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.Picture, true));
-            insert.DropDownItems.Add("T&able", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.Table, new Point(2, 2), new RResolution.SizeDecimal(20, 10), 0.5m, true));
-            ToolStripMenuItem edit = new ToolStripMenuItem("&Edit");
-            edit.DropDownItems.Add("&Copy", null, (s, e) => pnlGraph.CopySelectObject());
-            edit.DropDownItems.Add("&Delete", null, (s, e) => pnlGraph.DeleteSelectObject());
-            edit.DropDownItems.Add("Send to &back", null, (s, e) =>
+            insert.DropDownItems.Add("QRコード(&Q)", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.QR, true));
+            insert.DropDownItems.Add("図形(&S)", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.Shape, true));
+            insert.DropDownItems.Add("画像(&P)", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.Picture, true));
+            insert.DropDownItems.Add("表(&A)", null, (s, e) => pnlGraph.AddObject(RObjBase.EnumObjectKind.Table, new Point(2, 2), new RResolution.SizeDecimal(20, 10), 0.5m, true));
+            ToolStripMenuItem edit = new ToolStripMenuItem("編集(&E)");
+            edit.DropDownItems.Add("コピー(&C)", null, (s, e) => pnlGraph.CopySelectObject());
+            edit.DropDownItems.Add("削除(&D)", null, (s, e) => pnlGraph.DeleteSelectObject());
+            edit.DropDownItems.Add("最背面へ移動(&K)", null, (s, e) =>
             {
                 if (pnlGraph.ActiveObject != null)
                 {
@@ -112,10 +132,10 @@ namespace VeltaTor
                     pnlGraph.Invalidate();
                 }
             });
-            mnuLockAll = new ToolStripMenuItem("&Lock all") { CheckOnClick = true };
+            mnuLockAll = new ToolStripMenuItem("すべてロック(&L)") { CheckOnClick = true };
             mnuLockAll.Click += (s, e) => pnlGraph.LockedAll = mnuLockAll.Checked;
             edit.DropDownItems.Add(mnuLockAll);
-            mnuAlign = new ToolStripMenuItem("&Align") { CheckOnClick = true };
+            mnuAlign = new ToolStripMenuItem("配置(&A)") { CheckOnClick = true };
             mnuAlign.Click += (s, e) =>
             {
                 if (align == null)
@@ -130,20 +150,23 @@ namespace VeltaTor
                 pnlGraph.UpdateAllLock();
                 mnuLockAll.Checked = pnlGraph.LockedAll;
             };
-            ToolStripMenuItem settings = new ToolStripMenuItem("&Settings");
-            settings.DropDownItems.Add("&Header and footer...", null, (s, e) => EditHeaderFooter());
-            settings.DropDownItems.Add("&Options...", null, (s, e) => EditOption());
+            ToolStripMenuItem settings = new ToolStripMenuItem("設定(&S)");
+            settings.DropDownItems.Add("ヘッダー・フッター(&H)...", null, (s, e) => EditHeaderFooter());
+            settings.DropDownItems.Add("環境設定(&O)...", null, (s, e) => EditOption());
             menu.Items.AddRange(new ToolStripItem[] { file, insert, edit, settings });
 
-            // Docking runs from the last control added: the menu and the top ruler span the width,
-            // the left ruler comes below them and the panel fills the rest.
+            // Docking runs from the last control added: the menu spans the width, the property grid
+            // takes the right below it, the top ruler spans the rest of the width, the left ruler
+            // comes below it and the panel fills the rest.
             Controls.Add(pnlGraph);
             Controls.Add(rulerV);
             Controls.Add(rulerH);
+            Controls.Add(grdProperty);
             Controls.Add(menu);
             MainMenuStrip = menu;
 
             LoadFolders();
+            LoadOptions();
             Directory.CreateDirectory(layoutDataFolderPath);
             Directory.CreateDirectory(printerDataFolderPath);
             RCommon.SaveRegistry(REGISTRY_KEY, "LayoutDataFolderPath", layoutDataFolderPath);
@@ -161,6 +184,52 @@ namespace VeltaTor
             string docs = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
             layoutDataFolderPath = (string)RCommon.LoadRegistry(REGISTRY_KEY, "LayoutDataFolderPath", Path.Combine(docs, "LabelData"));
             printerDataFolderPath = (string)RCommon.LoadRegistry(REGISTRY_KEY, "PrinterDataFolderPath", Path.Combine(docs, "PrinterData"));
+        }
+
+        /// <summary>
+        /// Puts the Settings > Options values kept in the registry back on the panel, whose New and
+        /// Open reset them; a value not kept yet leaves the panel's own.
+        /// </summary>
+        private void LoadOptions()
+        {
+            pnlGraph.IsDispTextData = LoadOption("IsDispTextData", pnlGraph.IsDispTextData);
+            pnlGraph.IsDispPicture = LoadOption("IsDispPicture", pnlGraph.IsDispPicture);
+            pnlGraph.DefaultFontName = LoadOption("DefaultFontName", pnlGraph.DefaultFontName);
+            pnlGraph.DefaultFontStyle = LoadOption("DefaultFontStyle", pnlGraph.DefaultFontStyle);
+            pnlGraph.DefaultFontSize = LoadOption("DefaultFontSize", pnlGraph.DefaultFontSize);
+            pnlGraph.IsSetOnGrid = LoadOption("IsSetOnGrid", pnlGraph.IsSetOnGrid);
+            pnlGraph.SetOnGridValue = LoadOption("SetOnGridValue", pnlGraph.SetOnGridValue);
+            pnlGraph.FilePreviewMaxColumns = LoadOption("FilePreviewMaxColumns", pnlGraph.FilePreviewMaxColumns);
+            pnlGraph.FilePreviewMaxRows = LoadOption("FilePreviewMaxRows", pnlGraph.FilePreviewMaxRows);
+            pnlGraph.LineColor = Color.FromArgb(LoadOption("LineColor", pnlGraph.LineColor.ToArgb()));
+        }
+
+        private T LoadOption<T>(string name, T value)
+        {
+            return (T)Convert.ChangeType(RCommon.LoadRegistry(REGISTRY_KEY, name, value), typeof(T), CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Keeps the panel's Settings > Options values in the registry, as text.
+        /// </summary>
+        private void SaveOptions()
+        {
+            foreach (var (name, value) in new (string, object)[]
+            {
+                ("IsDispTextData", pnlGraph.IsDispTextData),
+                ("IsDispPicture", pnlGraph.IsDispPicture),
+                ("DefaultFontName", pnlGraph.DefaultFontName),
+                ("DefaultFontStyle", pnlGraph.DefaultFontStyle),
+                ("DefaultFontSize", pnlGraph.DefaultFontSize),
+                ("IsSetOnGrid", pnlGraph.IsSetOnGrid),
+                ("SetOnGridValue", pnlGraph.SetOnGridValue),
+                ("FilePreviewMaxColumns", pnlGraph.FilePreviewMaxColumns),
+                ("FilePreviewMaxRows", pnlGraph.FilePreviewMaxRows),
+                ("LineColor", pnlGraph.LineColor.ToArgb()),
+            })
+            {
+                RCommon.SaveRegistry(REGISTRY_KEY, name, Convert.ToString(value, CultureInfo.InvariantCulture));
+            }
         }
 
         /// <summary>
@@ -197,7 +266,7 @@ namespace VeltaTor
             TakeCopy();
             if (isMessage)
             {
-                MessageBox.Show("Saved.", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("保存しました。", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             return true;
         }
@@ -208,6 +277,8 @@ namespace VeltaTor
         public void InitData()
         {
             pnlGraph.DataCrear();
+            LoadOptions();
+            grdProperty.SelectedObject = pnlGraph;
             pnlGraph.Refresh();
             GetLabelDataName = "";
             TakeCopy();
@@ -222,7 +293,7 @@ namespace VeltaTor
             {
                 return true;
             }
-            DialogResult result = MessageBox.Show("Save the changes to " + labelDataName + "?", Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult result = MessageBox.Show(labelDataName + " の変更を保存しますか？", Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (result == DialogResult.Cancel)
             {
                 return false;
@@ -257,6 +328,8 @@ namespace VeltaTor
                         }
                         else if (pnlGraph.LoadFromBinaryFile(path, path.EndsWith(".sb6")))
                         {
+                            LoadOptions();
+                            grdProperty.SelectedObject = pnlGraph;
                             pnlGraph.Refresh();
                             GetLabelDataName = Path.GetFileNameWithoutExtension(path);
                             TakeCopy();
@@ -300,6 +373,8 @@ namespace VeltaTor
         private void CreateLayout(string name)
         {
             pnlGraph.DataCrear();
+            LoadOptions();
+            grdProperty.SelectedObject = pnlGraph;
             pnlGraph.Refresh();
             GetLabelDataName = name;
             SaveFile(false);
@@ -353,14 +428,24 @@ namespace VeltaTor
         }
 
         /// <summary>
-        /// Prints the layout on the printer and settings kept in the layout's .prt file.
+        /// Prints the layout on the printer and settings kept in the layout's .prt file, after the
+        /// print dialog, where the page range and the copies are chosen.
         /// </summary>
         private void Print()
         {
             PrintDocument printDoc = new PrintDocument();
             RPrinterDialogSupport.LoadPrinterSetting(PrinterSettingFilePath, printDoc);
             // The panel prints from FromPage on, and nothing from page 0: all pages start at 1.
+            printDoc.PrinterSettings.MinimumPage = 1;
             printDoc.PrinterSettings.FromPage = 1;
+            printDoc.PrinterSettings.ToPage = 1;
+            using (PrintDialog dlg = new PrintDialog { Document = printDoc, AllowSomePages = true })
+            {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+            }
             printDoc.BeginPrint += (s, e) => e.Cancel = !pnlGraph.InitLabelPrint(e);
             printDoc.PrintPage += (s, e) => pnlGraph.DrawPrint(e);
             printDoc.EndPrint += (s, e) => pnlGraph.EndLabelPrint(e);
@@ -432,6 +517,7 @@ namespace VeltaTor
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
                     form.UpdateObject(pnlGraph);
+                    SaveOptions();
                 }
             }
             LoadFolders();

@@ -1,10 +1,13 @@
 /*
  * The main window as a user drives it: a layout made through File > New and the Insert menu is
  * saved, tracked for changes and opened again through the open dialog; a barcode is edited
- * through its dialog. Modal dialogs are driven from a timer in their own message loop.
+ * through its dialog; a text's data and the sheet's label count set in the property grid reach the
+ * preview; an option set in Settings > Options outlasts File > New. Modal dialogs are driven from a timer in their own message loop.
  */
 using System.Reflection;
+using Microsoft.Win32;
 using CustomClass;
+using CustomComponent;
 using DalraNor.SakuraBar.BarcodeInput;
 using DalraNor.SakuraBar.GraphPaper;
 using VeltaTor;
@@ -14,15 +17,21 @@ namespace LabelDesigner.Tests;
 public class MainWindowTests : IDisposable
 {
     private const string Key = "Software\\Melvatec\\SakuraBarV8\\Labeler";
-    private static readonly string Docs = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
-    // The user's folders (or the program's defaults), put back after each test.
-    private readonly object layoutFolder = RCommon.LoadRegistry(Key, "LayoutDataFolderPath", Path.Combine(Docs, "LabelData"));
-    private readonly object printerFolder = RCommon.LoadRegistry(Key, "PrinterDataFolderPath", Path.Combine(Docs, "PrinterData"));
+    // The program's registry values (folders, options) before each test, put back after it.
+    private readonly Dictionary<string, object> kept = Registry.CurrentUser.CreateSubKey(Key).GetValueNames()
+        .ToDictionary(n => n, n => Registry.CurrentUser.OpenSubKey(Key).GetValue(n));
 
     public void Dispose()
     {
-        RCommon.SaveRegistry(Key, "LayoutDataFolderPath", layoutFolder);
-        RCommon.SaveRegistry(Key, "PrinterDataFolderPath", printerFolder);
+        using RegistryKey key = Registry.CurrentUser.CreateSubKey(Key);
+        foreach (string name in key.GetValueNames())
+        {
+            key.DeleteValue(name);
+        }
+        foreach (KeyValuePair<string, object> value in kept)
+        {
+            key.SetValue(value.Key, value.Value);
+        }
     }
 
     /// <summary>Runs act on the first visible T once a modal loop shows it.</summary>
@@ -53,9 +62,10 @@ public class MainWindowTests : IDisposable
         return Path.Combine(dir, "layout");
     }
 
-    private static void Menu(frmMain main, string menu, string item) =>
-        main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(m => m.Text.Replace("&", "") == menu)
-            .DropDownItems.Cast<ToolStripItem>().Single(i => i.Text.Replace("&", "") == item).PerformClick();
+    /// <summary>Clicks a menu item, both named by their captions without the "(&amp;X)..." part.</summary>
+    internal static void Menu(frmMain main, string menu, string item) =>
+        main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(m => m.Text.Split('(')[0] == menu)
+            .DropDownItems.Cast<ToolStripItem>().Single(i => i.Text.Split('(')[0] == item).PerformClick();
 
     private static RObjBase[] Objects(frmMain main) => Field<RGraphPaperPanel>(main, "pnlGraph").Objects.Cast<RObjBase>().ToArray();
 
@@ -66,17 +76,11 @@ public class MainWindowTests : IDisposable
         object[] saved;
         using (frmMain main = new frmMain())
         {
-            WhenShown<frmOpenNew>(f =>
-            {
-                Field<TextBox>(f, "txtFileName").Text = " Label1 ";
-                Field<Button>(f, "btnOk").PerformClick();
-            });
-            Menu(main, "File", "New");
-            Assert.Equal("Label1", main.GetLabelDataName);
+            NewLayout(main);
 
-            foreach (string item in new[] { "Text", "Barcode", "QR code" })
+            foreach (string item in new[] { "テキスト", "バーコード", "QRコード" })
             {
-                Menu(main, "Insert", item);
+                Menu(main, "挿入", item);
             }
             RObjBase[] objs = Objects(main);
             for (int i = 0; i < objs.Length; i++)
@@ -115,7 +119,7 @@ public class MainWindowTests : IDisposable
     {
         NewFolders();
         using frmMain main = new frmMain();
-        Menu(main, "Insert", "Barcode");
+        Menu(main, "挿入", "バーコード");
         RObjBarcode bar = (RObjBarcode)Objects(main).Single();
 
         WhenShown<frmObjBarcode>(f =>
@@ -125,5 +129,87 @@ public class MainWindowTests : IDisposable
         });
         typeof(frmMain).GetMethod("EditObject", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { bar });
         Assert.Equal("490123456789", bar.Data);
+    }
+
+    /// <summary>Makes the layout Label1 through File > New, or at start through the list's 新規.</summary>
+    private static void NewLayout(frmMain main, bool atStart = false)
+    {
+        WhenShown<frmOpenNew>(f =>
+        {
+            Field<TextBox>(f, "txtFileName").Text = " Label1 ";
+            Field<Button>(f, "btnOk").PerformClick();
+        });
+        if (atStart)
+        {
+            WhenShown<frmOpen>(f => Field<Button>(f, "btnNew").PerformClick());
+            main.Show();
+        }
+        else
+        {
+            Menu(main, "ファイル", "新規作成");
+        }
+        for (int i = 0; i < 100 && main.GetLabelDataName == ""; i++)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(20);
+        }
+        Assert.Equal("Label1", main.GetLabelDataName);
+    }
+
+    /// <summary>Sets a property in the grid as its editor does, so PropertyValueChanged follows.</summary>
+    private static void SetInGrid(PropertyGrid grid, string name, object value)
+    {
+        GridItem item = grid.SelectedGridItem;
+        while (item.Parent != null)
+        {
+            item = item.Parent;
+        }
+        IEnumerable<GridItem> All(GridItem i) => new[] { i }.Concat(i.GridItems.Cast<GridItem>().SelectMany(All));
+        item = All(item).First(i => i.PropertyDescriptor?.Name == name);
+        object[] args = { value, null };
+        Assert.True((bool)item.GetType().GetMethod("SetValue").Invoke(item, args), (string)args[1]);
+    }
+
+    [Fact]
+    public void TextDataAndLabelCountSetInThePropertyGridArePreviewed()
+    {
+        NewFolders();
+        using frmMain main = new frmMain();
+        NewLayout(main, true);
+        PropertyGrid grid = Field<PropertyGrid>(main, "grdProperty");
+        SetInGrid(grid, "LabelCountH", 2); // the sheet, with nothing selected
+        Menu(main, "挿入", "テキスト");
+        SetInGrid(grid, "UseData", RObjBase.EnumUseData.DirectData);
+        SetInGrid(grid, "Data", "Hello");
+
+        string shown = null;
+        int labels = 0;
+        WhenShown<frmPreview>(f =>
+        {
+            Application.DoEvents();
+            shown = Field<RGraphPaperPanel>(f, "pnlGraph").Objects.Cast<RObjBase>().Single().DrawData;
+            labels = Field<int>(f, "labelCnt");
+            Field<Button>(f, "btnCancel").PerformClick();
+        });
+        Menu(main, "ファイル", "印刷プレビュー");
+        Assert.Equal(("Hello", 2), (shown, labels));
+        main.SaveFile(false); // so closing asks nothing
+    }
+
+    [Fact]
+    public void OptionsOutlastFileNew()
+    {
+        NewFolders();
+        using frmMain main = new frmMain();
+        WhenShown<frmLayoutOption>(f =>
+        {
+            Field<CheckBox>(f, "chkSetOnGrid").Checked = false;
+            // The default font is not installed here: the first installed one is chosen.
+            Field<ComboBox>(f, "cmbFont").SelectedIndex = 0;
+            Field<RGradientButton>(f, "btnOk").PerformClick();
+        });
+        Menu(main, "設定", "環境設定");
+        NewLayout(main);
+        Assert.False(Field<RGraphPaperPanel>(main, "pnlGraph").IsSetOnGrid);
     }
 }

@@ -8,6 +8,7 @@ using System.Reflection;
 using CustomClass;
 using DalraNor.SakuraBar.GraphPaper;
 using VeltaTor;
+using static LabelDesigner.Tests.MainWindowTests;
 
 namespace LabelDesigner.Tests;
 
@@ -50,8 +51,9 @@ public class PrintTests : IDisposable
             text.UseData = RObjBase.EnumUseData.InsertData;
             text.Columns = new[] { 1 };
 
-            main.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(m => m.Text == "&File")
-                .DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "&Print").PerformClick();
+            // Mono's print dialog is accepted as it opens.
+            WhenShown<Form>(f => f.AcceptButton.PerformClick());
+            Menu(main, "ファイル", "印刷");
         }
 
         // cups-pdf writes the file a moment after Print returns.
