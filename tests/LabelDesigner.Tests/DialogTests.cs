@@ -1,10 +1,12 @@
 /*
  * The settings dialogs' contract: SetObject loads an object, a change is made in the dialog and
- * UpdateObject writes it back. Also the rename dialog, which moves a layout with its printer files,
- * and the barcode dialog, which stays open on a wrong entry.
+ * UpdateObject writes it back; a shape's lines set so also outlast saving and opening the layout.
+ * Also the rename dialog, which moves a layout with its printer files, the barcode dialog, which
+ * stays open on a wrong entry, and the align window, which lines up the selected objects.
  */
 using System.Reflection;
 using CustomClass;
+using CustomComponent;
 using DalraNor.SakuraBar;
 using DalraNor.SakuraBar.BarcodeInput;
 using DalraNor.SakuraBar.GraphPaper;
@@ -111,5 +113,57 @@ public class DialogTests
         Assert.Equal(DialogResult.OK, form.ShowDialog());
         Assert.Equal(Field<RadioButton>(form, "rdoTextData").Text, caption);
         Assert.Equal("490123456789", closedWith);
+    }
+
+    [Fact]
+    public void LeftAlignGivesTheSelectedObjectsTheLeftmostLeft()
+    {
+        // frmAlign takes the panel by ref, so the panel is left to its form to dispose.
+        using Form owner = new Form();
+        RGraphPaperPanel panel = new RGraphPaperPanel { Dock = DockStyle.Fill };
+        owner.Controls.Add(panel);
+        RObjBase first = panel.AddObject(RObjBase.EnumObjectKind.Text, false);
+        RObjBase second = panel.AddObject(RObjBase.EnumObjectKind.Shape, false);
+        first.MMLeft = 12.5m;
+        second.MMLeft = 30;
+        panel.SelectObject(0, false);
+        panel.SelectObject(1, true);
+
+        // As Edit > Align makes it, on the panel itself.
+        using frmAlign align = new frmAlign(ref panel);
+        align.Show();
+        Field<RGradientButton>(align, "btnLeftAlign").PerformClick();
+        Assert.Equal((12.5m, 12.5m), (first.MMLeft, second.MMLeft));
+    }
+
+    [Fact]
+    public void ShapeLineStyleAndWidthSetInTheDialogOutlastSaveAndOpen()
+    {
+        using RGraphPaperPanel panel = new RGraphPaperPanel();
+        RObjShape shape = (RObjShape)panel.AddObject(RObjBase.EnumObjectKind.Shape, false);
+
+        // As frmMain.EditObject: SetObject, the dialog, UpdateObject.
+        using frmObjLine form = new frmObjLine();
+        form.SetObject(shape);
+        WhenShown<frmObjLine>(f =>
+        {
+            // The left line's button opens the style menu; its width follows in the size box.
+            Field<RGradientButton>(f, "btnLeft").PerformClick();
+            ContextMenuStrip styles = Field<ContextMenuStrip>(f, "popupMenu");
+            styles.Items.Cast<ToolStripItem>().Single(i => i.Text == "ダッシュ").PerformClick();
+            styles.Close();
+            Field<NumericUpDown>(f, "nudSize").Value = 1.25m;
+            Field<RGradientButton>(f, "btnOk").PerformClick();
+        });
+        Assert.Equal(DialogResult.OK, form.ShowDialog());
+        form.UpdateObject(shape);
+
+        string file = Path.Combine(Path.GetTempPath(), "shape-" + Guid.NewGuid() + ".sb8");
+        Assert.True(panel.SaveToBinaryFile(file));
+        using RGraphPaperPanel opened = new RGraphPaperPanel();
+        Assert.True(opened.LoadFromBinaryFile(file, false));
+        File.Delete(file);
+        RObjShape loaded = opened.Objects.Cast<RObjShape>().Single();
+        Assert.Equal((RObjShape.EnumLineStyle.Dash, 1.25m), (loaded.LeftLine, loaded.LineSizeLeft));
     }
 }
