@@ -4,8 +4,9 @@
  * settings dialogs. Double-clicking a barcode, QR code or shape (or a barcode or QR cell of a
  * table) opens its dialog. A property grid on the right shows the selected object, the selected
  * table cells or, with nothing selected, the sheet (the panel itself). The layout and printer
- * folders and the Settings > Options values are kept in the registry under the program's key. A copy of the panel taken at every load and save (savedGraph) tells IsUpdateData
- * whether the layout has unsaved changes. Menus and controls are built in code.
+ * folders and the Settings > Options values are kept in the registry under the program's key. A
+ * copy of the panel taken at every load and save (savedGraph) tells IsUpdateData whether the
+ * layout has unsaved changes. Menus and controls are built in code.
  */
 using CustomClass;
 using DalraNor.SakuraBar;
@@ -204,6 +205,17 @@ namespace VeltaTor
             pnlGraph.LineColor = Color.FromArgb(LoadOption("LineColor", pnlGraph.LineColor.ToArgb()));
         }
 
+        /// <summary>
+        /// After New or Open has reset the panel: the kept options go back on it, the grid shows
+        /// the sheet and the panel is redrawn.
+        /// </summary>
+        private void ShowNewSheet()
+        {
+            LoadOptions();
+            grdProperty.SelectedObject = pnlGraph;
+            pnlGraph.Refresh();
+        }
+
         private T LoadOption<T>(string name, T value)
         {
             return (T)Convert.ChangeType(RCommon.LoadRegistry(REGISTRY_KEY, name, value), typeof(T), CultureInfo.InvariantCulture);
@@ -277,9 +289,7 @@ namespace VeltaTor
         public void InitData()
         {
             pnlGraph.DataCrear();
-            LoadOptions();
-            grdProperty.SelectedObject = pnlGraph;
-            pnlGraph.Refresh();
+            ShowNewSheet();
             GetLabelDataName = "";
             TakeCopy();
         }
@@ -328,9 +338,7 @@ namespace VeltaTor
                         }
                         else if (pnlGraph.LoadFromBinaryFile(path, path.EndsWith(".sb6")))
                         {
-                            LoadOptions();
-                            grdProperty.SelectedObject = pnlGraph;
-                            pnlGraph.Refresh();
+                            ShowNewSheet();
                             GetLabelDataName = Path.GetFileNameWithoutExtension(path);
                             TakeCopy();
                         }
@@ -373,9 +381,7 @@ namespace VeltaTor
         private void CreateLayout(string name)
         {
             pnlGraph.DataCrear();
-            LoadOptions();
-            grdProperty.SelectedObject = pnlGraph;
-            pnlGraph.Refresh();
+            ShowNewSheet();
             GetLabelDataName = name;
             SaveFile(false);
         }

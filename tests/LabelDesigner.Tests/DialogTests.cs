@@ -93,18 +93,11 @@ public class DialogTests
         WhenShown<frmObjBarcode>(f =>
         {
             // The error message is modal, so it is closed from a timer in its own loop.
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            WhenShown<Form>(box =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(b => b.GetType().Name == "MessageBoxForm");
-                if (box != null)
-                {
-                    timer.Dispose();
-                    caption = box.Text;
-                    box.Close();
-                }
-            };
-            timer.Start();
+                caption = box.Text;
+                box.Close();
+            }, b => b.GetType().Name == "MessageBoxForm");
             input.Data1 = "12345";
             Field<Button>(f, "btnOk").PerformClick();
             input.Data1 = "490123456789";

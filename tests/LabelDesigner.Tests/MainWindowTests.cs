@@ -34,13 +34,13 @@ public class MainWindowTests : IDisposable
         }
     }
 
-    /// <summary>Runs act on the first visible T once a modal loop shows it.</summary>
-    internal static void WhenShown<T>(Action<T> act) where T : Form
+    /// <summary>Runs act on the first visible T (that which accepts) once a modal loop shows it.</summary>
+    internal static void WhenShown<T>(Action<T> act, Func<T, bool> which = null) where T : Form
     {
         Timer timer = new Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
-            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+            T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (which == null || which(f)));
             if (form != null)
             {
                 timer.Dispose();
