@@ -90,7 +90,27 @@ namespace VeltaTor
                 }
             };
             // The panel's own keys (arrows move the selection, Ctrl+A selects all) need the focus.
-            pnlGraph.MouseDown += (s, e) => pnlGraph.Focus();
+            // A left press on the paper where no object lies shows the sheet in the grid; a press
+            // on an object while the sheet is shown brings back the active object.
+            pnlGraph.MouseDown += (s, e) =>
+            {
+                pnlGraph.Focus();
+                if (e.Button != MouseButtons.Left)
+                {
+                    return;
+                }
+                if (!pnlGraph.Objects.Cast<RObjBase>().Any(o => o.ClientRectangle.Contains(e.Location)))
+                {
+                    grdProperty.SelectedObject = pnlGraph;
+                }
+                else if (grdProperty.SelectedObject == pnlGraph)
+                {
+                    grdProperty.SelectedObject = pnlGraph.ActiveObject;
+                }
+            };
+            // Moves and resizes by mouse or keys show their current values.
+            pnlGraph.MoveObject += s => grdProperty.Refresh();
+            pnlGraph.ResizeObject += s => grdProperty.Refresh();
             grdProperty.SelectedObject = pnlGraph;
             grdProperty.PropertyValueChanged += (s, e) =>
             {

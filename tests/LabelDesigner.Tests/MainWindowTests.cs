@@ -177,10 +177,16 @@ public class MainWindowTests : IDisposable
         using frmMain main = new frmMain();
         NewLayout(main, true);
         PropertyGrid grid = Field<PropertyGrid>(main, "grdProperty");
-        SetInGrid(grid, "LabelCountH", 2); // the sheet, with nothing selected
         Menu(main, "挿入", "テキスト");
         SetInGrid(grid, "UseData", RObjBase.EnumUseData.DirectData);
         SetInGrid(grid, "Data", "Hello");
+        // A press on the empty paper beside the text brings the sheet into the grid.
+        RGraphPaperPanel panel = Field<RGraphPaperPanel>(main, "pnlGraph");
+        Point empty = new Point(Objects(main).Single().ClientRectangle.Right + 10, Objects(main).Single().ClientRectangle.Top);
+        Cursor.Position = panel.PointToScreen(empty);
+        typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.Left, 1, empty.X, empty.Y, 0) });
+        SetInGrid(grid, "LabelCountH", 2);
 
         string shown = null;
         int labels = 0;
