@@ -181,11 +181,8 @@ public class MainWindowTests : IDisposable
         SetInGrid(grid, "UseData", RObjBase.EnumUseData.DirectData);
         SetInGrid(grid, "Data", "Hello");
         // A press on the empty paper beside the text brings the sheet into the grid.
-        RGraphPaperPanel panel = Field<RGraphPaperPanel>(main, "pnlGraph");
-        Point empty = new Point(Objects(main).Single().ClientRectangle.Right + 10, Objects(main).Single().ClientRectangle.Top);
-        Cursor.Position = panel.PointToScreen(empty);
-        typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.Left, 1, empty.X, empty.Y, 0) });
+        Rectangle text = Objects(main).Single().ClientRectangle;
+        PanelTests.Mouse(Field<RGraphPaperPanel>(main, "pnlGraph"), "OnMouseDown", new Point(text.Right + 10, text.Top));
         SetInGrid(grid, "LabelCountH", 2);
 
         string shown = null;

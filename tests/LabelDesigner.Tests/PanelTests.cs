@@ -15,6 +15,15 @@ public class PanelTests
         Dock = DockStyle.Fill, GraphKind = RObjBase.EnumObjectKind.Ex, Mode = RGraphPaperPanel.EnumDispMode.Layout,
     };
 
+    /// <summary>Raises a left-button mouse event on the panel at a point. The panel reads the
+    /// pointer from the screen, so the pointer is put there first.</summary>
+    internal static void Mouse(RGraphPaperPanel panel, string on, Point at)
+    {
+        Cursor.Position = panel.PointToScreen(at);
+        MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
+        typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { e });
+    }
+
     [Fact]
     public void QrCodeIsDrawnInTheLabelPreview()
     {
@@ -47,18 +56,11 @@ public class PanelTests
         RObjBase table = panel.AddObject(RObjBase.EnumObjectKind.Table, new Point(2, 2), new RResolution.SizeDecimal(20, 10), 0.5m, true);
         decimal left = table.MMLeft, top = table.MMTop;
 
-        // The panel reads the pointer from the screen, so the pointer is put where each event is.
         Point start = new Point(table.ClientRectangle.Left + 20, table.ClientRectangle.Top + 10);
-        void Mouse(string on, int dx, int dy)
-        {
-            Cursor.Position = panel.PointToScreen(new Point(start.X + dx, start.Y + dy));
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, start.X + dx, start.Y + dy, 0);
-            typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { e });
-        }
-        Mouse("OnMouseDown", 0, 0);
-        Mouse("OnMouseMove", 20, 0);
-        Mouse("OnMouseMove", 40, 20);
-        Mouse("OnMouseUp", 40, 20);
+        Mouse(panel, "OnMouseDown", start);
+        Mouse(panel, "OnMouseMove", start + new Size(20, 0));
+        Mouse(panel, "OnMouseMove", start + new Size(40, 20));
+        Mouse(panel, "OnMouseUp", start + new Size(40, 20));
 
         Assert.True(table.MMLeft > left && table.MMTop > top, $"({left}, {top}) -> ({table.MMLeft}, {table.MMTop})");
     }
