@@ -104,6 +104,7 @@ namespace CustomClass
             {
                 // The field is replaced before Open, so after a failed attempt it holds the
                 // unopened connection from that attempt.
+                ConnectClose();
                 connect = new OleDbConnection(connectString);
                 connect.Open();
             }
@@ -215,18 +216,19 @@ namespace CustomClass
                 columnsMax = columnsMax < table.Rows.Count ?
                     columnsMax : table.Rows.Count;
             }
+            DataRow[] rows = table.Select("", "ORDINAL_POSITION");
             string temp = "";
             for (int j = 0; j < columnsMax; j++)
             {
-                DataRow row = table.Rows[j];
+                DataRow row = rows[j];
                 temp = temp + separator + row[3].ToString();
             }
 
             if (temp.Length > 0)
             {
-                // Each name is prefixed with separator, and Substring(1) drops the first
-                // character; with "," and columns A and B, ",A,B" becomes "A,B".
-                temp = temp.Substring(1);
+                // Each name is prefixed with separator, and the leading separator is dropped;
+                // with "," and columns A and B, ",A,B" becomes "A,B".
+                temp = temp.Substring(separator?.Length ?? 0);
             }
 
             return temp;
@@ -279,7 +281,7 @@ namespace CustomClass
                                 }
                                 if (temp.Length > 0)
                                 {
-                                    temp = temp.Substring(1);
+                                    temp = temp.Substring(separator?.Length ?? 0);
                                 }
                                 lstData.Add(temp);
                             }
@@ -297,7 +299,7 @@ namespace CustomClass
                             }
                             if (temp.Length > 0)
                             {
-                                temp = temp.Substring(1);
+                                temp = temp.Substring(separator?.Length ?? 0);
                             }
                             lstData.Add(temp);
 
