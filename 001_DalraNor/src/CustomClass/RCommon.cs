@@ -122,7 +122,25 @@ namespace CustomClass
         /// </summary>
         public static void BackupClipboard()
         {
-            backupClibboardData = System.Windows.Forms.Clipboard.GetDataObject();
+            IDataObject source = System.Windows.Forms.Clipboard.GetDataObject();
+            backupClibboardData = null;
+            if (source != null)
+            {
+                DataObject copy = new DataObject();
+                foreach (string format in source.GetFormats(false))
+                {
+                    try
+                    {
+                        object data = source.GetData(format, false);
+                        if (data != null)
+                        {
+                            copy.SetData(format, false, data);
+                        }
+                    }
+                    catch { }
+                }
+                backupClibboardData = copy;
+            }
         }
         
         /// <summary> 
