@@ -187,14 +187,14 @@ namespace CustomClass
                         {
                             // Example with fieldMax 4 and a header line that splits into A and B:
                             // the result is A, B and two empty fields; a line with 6 fields keeps
-                            // only the first 4. When fieldMax is 0 or 1 only the first field is
-                            // kept.
+                            // only the first 4. When fieldMax is 1 only the first field is kept,
+                            // and when it is 0 every field is kept.
                             List<string> arData = GetStringDelimitsData(strBuff, separator, false);
                             strBufHeader = "";
                             if (arData.Count > 0)
                             {
                                 strBufHeader = arData[0];
-                                for (int i = 1; i < fieldMax; i++)
+                                for (int i = 1; i < (fieldMax > 0 ? fieldMax : arData.Count); i++)
                                 {
                                     if (i >= arData.Count)
                                     {
@@ -288,8 +288,8 @@ namespace CustomClass
         /// <summary>
         /// Reads one worksheet cell by cell, joining each row's cell text with a separator switched
         /// to the character of code 127. Rows are read from startRow, and hidden rows are skipped
-        /// unless isReadHiddenData is set. When readMax or fieldMax is 0, the row and column
-        /// extents are measured from the sheet first. outSheetName returns the name of the sheet
+        /// unless isReadHiddenData is set. The last filled row is measured from the sheet first, and
+        /// so are the columns when fieldMax is 0. outSheetName returns the name of the sheet
         /// actually opened.
         /// </summary>
         private List<string> ReadExcel(string filePath, string sheetName, int sheetIndex, int headerRow, bool header, int startRow, int fieldMax, int readMax, bool isReadHiddenData, out string outSheetName, FileReadCallBackDelegate? callBackProc)
@@ -346,14 +346,14 @@ namespace CustomClass
                     }
 
                     // Example: startRow 2 and readMax 10 give rowMax 11. When readMax is positive
-                    // the loop below stops on the kept-row count instead, so here the value only
-                    // has to be positive.
+                    // the loop below stops on the kept-row count or at the last filled row
+                    // instead, so here the value only has to be positive.
                     rowMax = startRow + readMax - 1;//            指定行数（RowMax）から開始行までの読み込み行数をRowMaxとする
                     colMax = fieldMax; //            指定フィールド
 
                     //            最大列（colMax）から先頭列までの読み込み列数をColMaxとする
 
-                    if (readMax <= 0 || fieldMax <= 0)
+                    if (lastRow > 0)
                     {
                         // For each column up to lastRow, finds the last filled row by jumping up
                         // from the bottom of the sheet. With readMax 0, the deepest such row
@@ -370,6 +370,10 @@ namespace CustomClass
                                     {
                                         rowMax = rg.Row;
                                         rowFixedLast = rowMax;   //            出力制限がない場合固定
+                                    }
+                                    if (readMax > 0 && rg.Row > rowFixedLast)
+                                    {
+                                        rowFixedLast = rg.Row;
                                     }
                                     if (rg.Row >= startRow && fieldMax == 0)
                                     {
@@ -804,7 +808,8 @@ namespace CustomClass
                 lists.Add(str);
                 return new List<string>((string[])lists.ToArray(typeof(string)));
             }
-            Regex r = new Regex("(\"(?:[^\"]|\"\")*\"|[^" + sep + "]*)" + sep, RegexOptions.None);
+            string esc = Regex.Escape(sep);
+            Regex r = new Regex("(\"(?:[^\"]|\"\")*\"|[^" + esc.Replace("]", "\\]").Replace("-", "\\-") + "]*)" + esc, RegexOptions.None);
             // Appending a separator lets the last field match, since every field in the pattern
             // must end with one.
             str += sep;
