@@ -34,13 +34,12 @@ namespace CustomComponent
             {
                 return base.CellTemplate;
             }
-            // IsAssignableFrom in this direction accepts RCalendarCell and its base types, and
-            // rejects types derived from RCalendarCell.
+            // Accepts RCalendarCell and the types derived from it, and rejects any other cell.
             set
             {
                 //CalendarCellかどうか調べる
                 if (value != null &&
-                    !value.GetType().IsAssignableFrom(typeof(RCalendarCell)))
+                    !typeof(RCalendarCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException("CalendarCellクラスではありません");
                 }
@@ -251,12 +250,15 @@ namespace CustomComponent
         {
             if (DataGridView != null)
             {
-                RCalendarEditingControl ctl = (RCalendarEditingControl)DataGridView.EditingControl;
+                RCalendarEditingControl ctl = DataGridView.EditingControl as RCalendarEditingControl;
 
                 // For example, entering an empty date cell and leaving it without touching the
                 // picker leaves valueChanged false and Value null, so true is returned without
                 // storing anything and the cell stays empty.
                 if (ctl != null && !ctl.EditingControlValueChanged &&
+                    ctl.EditingControlRowIndex == rowIndex &&
+                    DataGridView.CurrentCell != null &&
+                    DataGridView.CurrentCell.ColumnIndex == ColumnIndex &&
                     this.Value == null)
                 {
                     return true;
