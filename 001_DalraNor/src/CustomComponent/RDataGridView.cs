@@ -678,7 +678,8 @@ namespace CustomComponent
             }
 
             //正規表現パターンの作成
-            Regex r = new Regex("(\"(?:[^\"]|\"\")*\"|[^" + sep + "]*)" + sep, RegexOptions.None);
+            string esc = Regex.Escape(sep);
+            Regex r = new Regex("(\"(?:[^\"]|\"\")*\"|[^" + esc.Replace("]", "\\]").Replace("-", "\\-") + "]*)" + esc, RegexOptions.None);
 
             // Group 1 of the pattern is either a double-quoted field with "" escapes or a run of
             // characters outside the separator set, and it must be followed by the separator;
