@@ -84,7 +84,7 @@ namespace CustomComponent
         #endregion
 
         #region カスタム－描画哲学
-        [Category("カスタム"), Description("グラデーションの描画モードです。"), DefaultValue(true)]
+        [Category("カスタム"), Description("グラデーションの描画モードです。"), DefaultValue(LinearGradientMode.ForwardDiagonal)]
         public LinearGradientMode GradientMode
         {
             get { return gradientMode; }
