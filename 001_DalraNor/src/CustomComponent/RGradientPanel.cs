@@ -507,6 +507,7 @@ namespace CustomComponent
                     if (value < 0.05M)
                     {
                         this.lineSizeLeft = 0.05M;
+                        this.Invalidate();
                     }
                     else
                     {
@@ -536,6 +537,7 @@ namespace CustomComponent
                     if (value < 0.05M)
                     {
                         this.lineSizeRight = 0.05M;
+                        this.Invalidate();
                     }
                     else
                     {
@@ -565,6 +567,7 @@ namespace CustomComponent
                     if (value < 0.05M)
                     {
                         this.lineSizeTop = 0.05M;
+                        this.Invalidate();
                     }
                     else
                     {
@@ -594,6 +597,7 @@ namespace CustomComponent
                     if (value < 0.05M)
                     {
                         this.lineSizeBottom = 0.05M;
+                        this.Invalidate();
                     }
                     else
                     {
@@ -625,6 +629,7 @@ namespace CustomComponent
                     if (value < 0.05M)
                     {
                         this.lineSizeDiagonal = 0.05M;
+                        this.Invalidate();
                     }
                     else
                     {
@@ -656,6 +661,7 @@ namespace CustomComponent
                     if (value < 0.05M)
                     {
                         this.lineSizeCircle = 0.05M;
+                        this.Invalidate();
                     }
                     else
                     {
@@ -794,10 +800,12 @@ namespace CustomComponent
                     // outline.
                     gp.AddEllipse( rect.Left + GosaCircle, rect.Top + GosaCircle
                                    , rect.Width - SizeCircle, rect.Height - SizeCircle );
-                    Region ellpt = new Region(gp);
-                    // Replace discards any clip the Graphics already had; oldRegion, saved above,
-                    // is put back after the gradient.
-                    g.SetClip(ellpt, System.Drawing.Drawing2D.CombineMode.Replace);
+                    using (Region ellpt = new Region(gp))
+                    {
+                        // Replace discards any clip the Graphics already had; oldRegion, saved above,
+                        // is put back after the gradient.
+                        g.SetClip(ellpt, System.Drawing.Drawing2D.CombineMode.Replace);
+                    }
                 }
             }
 
@@ -827,6 +835,7 @@ namespace CustomComponent
             {
                 pe.Graphics.DrawString(this.Text, this.Font, brh, this.ClientRectangle, sf);
             }
+            sf.Dispose();
 
             //線分描画
             g.SetClip(rect);    //線は指定した表示エリアギリギリまでの表示になるので
@@ -871,6 +880,7 @@ namespace CustomComponent
             {
                 // Restores the clip saved at the start, undoing SetClip(rect).
                 g.SetClip(oldRegion, System.Drawing.Drawing2D.CombineMode.Replace);
+                oldRegion.Dispose();
             }
 
         }
