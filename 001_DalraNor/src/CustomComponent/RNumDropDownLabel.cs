@@ -70,9 +70,9 @@ namespace CustomComponent
 
         private void lstbox_MouseClick(object sender, MouseEventArgs e)
         {
-            // The selected item's text is read as an integer and passed through DataValue, so
+            // The selected item's text is read as a number and passed through DataValue, so
             // RNumLabel clamps and formats it: "1500" shows as "999.99" with the default maximum.
-            this.DataValue = Int32.Parse(this.lstbox.SelectedItem.ToString());
+            this.DataValue = Decimal.Parse(this.lstbox.SelectedItem.ToString());
             this.tsDropDown.Hide();
         }
 
@@ -81,6 +81,11 @@ namespace CustomComponent
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                this.tsDropDown.Dispose();
+                this.lstbox.Dispose();
             }
             base.Dispose(disposing);
         }
