@@ -254,7 +254,7 @@ namespace CustomComponent
                     string strPeri = "";
                     if (this.IsPeriod())
                     {
-                        strPeri = @"\.[0-9]+";
+                        strPeri = @"(\.[0-9]+)?";
                     }
 
                     // 貼り付け文字が数値データか判断
