@@ -269,7 +269,7 @@ namespace CustomComponent
 				// A null template is passed through to the base. Any other value has its type
 				// checked against RNumTextBoxCell before it replaces the template.
 				if(value != null &&
-					!value.GetType().IsAssignableFrom(typeof(RNumTextBoxCell)))
+					!typeof(RNumTextBoxCell).IsAssignableFrom(value.GetType()))
 				{
 					throw new InvalidCastException("RNumTextBoxCellクラスではありません");
 				}
