@@ -204,10 +204,10 @@ namespace CustomComponent
 					string digit = "";
 					if(this.IsPeriod())
 					{
-						digit = @".[0-9]+";
+						digit = @"(\.[0-9]+)?";
 					}
 					// Example: with isMinus on and a format containing a period, the pattern is
-					// ^[+-]?[0-9]+.[0-9]+$, which -12.5 matches.
+					// ^[+-]?[0-9]+(\.[0-9]+)?$, which -12.5 matches.
 					string pattern = "^" + minus + @"[0-9]+" + digit + "$";
 					if(!System.Text.RegularExpressions.Regex.IsMatch(text, pattern))
 					{ return; }
