@@ -157,7 +157,7 @@ namespace CustomComponent
                     // scrollWidth -400, turnX 200 and a ratio of 0.5, so drawX becomes -300 and
                     // the image's midpoint stays at x 100, the centre.
                     int turnX = (base.Width / 2) - drawX;
-                    drawX += (int)((float)scrollWidth * ((float)turnX / (float)prevDrawWidth));
+                    drawX += prevDrawWidth == 0 ? 0 : (int)((float)scrollWidth * ((float)turnX / (float)prevDrawWidth));
                 }
 
                 if (drawHeight <= base.Height)
@@ -172,7 +172,7 @@ namespace CustomComponent
                     // その場所に表示されているように調整する
                     int scrollHeight = prevDrawHeight - drawHeight;
                     int turnY = (base.Height / 2) - drawY;
-                    drawY += (int)((float)scrollHeight * ((float)turnY / (float)prevDrawHeight));
+                    drawY += prevDrawHeight == 0 ? 0 : (int)((float)scrollHeight * ((float)turnY / (float)prevDrawHeight));
                 }
 
                 //移動のみの時と同様の修正を行う
@@ -324,14 +324,19 @@ namespace CustomComponent
         /// </summary>
         private void Transparent()
         {
-            // The current Image is kept as the opaque version and copied into a new Bitmap whose
-            // pixels of transparentColor are made transparent; the copy or the kept image then
-            // becomes Image. Each call starts from whatever Image holds at that moment.
-            this.bkImage = this.Image;
-
-            if (this.Image != null)
+            // The current Image is kept as the opaque version, unless it is the transparent copy,
+            // and copied into a new Bitmap whose pixels of transparentColor are made transparent;
+            // the copy or the kept image then becomes Image.
+            if (this.Image == null || this.Image != this.bmpTransparent)
             {
-                this.bmpTransparent = new Bitmap(this.Image);
+                this.bkImage = this.Image;
+            }
+
+            Bitmap prevTransparent = this.bmpTransparent;
+            this.bmpTransparent = null;
+            if (this.bkImage != null)
+            {
+                this.bmpTransparent = new Bitmap(this.bkImage);
                 this.bmpTransparent.MakeTransparent(this.transparentColor);
             }
 
@@ -342,6 +347,11 @@ namespace CustomComponent
             else
             {
                 this.Image = this.bkImage;
+            }
+
+            if (prevTransparent != null)
+            {
+                prevTransparent.Dispose();
             }
         }
 
@@ -357,8 +367,11 @@ namespace CustomComponent
             // apply.
             if (isResizeMoveDraw)
             {
-                pe.Graphics.DrawImage(this.Image
-                    , drawX, drawY, drawWidth, drawHeight);
+                if (this.Image != null)
+                {
+                    pe.Graphics.DrawImage(this.Image
+                        , drawX, drawY, drawWidth, drawHeight);
+                }
             }
             else
             {
@@ -373,6 +386,11 @@ namespace CustomComponent
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (bmpTransparent != null))
+            {
+                bmpTransparent.Dispose();
+                bmpTransparent = null;
             }
             base.Dispose(disposing);
         }
