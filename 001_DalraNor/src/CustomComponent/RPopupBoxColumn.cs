@@ -26,7 +26,7 @@ namespace CustomComponent
 			{
 				if(
 					value != null &&
-					!value.GetType().IsAssignableFrom( typeof( RRPopupBoxCell ) ) )
+					!typeof( RRPopupBoxCell ).IsAssignableFrom( value.GetType() ) )
 				{
 					throw new InvalidCastException( "RRPopupBoxCellクラスではありません" );
 				}
