@@ -39,9 +39,10 @@ namespace CustomComponent
         {
             if (m.Msg == MOUSEWHEEL)
             {
-                // Only the sign of WParam is used and the distance is ignored, so each wheel
-                // message moves Value by exactly one step; a negative value lowers Value.
-                int delta = m.WParam.ToInt32();
+                // Only the sign of the wheel delta, WParam's high word, is used and the distance
+                // is ignored, so each wheel message moves Value by exactly one step; a negative
+                // delta lowers Value.
+                int delta = unchecked((short)((m.WParam.ToInt64() >> 16) & 0xFFFF));
                 if (delta < 0)
                 {
                     //上下反転を補正.
