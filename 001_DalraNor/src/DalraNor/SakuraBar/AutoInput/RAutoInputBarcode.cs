@@ -533,6 +533,7 @@ namespace DalraNor.SakuraBar.AutoInput
                 // detaches it from the group box.
                 actCtrl.Visible = false;
                 actCtrl.Dispose();
+                actCtrl = null;
             }
 
             // 新規作成
