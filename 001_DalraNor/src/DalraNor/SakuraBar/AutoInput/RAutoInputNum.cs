@@ -333,8 +333,8 @@ namespace DalraNor.SakuraBar.AutoInput {
 			// 
 			// txtAddNum
 			// 
-			this.txtAddNum.DataValue = new decimal(new int[] { 999999, 0, 0, 0 });
-			this.txtAddNum.DataValueString = "999999";
+			this.txtAddNum.DataValue = new decimal(new int[] { 1, 0, 0, 0 });
+			this.txtAddNum.DataValueString = "1";
 			this.txtAddNum.DefaultValue = new decimal(new int[] { 1, 0, 0, 0 });
 			this.txtAddNum.ImeMode = ImeMode.Disable;
 			this.txtAddNum.Location = new System.Drawing.Point(62, 35);
@@ -346,7 +346,7 @@ namespace DalraNor.SakuraBar.AutoInput {
 			this.txtAddNum.NumberFormat = "##0";
 			this.txtAddNum.Size = new System.Drawing.Size(52, 23);
 			this.txtAddNum.TabIndex = 3;
-			this.txtAddNum.Text = "999999";
+			this.txtAddNum.Text = "1";
 			this.txtAddNum.TextAlign = HorizontalAlignment.Right;
 			this.txtAddNum.TextChanged += new EventHandler(this.txtNum_TextChanged);
 			// 
