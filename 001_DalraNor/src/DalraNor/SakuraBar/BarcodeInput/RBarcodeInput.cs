@@ -374,6 +374,7 @@ namespace DalraNor.SakuraBar.BarcodeInput
             {
                 actCtrl.Visible = false;
                 actCtrl.Dispose();
+                actCtrl = null;
             }
             switch (barcode)
             {
