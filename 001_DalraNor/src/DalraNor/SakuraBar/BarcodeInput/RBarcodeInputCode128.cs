@@ -141,9 +141,10 @@ namespace DalraNor.SakuraBar.BarcodeInput
         /// <param name="disposing"></param> 
         protected void _Dispose(bool disposing)
         {
-            // Called from Dispose whatever the disposing flag. The null check and reset keep a
-            // second call from touching the released window.
-            if (frmCtrlCode != null)
+            // Called from Dispose whatever the disposing flag; the window is released only when
+            // disposing, not from the finalizer. The null check and reset keep a second call from
+            // touching the released window.
+            if (disposing && frmCtrlCode != null)
             {
                 frmCtrlCode.Close();
                 frmCtrlCode.Dispose();
