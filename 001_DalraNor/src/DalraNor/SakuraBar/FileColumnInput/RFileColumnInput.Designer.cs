@@ -6,10 +6,11 @@ namespace DalraNor.SakuraBar.FileColumnInput
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            if (disposing)
             {
                 _Dispose(disposing);
-                components.Dispose();
+                if (components != null)
+                    components.Dispose();
             }
             base.Dispose(disposing);
         }
