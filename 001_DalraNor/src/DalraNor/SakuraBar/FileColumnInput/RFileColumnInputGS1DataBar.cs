@@ -116,7 +116,7 @@ namespace DalraNor.SakuraBar.FileColumnInput
                     // A number beyond the grid falls back to the last column; for example, with 5
                     // columns a value of 9 gives index 8, which selects index 4. Any exception is
                     // swallowed so that typing is not interrupted.
-                    if (grdData.ColumnCount < column)
+                    if (grdData.ColumnCount <= column)
                     {
                         grdData.CurrentCell = grdData[grdData.ColumnCount - 1, grdData.CurrentRow.Index];
                     }
