@@ -246,7 +246,7 @@ namespace DalraNor.SakuraBar.FileColumnInput
                 // A number past the last column goes to the last column: with 3 columns, field
                 // value 7 gives 6 > 3 and selects index 2; the current row is kept, and any
                 // failure to move the cell is swallowed.
-                if (grdData.ColumnCount < column)
+                if (grdData.ColumnCount <= column)
                 {
                     grdData.CurrentCell = grdData[grdData.ColumnCount - 1, grdData.CurrentRow.Index];
                 }
@@ -295,9 +295,9 @@ namespace DalraNor.SakuraBar.FileColumnInput
         /// </summary>
         public void SetColumns(int[] values)
         {
-            // Creates fields 11 and up to fit the array: 12 values add fields 11 and 12, while 10
-            // or fewer add none.
-            for (int i = 11; i <= values.Length; i++)
+            // Creates the missing fields to fit the array: with ten fields, 12 values add fields 11
+            // and 12, while 10 or fewer add none.
+            for (int i = this.pnlFieldNo.Controls.Count + 1; i <= values.Length; i++)
             {
                 // 表示部品を増やす
                 AddFieldNoControl(i);
