@@ -454,11 +454,12 @@ namespace DalraNor.SakuraBar.GraphPaper
 			}
 			set
 			{
-				// The held font is disposed before the replacement is built. The new Font is a
+				// The held font is disposed after the replacement is built. The new Font is a
 				// separate instance created from value, so this object owns the font it stores
 				// while the caller keeps ownership of value.
-				underStringFont.Dispose();
+				Font oldFont = underStringFont;
 				underStringFont = new Font(value, value.Style);		// set:ÉoÅ[ÉRÅ[Éhâ∫ê≥íËÇÃâ¡çHï∂éöóÒÉtÉHÉìÉg
+				oldFont.Dispose();
 			}
 		}
 		/// <summary> ÉoÅ[ÉRÅ[Éhâ∫ê≥íËÇÃï∂éöóÒà íu </summary>
@@ -647,7 +648,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 				rotate.GetHashCode() ^
 				barcodeAlign.GetHashCode() ^
 				underString.GetHashCode() ^
-				barcodeSize.GetHashCode() ^
+				barcodeSize.Length.GetHashCode() ^
 				underStringFont.GetHashCode() ^
 				underStringAlign.GetHashCode() ^
 				underStringPosY.GetHashCode() ^
@@ -840,6 +841,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 		{
 			// Restores the caption defaults. The flat-barcode flag becomes true only for JAN with
 			// option 1, which is the JAN13ADDON kind.
+			underStringFont.Dispose();
 			underStringFont = new Font("ＭＳ ゴシック", 9);
 			underStringAlign = 0;
 			underStringPosY = new decimal(0.5);
