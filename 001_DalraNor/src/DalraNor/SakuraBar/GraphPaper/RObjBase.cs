@@ -1326,7 +1326,7 @@ public class RObjBase : IDisposable, IEquatable<RObjBase>
 
     public override int GetHashCode()
     {
-        return kind.GetHashCode() ^ id.GetHashCode() ^ mm_left.GetHashCode() ^ mm_top.GetHashCode() ^ mm_width.GetHashCode() ^ mm_height.GetHashCode() ^ mm_minLeft.GetHashCode() ^ mm_minTop.GetHashCode() ^ mm_minWidth.GetHashCode() ^ mm_minHeight.GetHashCode() ^ mm_maxWidth.GetHashCode() ^ mm_maxHeight.GetHashCode() ^ systemForeColor.GetHashCode() ^ systemBackColor.GetHashCode() ^ borderColor.GetHashCode() ^ focusColor.GetHashCode() ^ selectColor.GetHashCode() ^ lockColor.GetHashCode() ^ font.GetHashCode() ^ isResizeLock.GetHashCode() ^ foreColor.GetHashCode() ^ backColor.GetHashCode() ^ infile.GetHashCode() ^ useData.GetHashCode() ^ columns.GetHashCode() ^ doPrintHonorific.GetHashCode() ^ honorificText.GetHashCode() ^ data.GetHashCode() ^ autoNumberHeader.GetHashCode() ^ autoNumberStart.GetHashCode() ^ autoNumberFormat.GetHashCode() ^ autoNumberInc.GetHashCode() ^ autoNumberAdd.GetHashCode() ^ autoNumberCopy.GetHashCode() ^ printFont.GetHashCode();
+        return kind.GetHashCode() ^ id.GetHashCode() ^ mm_left.GetHashCode() ^ mm_top.GetHashCode() ^ mm_width.GetHashCode() ^ mm_height.GetHashCode() ^ mm_minLeft.GetHashCode() ^ mm_minTop.GetHashCode() ^ mm_minWidth.GetHashCode() ^ mm_minHeight.GetHashCode() ^ mm_maxWidth.GetHashCode() ^ mm_maxHeight.GetHashCode() ^ systemForeColor.ToArgb() ^ systemBackColor.ToArgb() ^ borderColor.ToArgb() ^ focusColor.ToArgb() ^ selectColor.ToArgb() ^ lockColor.ToArgb() ^ font.GetHashCode() ^ isResizeLock.GetHashCode() ^ foreColor.ToArgb() ^ backColor.ToArgb() ^ infile.GetHashCode() ^ useData.GetHashCode() ^ columns.Aggregate(0, (h, c) => h * 31 + c) ^ doPrintHonorific.GetHashCode() ^ honorificText.GetHashCode() ^ data.GetHashCode() ^ autoNumberHeader.GetHashCode() ^ autoNumberStart.GetHashCode() ^ autoNumberFormat.GetHashCode() ^ autoNumberInc.GetHashCode() ^ autoNumberAdd.GetHashCode() ^ autoNumberCopy.GetHashCode() ^ printFont.GetHashCode();
     }
 
     /// <summary>
@@ -1363,12 +1363,6 @@ public class RObjBase : IDisposable, IEquatable<RObjBase>
         {
             mm_left = mm_minLeft;
         }
-        int scroll = 0;
-        if (parent != null)
-        {
-            scroll = parent.PaperScrollValue.X;
-        }
-        Left = RResolution.Mm2PixAtDpi(mm_left, dispDpi.Width, rate) + scroll;
     }
 
     private void CheckTop()
@@ -1377,12 +1371,6 @@ public class RObjBase : IDisposable, IEquatable<RObjBase>
         {
             mm_top = mm_minTop;
         }
-        int scroll = 0;
-        if (parent != null)
-        {
-            scroll = parent.PaperScrollValue.Y;
-        }
-        Top = RResolution.Mm2PixAtDpi(mm_top, dispDpi.Height, rate) + scroll;
     }
 
     /// <summary>
@@ -1498,7 +1486,7 @@ public class RObjBase : IDisposable, IEquatable<RObjBase>
         obj.SelectColor = selectColor;
         obj.LockColor = lockColor;
         obj.Font.Dispose();
-        obj.Font = new Font(font, font.Style);
+        obj.Font = font;
         obj.IsResizeLock = isResizeLock;
         obj.ForeColor = foreColor;
         obj.BackColor = backColor;
@@ -1515,7 +1503,7 @@ public class RObjBase : IDisposable, IEquatable<RObjBase>
         obj.AutoNumberAdd = autoNumberAdd;
         obj.AutoNumberCopy = autoNumberCopy;
         obj.PrintFont.Dispose();
-        obj.PrintFont = new Font(printFont, printFont.Style);
+        obj.PrintFont = printFont;
     }
 
     /// <summary>
