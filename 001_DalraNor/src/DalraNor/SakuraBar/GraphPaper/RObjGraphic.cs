@@ -501,6 +501,11 @@ namespace DalraNor.SakuraBar.GraphPaper
                         else
                         {
                             // DrawData is passed to the Bitmap constructor as a file name.
+                            if (bmp != null)
+                            {
+                                bmp.Dispose();
+                                bmp = null;
+                            }
                             this.bmp = new Bitmap(this.DrawData);
                         }
                     }
