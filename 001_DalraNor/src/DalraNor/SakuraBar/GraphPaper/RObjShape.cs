@@ -488,7 +488,7 @@ namespace DalraNor.SakuraBar.GraphPaper
                 lineSizeBottom.GetHashCode() ^
                 lineSizeDiagonal.GetHashCode() ^
                 lineSizeCircle.GetHashCode() ^
-                lineColor.GetHashCode() ^
+                lineColor.ToArgb().GetHashCode() ^
                 isBgTransparent.GetHashCode();
         }
 
@@ -875,8 +875,10 @@ namespace DalraNor.SakuraBar.GraphPaper
                         r.Top + ox,
                         r.Width - l.Width,
                         r.Height - l.Width);
-                    Drawing.Region rgs = new Drawing.Region(gp);
-                    g.SetClip(rgs, CombineMode.Replace);
+                    using (Drawing.Region rgs = new Drawing.Region(gp))
+                    {
+                        g.SetClip(rgs, CombineMode.Replace);
+                    }
                 }
             }
 
@@ -895,6 +897,8 @@ namespace DalraNor.SakuraBar.GraphPaper
                 {
                     g.SetClip(rg, CombineMode.Replace);
                 }
+
+                rg.Dispose();
             }
         }
 
