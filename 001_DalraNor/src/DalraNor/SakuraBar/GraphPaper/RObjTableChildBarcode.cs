@@ -73,11 +73,13 @@ public class RObjTableChildBarcode : RObjBarcode, IRObjTableChild, System.IEquat
         get { return this.isDrawTableSelect; }
         set
         {
-            // The colour is chosen from the select flag alone: true gives tableSelectColor and
-            // false gives selectColorBk.
+            // Focus outranks select: tableFocusColor while focus is drawn, otherwise
+            // tableSelectColor when true and selectColorBk when false.
             this.isDrawTableSelect = value;
             Color col;
-            if (this.isDrawTableSelect)
+            if (this.isDrawTableFocus)
+                col = tableFocusColor;
+            else if (this.isDrawTableSelect)
                 col = tableSelectColor;
             else
                 col = this.selectColorBk;
@@ -187,8 +189,8 @@ public class RObjTableChildBarcode : RObjBarcode, IRObjTableChild, System.IEquat
         return base.GetHashCode() ^
             this.isDrawTableFocus.GetHashCode() ^
             this.isDrawTableSelect.GetHashCode() ^
-            this.tableFocusColor.GetHashCode() ^
-            this.tableSelectColor.GetHashCode();
+            this.tableFocusColor.ToArgb().GetHashCode() ^
+            this.tableSelectColor.ToArgb().GetHashCode();
     }
     #endregion
 
