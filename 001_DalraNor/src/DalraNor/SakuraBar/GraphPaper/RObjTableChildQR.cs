@@ -72,11 +72,13 @@ public class RObjTableChildQR : RObjQR, IRObjTableChild, System.IEquatable<RObjT
         get { return this.isDrawTableSelect; }
         set
         {
-            // Only the select flag is consulted here: true gives tableSelectColor and false
-            // restores selectColorBk.
+            // Focus outranks select: tableFocusColor while focus is drawn, otherwise
+            // tableSelectColor when true and selectColorBk when false.
             this.isDrawTableSelect = value;
             Color col;
-            if (this.isDrawTableSelect)
+            if (this.isDrawTableFocus)
+                col = tableFocusColor;
+            else if (this.isDrawTableSelect)
                 col = tableSelectColor;
             else
                 col = this.selectColorBk;
@@ -186,8 +188,8 @@ public class RObjTableChildQR : RObjQR, IRObjTableChild, System.IEquatable<RObjT
         return base.GetHashCode() ^
             this.isDrawTableFocus.GetHashCode() ^
             this.isDrawTableSelect.GetHashCode() ^
-            this.tableFocusColor.GetHashCode() ^
-            this.tableSelectColor.GetHashCode();
+            this.tableFocusColor.ToArgb().GetHashCode() ^
+            this.tableSelectColor.ToArgb().GetHashCode();
     }
     #endregion
 
