@@ -73,11 +73,13 @@ public class RObjTableChildText : RObjText, IRObjTableChild, System.IEquatable<R
         get { return this.isDrawTableSelect; }
         set
         {
-            // The colour comes from this flag alone: tableSelectColor when true and selectColorBk
-            // when false.
+            // Focus outranks select: tableFocusColor while focus is drawn, otherwise
+            // tableSelectColor when true and selectColorBk when false.
             this.isDrawTableSelect = value;
             Color col;
-            if (this.isDrawTableSelect)
+            if (this.isDrawTableFocus)
+                col = tableFocusColor;
+            else if (this.isDrawTableSelect)
                 col = tableSelectColor;
             else
                 col = this.selectColorBk;
@@ -184,8 +186,8 @@ public class RObjTableChildText : RObjText, IRObjTableChild, System.IEquatable<R
         return base.GetHashCode() ^
             this.isDrawTableFocus.GetHashCode() ^
             this.isDrawTableSelect.GetHashCode() ^
-            this.tableFocusColor.GetHashCode() ^
-            this.tableSelectColor.GetHashCode();
+            this.tableFocusColor.ToArgb().GetHashCode() ^
+            this.tableSelectColor.ToArgb().GetHashCode();
     }
     #endregion
 
