@@ -197,6 +197,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 					&& other.TextAlign.Equals(this.textAlign)
 					&& other.ExpRateH.Equals(this.expRateH)
 					&& other.ExpRateV.Equals(this.expRateV)
+					&& other.LineSpace.Equals(this.lineSpace)
 			   ))
 			{
 				return false;
@@ -233,6 +234,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 					^ textAlign.GetHashCode()
 					^ expRateH.GetHashCode()
 					^ expRateV.GetHashCode()
+					^ lineSpace.GetHashCode()
 				;
 		}
 
@@ -1405,12 +1407,11 @@ namespace DalraNor.SakuraBar.GraphPaper
 					}
 					else
 					{
-						g.DrawString(list_[i], font, sb, r, sf);
+						g.DrawString(list_[i], font, sb, afterClipR, sf);
 					}
 				}
 				// Empty lines still move the position, so blank lines in the text keep their
-				// space. r also shrinks by the same step, so non-Equal lines are aligned within
-				// what is left of the box.
+				// space. r also shrinks by the same step.
 				if (isColumnarWrite)
 				{
 					r.X += addPos;
