@@ -109,7 +109,7 @@ namespace DalraNor.SakuraBar
             public int ModuleWidth;         //バーの太さ
             public int AddModuleWidthBlack;    //太さを微調整（黒幅に入力値mm幅を足す）
             /// <summary>
-            /// SetPixcelInfoPrint fills both quiet zone values from the same horizontal resolution.
+            /// SetPixcelInfoPrint fills the width from the horizontal resolution and the height from the vertical one.
             /// </summary>
             public int QuietZoneWidth;            //空白幅x
             public int QuietZoneHeight;            //空白幅y
@@ -331,9 +331,9 @@ namespace DalraNor.SakuraBar
             inf.ModuleWidth = RResolution.Mm2PixAtDpi(barS.ModuleWidth, dpi2.Width); //1mmの太さ　RObjBarcodeクラス内では指定wのデフォルト値
             inf.AddModuleWidthBlack = barS.Correct;//太さを微調整（黒幅に入力値mm幅を足す）
             inf.QuietZoneWidth = RResolution.Mm2PixAtDpi(barS.QuietZone, dpi2.Width); //mmで指定した空白幅
-            // Both quiet zone sides use dpi2.Width, so they get the same pixel count even when the
-            // device's two resolutions differ.
-            inf.QuietZoneHeight = RResolution.Mm2PixAtDpi(barS.QuietZone, dpi2.Width); //mmで指定した空白幅
+            // The quiet zone width uses dpi2.Width and its height dpi2.Height, so each side matches
+            // the device's resolution on that axis.
+            inf.QuietZoneHeight = RResolution.Mm2PixAtDpi(barS.QuietZone, dpi2.Height); //mmで指定した空白幅
 
             // ColorTranslator.ToWin32 gives a 0x00BBGGRR value, so any alpha in the colour is
             // dropped.
