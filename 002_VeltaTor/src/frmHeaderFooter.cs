@@ -308,7 +308,7 @@ namespace VeltaTor
                             isStopEvent = false;
                             break;
                         case EnumHFIdentifier.Footer:
-                            switch (GetActiveTextBoxAlign(EnumHFIdentifier.Header))
+                            switch (GetActiveTextBoxAlign(EnumHFIdentifier.Footer))
                             {
                                 case EnumAlign.Left:
                                     newFontFooterLeft = fontDlg.Font;
