@@ -163,7 +163,9 @@ public class frmLayoutOption : Form
         if (!isStopEvent)
         {
             // The size is truncated to a whole number, so 10.5 becomes 10.
+            Font oldFont = newFont;
             newFont = new Font(cmbFont.Text, (int)cmbFontSize.DataValue, defaultFontStyle);
+            oldFont?.Dispose();
         }
     }
 
@@ -243,6 +245,10 @@ public class frmLayoutOption : Form
         if (disposing && components != null)
         {
             components.Dispose();
+        }
+        if (disposing)
+        {
+            newFont?.Dispose();
         }
         base.Dispose(disposing);
     }
