@@ -362,13 +362,13 @@ public partial class frmObjBarcodeSize2 : Form
 		// テキスト変更中は処理しない
 		if (this.isStopEvent)
 		{
-			// Otherwise newFont is replaced with the combo's font name and the size truncated to
-			// whole points (10.5 becomes 10), keeping the previous font's style.
+			// Otherwise newFont is replaced with the combo's font name and size, keeping the
+			// previous font's style.
 			return;
 		}
 
 		// 新規フォント生成
-		this.newFont = new System.Drawing.Font(this.cmbFont.Text, (float)(int)this.cmbFontSize.DataValue, this.newFont.Style);
+		this.newFont = new System.Drawing.Font(this.cmbFont.Text, (float)this.cmbFontSize.DataValue, this.newFont.Style);
 	}
 
 	#endregion
