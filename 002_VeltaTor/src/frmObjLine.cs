@@ -325,6 +325,10 @@ namespace VeltaTor
             {
                 this.components.Dispose();
             }
+            if (disposing && (this.popupMenu != null))
+            {
+                this.popupMenu.Dispose();
+            }
             base.Dispose(disposing);
         }
 
