@@ -36,12 +36,12 @@ namespace CustomComponent
             {
                 return base.CellTemplate;
             }
-            // Same check as the calendar column: RDropDownCell and its base types pass, while
-            // types derived from it throw.
+            // Same check as the calendar column: RDropDownCell and the types derived from it
+            // pass, while any other cell throws.
             set
             {
                 //DropDownListCellかどうか調べる
-                if (value != null && !value.GetType().IsAssignableFrom(typeof(RDropDownCell)))
+                if (value != null && !typeof(RDropDownCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new System.InvalidCastException("DropDownListCellクラスではありません");
                 }
