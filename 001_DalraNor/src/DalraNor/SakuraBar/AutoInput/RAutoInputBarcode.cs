@@ -479,7 +479,7 @@ namespace DalraNor.SakuraBar.AutoInput
         /// </summary>
         protected void _Dispose(bool disposing)
         {
-            // Called from Dispose only when disposing is true and components is non-null.
+            // Called from Dispose only when disposing is true.
             if (disposing)
             {
                 // 内部コントロールをDispose

@@ -472,15 +472,16 @@ namespace DalraNor.SakuraBar.BarcodeInput
         }
 
         /// <summary>
-        /// The hosted form is released through _Dispose inside the same check as the designer
-        /// components, and then the base control is disposed.
+        /// The hosted form is released through _Dispose, then the designer components, if any,
+        /// and then the base control.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            if (disposing)
             {
                 _Dispose(disposing);
-                components.Dispose();
+                if (components != null)
+                    components.Dispose();
             }
             base.Dispose(disposing);
         }
