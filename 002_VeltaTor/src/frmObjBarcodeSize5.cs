@@ -737,7 +737,7 @@ public class frmObjBarcodeSize5 : Form
 		label18.Text = "バーとの間隔";
 		cmbFont.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 		cmbFont.FormattingEnabled = true;
-		cmbFont.Items.AddRange(new object[242]
+		cmbFont.Items.AddRange(new object[121]
 		{
 			"Arial", "Arial Black", "Arial Narrow", "Batang", "BatangChe", "Book Antiqua", "Bookman Old Style", "Calibri", "Cambria", "Cambria Math",
 			"Candara", "Century", "Century Gothic", "Comic Sans MS", "Consolas", "Constantia", "Corbel", "Courier New", "Dotum", "DotumChe",
@@ -751,19 +751,7 @@ public class frmObjBarcodeSize5 : Form
 			"Sakura NW7v", "Sakura RSS LIMv", "Sakura RSS14 TRNv", "Sakura RSS14v", "Sakura UEv", "Sakura UPC", "Sakura UPCv", "Segoe Condensed", "Segoe UI", "Shruti",
 			"SimHei", "SimSun", "SimSun-PUA", "Sylfaen", "Symbol", "Tahoma", "Times New Roman", "Trebuchet MS", "Tunga", "Verdana",
 			"Vrinda", "Webdings", "Wingdings", "Wingdings 2", "Wingdings 3", "YUBINALL", "メイリオ", "ＭＳ ゴシック", "ＭＳ 明朝", "ＭＳ Ｐゴシック",
-			"ＭＳ Ｐ明朝", "Arial", "Arial Black", "Arial Narrow", "Batang", "BatangChe", "Book Antiqua", "Bookman Old Style", "Calibri", "Cambria",
-			"Cambria Math", "Candara", "Century", "Century Gothic", "Comic Sans MS", "Consolas", "Constantia", "Corbel", "Courier New", "Dotum",
-			"DotumChe", "Estrangelo Edessa", "Franklin Gothic Medium", "Garamond", "Gautami", "Georgia", "Gulim", "GulimChe", "Gungsuh", "GungsuhChe",
-			"Haettenschweiler", "HGP創英角ｺﾞｼｯｸUB", "HGP創英角ﾎﾟｯﾌﾟ体", "HGP創英ﾌﾟﾚｾﾞﾝｽEB", "HGP教科書体", "HGP明朝B", "HGP明朝E", "HGP行書体", "HGPｺﾞｼｯｸE", "HGPｺﾞｼｯｸM",
-			"HGS創英角ｺﾞｼｯｸUB", "HGS創英角ﾎﾟｯﾌﾟ体", "HGS創英ﾌﾟﾚｾﾞﾝｽEB", "HGS教科書体", "HGS明朝B", "HGS明朝E", "HGS行書体", "HGSｺﾞｼｯｸE", "HGSｺﾞｼｯｸM", "HG丸ｺﾞｼｯｸM-PRO",
-			"HG創英角ｺﾞｼｯｸUB", "HG創英角ﾎﾟｯﾌﾟ体", "HG創英ﾌﾟﾚｾﾞﾝｽEB", "HG教科書体", "HG明朝B", "HG明朝E", "HG正楷書体-PRO", "HG行書体", "HGｺﾞｼｯｸE", "HGｺﾞｼｯｸM",
-			"Impact", "Kartika", "Latha", "Lucida Console", "Lucida Sans", "Lucida Sans Unicode", "Mangal", "Marlett", "Microsoft Sans Serif", "MingLiU",
-			"MS UI Gothic", "MT Extra", "MV Boli", "Nina", "NSimSun", "OCRB", "Palatino Linotype", "PMingLiU", "Raavi", "S OCR-B",
-			"Sakura C128v", "Sakura CD39", "Sakura CD39P", "Sakura CD39Pv", "Sakura CD39v", "Sakura I25V", "Sakura ITF", "Sakura ITFv", "Sakura JAN", "Sakura JANv",
-			"Sakura NW7", "Sakura NW7v", "Sakura RSS LIMv", "Sakura RSS14 TRNv", "Sakura RSS14v", "Sakura UEv", "Sakura UPC", "Sakura UPCv", "Segoe Condensed", "Segoe UI",
-			"Shruti", "SimHei", "SimSun", "SimSun-PUA", "Sylfaen", "Symbol", "Tahoma", "Times New Roman", "Trebuchet MS", "Tunga",
-			"Verdana", "Vrinda", "Webdings", "Wingdings", "Wingdings 2", "Wingdings 3", "YUBINALL", "メイリオ", "ＭＳ ゴシック", "ＭＳ 明朝",
-			"ＭＳ Ｐゴシック", "ＭＳ Ｐ明朝"
+			"ＭＳ Ｐ明朝"
 		});
 		cmbFont.Location = new System.Drawing.Point(19, 22);
 		cmbFont.Margin = new System.Windows.Forms.Padding(4);
