@@ -20,6 +20,8 @@ public class DataFileTests
         Assert.Equal(new List<string> { "code,name", "4901234567894,Apple", "4909876543218,Cherry" }, rows);
         Assert.Equal("4901234567894", reader.GetData(0, 1, true));
         Assert.Equal("Cherry", reader.GetData(1, 2, true));
+        // With no field limit the header line keeps all its names.
+        Assert.Equal("code,name", reader.FileRead(path, "", 1, false, 2, 0, 0, false)[0]);
     }
 
     [Fact]
@@ -37,6 +39,9 @@ public class DataFileTests
         List<string> all = reader.FileRead(path, "Data", 1, true, 2, 3, 0, true);
         Assert.Equal(4, all.Count);
         Assert.Equal(new List<string> { "1002", "Banana", "1.5" }, RFileRead.GetRowData(all, 2, true));
+
+        // A row limit past the last filled row adds no blank rows.
+        Assert.Equal(4, reader.FileRead(path, "Data", 1, true, 2, 3, 10, true).Count);
     }
 
     /// <summary>Writes a minimal .xlsx: "Sheet1", then "Data" whose row 3 is hidden.</summary>

@@ -26,6 +26,8 @@ public class DialogTests
         RObjBarcode bar = new RObjBarcode(panel) { Barcode = REnum.EnumBarcode.CODE128 };
         using frmObjBarcodeSize2 form = new frmObjBarcodeSize2();
         form.SetObject(bar, Dpi300);
+        ComboBox.ObjectCollection fonts = Field<ComboBox>(form, "cmbFont").Items;
+        Assert.Equal(fonts.Count, fonts.Cast<string>().Distinct().Count());
         Field<ComboBox>(form, "cmbSize").SelectedIndex = 2;
         form.UpdateObject(bar);
 

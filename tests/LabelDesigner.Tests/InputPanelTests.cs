@@ -34,6 +34,7 @@ public class InputPanelTests
         using RAutoInputBarcode host = new RAutoInputBarcode();
         host.SetBarcode(REnum.EnumBarcode.CODE39, 0);
         Assert.Single(All(host).OfType<RAutoInputCode39>());
+        Assert.Equal(1, host.AddNum);
 
         host.HeadStr = "A";
         host.Format = 2;

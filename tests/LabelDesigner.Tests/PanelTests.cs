@@ -1,6 +1,7 @@
 /*
  * The drawing panel as the main window and the preview use it: a QR code shows in the label
- * preview, and a table dragged by one of its cells moves.
+ * preview, spaced text lines aligned to the bottom stack there, and a table dragged by one of its
+ * cells moves.
  */
 using System.Reflection;
 using CustomClass;
@@ -43,6 +44,31 @@ public class PanelTests
         Rectangle r = qr.ClientRectangle;
         int dark = Enumerable.Range(r.Left, r.Width).Sum(x => Enumerable.Range(r.Top, r.Height).Count(y => bmp.GetPixel(x, y).GetBrightness() < 0.5f));
         Assert.True(dark > 100, $"{dark} dark pixels in {r}");
+    }
+
+    [Fact]
+    public void SpacedTextLinesAlignedToTheBottomStackInsteadOfOverlapping()
+    {
+        using RGraphPaperPanel panel = NewPanel();
+        panel.Size = new Size(600, 600);
+        panel.PrinterRealDpiH = panel.PrinterRealDpiV = 300;
+        RObjText text = (RObjText)panel.AddObject(RObjBase.EnumObjectKind.Text, true);
+        text.SetMMRectangle(0, 0, 40, 30);
+        text.UseData = RObjBase.EnumUseData.DirectData;
+        text.Data = "A\r\nA";
+        text.TextAlign = ContentAlignment.BottomLeft;
+        text.LineSpace = 3;
+        panel.Mode = RGraphPaperPanel.EnumDispMode.PreviewLabel;
+        panel.IsDrawGrid = false;
+        panel.LoadData(true, out _);
+
+        using Bitmap bmp = new Bitmap(600, 600);
+        panel.DrawToBitmap(bmp, new Rectangle(0, 0, 600, 600));
+        Rectangle r = text.ClientRectangle;
+        bool[] inked = Enumerable.Range(r.Top + 2, r.Height - 4)
+            .Select(y => Enumerable.Range(r.Left + 2, r.Width - 4).Any(x => bmp.GetPixel(x, y).GetBrightness() < 0.5f)).ToArray();
+        // Each line is a band of inked rows; two lines 3 mm apart make two bands.
+        Assert.Equal(2, inked.Where((ink, i) => ink && (i == 0 || !inked[i - 1])).Count());
     }
 
     [Fact]
