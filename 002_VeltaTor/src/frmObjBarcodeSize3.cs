@@ -34,7 +34,7 @@ namespace VeltaTor
     /// without rebuilding newFont from a half-loaded pair.
     /// </summary>
     private bool isStopEvent;
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     private RGradientButton btnCancel;
     private RGradientButton btnOk;
     private GroupBox grpBarcode;
@@ -205,7 +205,7 @@ namespace VeltaTor
       this.isStopEvent = true;
       // IndexOf returns the first match, or -1 when the name is not listed, which leaves no font
       // selected.
-      this.cmbFont.SelectedIndex = this.cmbFont.Items.IndexOf((object) this.newFont.Name);
+      this.cmbFont.SelectedIndex = this.cmbFont.Items.IndexOf(this.newFont.Name);
       this.cmbFontSize.DataValue = (decimal) this.newFont.Size;
       this.isStopEvent = false;
       this.cmbAlign.SelectedIndex = obj.UnderStringAlign;
@@ -354,14 +354,14 @@ namespace VeltaTor
       this.btnOk.Text = "OK";
       this.btnOk.UseVisualStyleBackColor = true;
       this.btnOk.Click += new EventHandler(this.btnOk_Click);
-      this.grpBarcode.Controls.Add((Control) this.rdoBarcodeWhole);
-      this.grpBarcode.Controls.Add((Control) this.grpBarcodeWhole);
-      this.grpBarcode.Controls.Add((Control) this.grpBarcodeQuietZone);
-      this.grpBarcode.Controls.Add((Control) this.grpBarcodeCorrect);
-      this.grpBarcode.Controls.Add((Control) this.rdoBarcodeEasy);
-      this.grpBarcode.Controls.Add((Control) this.rdoBarcodeDetails);
-      this.grpBarcode.Controls.Add((Control) this.grpBarcodeEasy);
-      this.grpBarcode.Controls.Add((Control) this.grpBarcodeDetails);
+      this.grpBarcode.Controls.Add(this.rdoBarcodeWhole);
+      this.grpBarcode.Controls.Add(this.grpBarcodeWhole);
+      this.grpBarcode.Controls.Add(this.grpBarcodeQuietZone);
+      this.grpBarcode.Controls.Add(this.grpBarcodeCorrect);
+      this.grpBarcode.Controls.Add(this.rdoBarcodeEasy);
+      this.grpBarcode.Controls.Add(this.rdoBarcodeDetails);
+      this.grpBarcode.Controls.Add(this.grpBarcodeEasy);
+      this.grpBarcode.Controls.Add(this.grpBarcodeDetails);
       this.grpBarcode.Dock = DockStyle.Top;
       this.grpBarcode.Location = new Point(0, 0);
       this.grpBarcode.Margin = new Padding(4);
@@ -382,15 +382,15 @@ namespace VeltaTor
       this.rdoBarcodeWhole.UseVisualStyleBackColor = true;
       this.rdoBarcodeWhole.CheckedChanged += new EventHandler(this.rdoBarcodeEasy_CheckedChanged);
       this.grpBarcodeWhole.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-      this.grpBarcodeWhole.Controls.Add((Control) this.label16);
-      this.grpBarcodeWhole.Controls.Add((Control) this.txtNWWhole);
-      this.grpBarcodeWhole.Controls.Add((Control) this.label22);
-      this.grpBarcodeWhole.Controls.Add((Control) this.label23);
-      this.grpBarcodeWhole.Controls.Add((Control) this.label24);
-      this.grpBarcodeWhole.Controls.Add((Control) this.txtHeightWhole);
-      this.grpBarcodeWhole.Controls.Add((Control) this.label25);
-      this.grpBarcodeWhole.Controls.Add((Control) this.txtWidthWhole);
-      this.grpBarcodeWhole.Controls.Add((Control) this.label26);
+      this.grpBarcodeWhole.Controls.Add(this.label16);
+      this.grpBarcodeWhole.Controls.Add(this.txtNWWhole);
+      this.grpBarcodeWhole.Controls.Add(this.label22);
+      this.grpBarcodeWhole.Controls.Add(this.label23);
+      this.grpBarcodeWhole.Controls.Add(this.label24);
+      this.grpBarcodeWhole.Controls.Add(this.txtHeightWhole);
+      this.grpBarcodeWhole.Controls.Add(this.label25);
+      this.grpBarcodeWhole.Controls.Add(this.txtWidthWhole);
+      this.grpBarcodeWhole.Controls.Add(this.label26);
       this.grpBarcodeWhole.Location = new Point(7, 230);
       this.grpBarcodeWhole.Margin = new Padding(4);
       this.grpBarcodeWhole.Name = "grpBarcodeWhole";
@@ -563,9 +563,9 @@ namespace VeltaTor
       this.label26.Text = "全体幅";
       this.label26.TextAlign = ContentAlignment.TopRight;
       this.grpBarcodeQuietZone.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-      this.grpBarcodeQuietZone.Controls.Add((Control) this.label20);
-      this.grpBarcodeQuietZone.Controls.Add((Control) this.txtQuietZone);
-      this.grpBarcodeQuietZone.Controls.Add((Control) this.label21);
+      this.grpBarcodeQuietZone.Controls.Add(this.label20);
+      this.grpBarcodeQuietZone.Controls.Add(this.txtQuietZone);
+      this.grpBarcodeQuietZone.Controls.Add(this.label21);
       this.grpBarcodeQuietZone.Location = new Point(7, 406);
       this.grpBarcodeQuietZone.Margin = new Padding(4);
       this.grpBarcodeQuietZone.Name = "grpBarcodeQuietZone";
@@ -629,11 +629,11 @@ namespace VeltaTor
       this.label21.TabIndex = 0;
       this.label21.Text = "左右";
       this.label21.TextAlign = ContentAlignment.TopRight;
-      this.grpBarcodeCorrect.Controls.Add((Control) this.lblCorrect);
-      this.grpBarcodeCorrect.Controls.Add((Control) this.cmbCorrect);
-      this.grpBarcodeCorrect.Controls.Add((Control) this.label5);
-      this.grpBarcodeCorrect.Controls.Add((Control) this.txtCorrect);
-      this.grpBarcodeCorrect.Controls.Add((Control) this.label7);
+      this.grpBarcodeCorrect.Controls.Add(this.lblCorrect);
+      this.grpBarcodeCorrect.Controls.Add(this.cmbCorrect);
+      this.grpBarcodeCorrect.Controls.Add(this.label5);
+      this.grpBarcodeCorrect.Controls.Add(this.txtCorrect);
+      this.grpBarcodeCorrect.Controls.Add(this.label7);
       this.grpBarcodeCorrect.Location = new Point(7, 344);
       this.grpBarcodeCorrect.Margin = new Padding(4);
       this.grpBarcodeCorrect.Name = "grpBarcodeCorrect";
@@ -653,8 +653,8 @@ namespace VeltaTor
       this.cmbCorrect.FormattingEnabled = true;
       this.cmbCorrect.Items.AddRange(new object[2]
       {
-        (object) "広くする",
-        (object) "狭くする"
+        "広くする",
+        "狭くする"
       });
       this.cmbCorrect.Location = new Point(304, 22);
       this.cmbCorrect.Margin = new Padding(4);
@@ -732,8 +732,8 @@ namespace VeltaTor
       this.rdoBarcodeDetails.Text = "詳細設定";
       this.rdoBarcodeDetails.UseVisualStyleBackColor = true;
       this.rdoBarcodeDetails.CheckedChanged += new EventHandler(this.rdoBarcodeEasy_CheckedChanged);
-      this.grpBarcodeEasy.Controls.Add((Control) this.cmbSize);
-      this.grpBarcodeEasy.Controls.Add((Control) this.label10);
+      this.grpBarcodeEasy.Controls.Add(this.cmbSize);
+      this.grpBarcodeEasy.Controls.Add(this.label10);
       this.grpBarcodeEasy.Location = new Point(7, 22);
       this.grpBarcodeEasy.Margin = new Padding(4);
       this.grpBarcodeEasy.Name = "grpBarcodeEasy";
@@ -743,7 +743,7 @@ namespace VeltaTor
       this.grpBarcodeEasy.TabStop = false;
       this.cmbSize.DropDownStyle = ComboBoxStyle.DropDownList;
       this.cmbSize.FormattingEnabled = true;
-      this.cmbSize.Items.AddRange(new object[3]{ (object) "小", (object) "中", (object) "大" });
+      this.cmbSize.Items.AddRange(new object[3]{ "小", "中", "大" });
       this.cmbSize.Location = new Point(102, 22);
       this.cmbSize.Margin = new Padding(4);
       this.cmbSize.Name = "cmbSize";
@@ -759,20 +759,20 @@ namespace VeltaTor
       this.label10.Text = "サイズ";
       this.label10.TextAlign = ContentAlignment.TopRight;
       this.grpBarcodeDetails.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-      this.grpBarcodeDetails.Controls.Add((Control) this.txtHeight);
-      this.grpBarcodeDetails.Controls.Add((Control) this.txtModule);
-      this.grpBarcodeDetails.Controls.Add((Control) this.label15);
-      this.grpBarcodeDetails.Controls.Add((Control) this.label14);
-      this.grpBarcodeDetails.Controls.Add((Control) this.label9);
-      this.grpBarcodeDetails.Controls.Add((Control) this.txtGap);
-      this.grpBarcodeDetails.Controls.Add((Control) this.label8);
-      this.grpBarcodeDetails.Controls.Add((Control) this.txtNW);
-      this.grpBarcodeDetails.Controls.Add((Control) this.label6);
-      this.grpBarcodeDetails.Controls.Add((Control) this.label4);
-      this.grpBarcodeDetails.Controls.Add((Control) this.label3);
-      this.grpBarcodeDetails.Controls.Add((Control) this.label2);
-      this.grpBarcodeDetails.Controls.Add((Control) this.label1);
-      this.grpBarcodeDetails.Controls.Add((Control) this.label13);
+      this.grpBarcodeDetails.Controls.Add(this.txtHeight);
+      this.grpBarcodeDetails.Controls.Add(this.txtModule);
+      this.grpBarcodeDetails.Controls.Add(this.label15);
+      this.grpBarcodeDetails.Controls.Add(this.label14);
+      this.grpBarcodeDetails.Controls.Add(this.label9);
+      this.grpBarcodeDetails.Controls.Add(this.txtGap);
+      this.grpBarcodeDetails.Controls.Add(this.label8);
+      this.grpBarcodeDetails.Controls.Add(this.txtNW);
+      this.grpBarcodeDetails.Controls.Add(this.label6);
+      this.grpBarcodeDetails.Controls.Add(this.label4);
+      this.grpBarcodeDetails.Controls.Add(this.label3);
+      this.grpBarcodeDetails.Controls.Add(this.label2);
+      this.grpBarcodeDetails.Controls.Add(this.label1);
+      this.grpBarcodeDetails.Controls.Add(this.label13);
       this.grpBarcodeDetails.Location = new Point(7, 89);
       this.grpBarcodeDetails.Margin = new Padding(4);
       this.grpBarcodeDetails.Name = "grpBarcodeDetails";
@@ -1019,15 +1019,15 @@ namespace VeltaTor
       this.label13.TabIndex = 0;
       this.label13.Text = "モジュール幅";
       this.label13.TextAlign = ContentAlignment.TopRight;
-      this.grpUnderString.Controls.Add((Control) this.label17);
-      this.grpUnderString.Controls.Add((Control) this.txtStrPosY);
-      this.grpUnderString.Controls.Add((Control) this.label18);
-      this.grpUnderString.Controls.Add((Control) this.cmbFont);
-      this.grpUnderString.Controls.Add((Control) this.label11);
-      this.grpUnderString.Controls.Add((Control) this.cmbAlign);
-      this.grpUnderString.Controls.Add((Control) this.label12);
-      this.grpUnderString.Controls.Add((Control) this.label19);
-      this.grpUnderString.Controls.Add((Control) this.cmbFontSize);
+      this.grpUnderString.Controls.Add(this.label17);
+      this.grpUnderString.Controls.Add(this.txtStrPosY);
+      this.grpUnderString.Controls.Add(this.label18);
+      this.grpUnderString.Controls.Add(this.cmbFont);
+      this.grpUnderString.Controls.Add(this.label11);
+      this.grpUnderString.Controls.Add(this.cmbAlign);
+      this.grpUnderString.Controls.Add(this.label12);
+      this.grpUnderString.Controls.Add(this.label19);
+      this.grpUnderString.Controls.Add(this.cmbFontSize);
       this.grpUnderString.Dock = DockStyle.Top;
       this.grpUnderString.Location = new Point(0, 470);
       this.grpUnderString.Margin = new Padding(4);
@@ -1094,127 +1094,127 @@ namespace VeltaTor
       this.cmbFont.FormattingEnabled = true;
       this.cmbFont.Items.AddRange(new object[]
       {
-        (object) "Arial",
-        (object) "Arial Black",
-        (object) "Arial Narrow",
-        (object) "Batang",
-        (object) "BatangChe",
-        (object) "Book Antiqua",
-        (object) "Bookman Old Style",
-        (object) "Calibri",
-        (object) "Cambria",
-        (object) "Cambria Math",
-        (object) "Candara",
-        (object) "Century",
-        (object) "Century Gothic",
-        (object) "Comic Sans MS",
-        (object) "Consolas",
-        (object) "Constantia",
-        (object) "Corbel",
-        (object) "Courier New",
-        (object) "Dotum",
-        (object) "DotumChe",
-        (object) "Estrangelo Edessa",
-        (object) "Franklin Gothic Medium",
-        (object) "Garamond",
-        (object) "Gautami",
-        (object) "Georgia",
-        (object) "Gulim",
-        (object) "GulimChe",
-        (object) "Gungsuh",
-        (object) "GungsuhChe",
-        (object) "Haettenschweiler",
-        (object) "HGP創英角ｺﾞｼｯｸUB",
-        (object) "HGP創英角ﾎﾟｯﾌﾟ体",
-        (object) "HGP創英ﾌﾟﾚｾﾞﾝｽEB",
-        (object) "HGP教科書体",
-        (object) "HGP明朝B",
-        (object) "HGP明朝E",
-        (object) "HGP行書体",
-        (object) "HGPｺﾞｼｯｸE",
-        (object) "HGPｺﾞｼｯｸM",
-        (object) "HGS創英角ｺﾞｼｯｸUB",
-        (object) "HGS創英角ﾎﾟｯﾌﾟ体",
-        (object) "HGS創英ﾌﾟﾚｾﾞﾝｽEB",
-        (object) "HGS教科書体",
-        (object) "HGS明朝B",
-        (object) "HGS明朝E",
-        (object) "HGS行書体",
-        (object) "HGSｺﾞｼｯｸE",
-        (object) "HGSｺﾞｼｯｸM",
-        (object) "HG丸ｺﾞｼｯｸM-PRO",
-        (object) "HG創英角ｺﾞｼｯｸUB",
-        (object) "HG創英角ﾎﾟｯﾌﾟ体",
-        (object) "HG創英ﾌﾟﾚｾﾞﾝｽEB",
-        (object) "HG教科書体",
-        (object) "HG明朝B",
-        (object) "HG明朝E",
-        (object) "HG正楷書体-PRO",
-        (object) "HG行書体",
-        (object) "HGｺﾞｼｯｸE",
-        (object) "HGｺﾞｼｯｸM",
-        (object) "Impact",
-        (object) "Kartika",
-        (object) "Latha",
-        (object) "Lucida Console",
-        (object) "Lucida Sans",
-        (object) "Lucida Sans Unicode",
-        (object) "Mangal",
-        (object) "Marlett",
-        (object) "Microsoft Sans Serif",
-        (object) "MingLiU",
-        (object) "MS UI Gothic",
-        (object) "MT Extra",
-        (object) "MV Boli",
-        (object) "Nina",
-        (object) "NSimSun",
-        (object) "OCRB",
-        (object) "Palatino Linotype",
-        (object) "PMingLiU",
-        (object) "Raavi",
-        (object) "S OCR-B",
-        (object) "Sakura C128v",
-        (object) "Sakura CD39",
-        (object) "Sakura CD39P",
-        (object) "Sakura CD39Pv",
-        (object) "Sakura CD39v",
-        (object) "Sakura I25V",
-        (object) "Sakura ITF",
-        (object) "Sakura ITFv",
-        (object) "Sakura JAN",
-        (object) "Sakura JANv",
-        (object) "Sakura NW7",
-        (object) "Sakura NW7v",
-        (object) "Sakura RSS LIMv",
-        (object) "Sakura RSS14 TRNv",
-        (object) "Sakura RSS14v",
-        (object) "Sakura UEv",
-        (object) "Sakura UPC",
-        (object) "Sakura UPCv",
-        (object) "Segoe Condensed",
-        (object) "Segoe UI",
-        (object) "Shruti",
-        (object) "SimHei",
-        (object) "SimSun",
-        (object) "SimSun-PUA",
-        (object) "Sylfaen",
-        (object) "Symbol",
-        (object) "Tahoma",
-        (object) "Times New Roman",
-        (object) "Trebuchet MS",
-        (object) "Tunga",
-        (object) "Verdana",
-        (object) "Vrinda",
-        (object) "Webdings",
-        (object) "Wingdings",
-        (object) "Wingdings 2",
-        (object) "Wingdings 3",
-        (object) "YUBINALL",
-        (object) "メイリオ",
-        (object) "ＭＳ ゴシック",
-        (object) "ＭＳ 明朝",
-        (object) "ＭＳ Ｐゴシック",
-        (object) "ＭＳ Ｐ明朝"
+        "Arial",
+        "Arial Black",
+        "Arial Narrow",
+        "Batang",
+        "BatangChe",
+        "Book Antiqua",
+        "Bookman Old Style",
+        "Calibri",
+        "Cambria",
+        "Cambria Math",
+        "Candara",
+        "Century",
+        "Century Gothic",
+        "Comic Sans MS",
+        "Consolas",
+        "Constantia",
+        "Corbel",
+        "Courier New",
+        "Dotum",
+        "DotumChe",
+        "Estrangelo Edessa",
+        "Franklin Gothic Medium",
+        "Garamond",
+        "Gautami",
+        "Georgia",
+        "Gulim",
+        "GulimChe",
+        "Gungsuh",
+        "GungsuhChe",
+        "Haettenschweiler",
+        "HGP創英角ｺﾞｼｯｸUB",
+        "HGP創英角ﾎﾟｯﾌﾟ体",
+        "HGP創英ﾌﾟﾚｾﾞﾝｽEB",
+        "HGP教科書体",
+        "HGP明朝B",
+        "HGP明朝E",
+        "HGP行書体",
+        "HGPｺﾞｼｯｸE",
+        "HGPｺﾞｼｯｸM",
+        "HGS創英角ｺﾞｼｯｸUB",
+        "HGS創英角ﾎﾟｯﾌﾟ体",
+        "HGS創英ﾌﾟﾚｾﾞﾝｽEB",
+        "HGS教科書体",
+        "HGS明朝B",
+        "HGS明朝E",
+        "HGS行書体",
+        "HGSｺﾞｼｯｸE",
+        "HGSｺﾞｼｯｸM",
+        "HG丸ｺﾞｼｯｸM-PRO",
+        "HG創英角ｺﾞｼｯｸUB",
+        "HG創英角ﾎﾟｯﾌﾟ体",
+        "HG創英ﾌﾟﾚｾﾞﾝｽEB",
+        "HG教科書体",
+        "HG明朝B",
+        "HG明朝E",
+        "HG正楷書体-PRO",
+        "HG行書体",
+        "HGｺﾞｼｯｸE",
+        "HGｺﾞｼｯｸM",
+        "Impact",
+        "Kartika",
+        "Latha",
+        "Lucida Console",
+        "Lucida Sans",
+        "Lucida Sans Unicode",
+        "Mangal",
+        "Marlett",
+        "Microsoft Sans Serif",
+        "MingLiU",
+        "MS UI Gothic",
+        "MT Extra",
+        "MV Boli",
+        "Nina",
+        "NSimSun",
+        "OCRB",
+        "Palatino Linotype",
+        "PMingLiU",
+        "Raavi",
+        "S OCR-B",
+        "Sakura C128v",
+        "Sakura CD39",
+        "Sakura CD39P",
+        "Sakura CD39Pv",
+        "Sakura CD39v",
+        "Sakura I25V",
+        "Sakura ITF",
+        "Sakura ITFv",
+        "Sakura JAN",
+        "Sakura JANv",
+        "Sakura NW7",
+        "Sakura NW7v",
+        "Sakura RSS LIMv",
+        "Sakura RSS14 TRNv",
+        "Sakura RSS14v",
+        "Sakura UEv",
+        "Sakura UPC",
+        "Sakura UPCv",
+        "Segoe Condensed",
+        "Segoe UI",
+        "Shruti",
+        "SimHei",
+        "SimSun",
+        "SimSun-PUA",
+        "Sylfaen",
+        "Symbol",
+        "Tahoma",
+        "Times New Roman",
+        "Trebuchet MS",
+        "Tunga",
+        "Verdana",
+        "Vrinda",
+        "Webdings",
+        "Wingdings",
+        "Wingdings 2",
+        "Wingdings 3",
+        "YUBINALL",
+        "メイリオ",
+        "ＭＳ ゴシック",
+        "ＭＳ 明朝",
+        "ＭＳ Ｐゴシック",
+        "ＭＳ Ｐ明朝"
       });
       this.cmbFont.Location = new Point(19, 22);
       this.cmbFont.Margin = new Padding(4);
@@ -1235,10 +1235,10 @@ namespace VeltaTor
       this.cmbAlign.FormattingEnabled = true;
       this.cmbAlign.Items.AddRange(new object[4]
       {
-        (object) "左寄せ",
-        (object) "センタリング",
-        (object) "右寄せ",
-        (object) "均等割付"
+        "左寄せ",
+        "センタリング",
+        "右寄せ",
+        "均等割付"
       });
       this.cmbAlign.Location = new Point(181, 55);
       this.cmbAlign.Margin = new Padding(4);
@@ -1279,23 +1279,23 @@ namespace VeltaTor
       this.cmbFontSize.IsMinus = false;
       this.cmbFontSize.Items.AddRange(new object[17]
       {
-        (object) "6",
-        (object) "8",
-        (object) "9",
-        (object) "10",
-        (object) "11",
-        (object) "12",
-        (object) "14",
-        (object) "16",
-        (object) "18",
-        (object) "20",
-        (object) "22",
-        (object) "24",
-        (object) "26",
-        (object) "28",
-        (object) "36",
-        (object) "48",
-        (object) "72"
+        "6",
+        "8",
+        "9",
+        "10",
+        "11",
+        "12",
+        "14",
+        "16",
+        "18",
+        "20",
+        "22",
+        "24",
+        "26",
+        "28",
+        "36",
+        "48",
+        "72"
       });
       this.cmbFontSize.Location = new Point(66, 55);
       this.cmbFontSize.Margin = new Padding(4);
@@ -1321,20 +1321,20 @@ namespace VeltaTor
       this.cmbFontSize.Leave += new EventHandler(this.cmbFontSize_Leave);
       this.panel1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
       this.panel1.AutoScroll = true;
-      this.panel1.Controls.Add((Control) this.grpUnderString);
-      this.panel1.Controls.Add((Control) this.grpBarcode);
+      this.panel1.Controls.Add(this.grpUnderString);
+      this.panel1.Controls.Add(this.grpBarcode);
       this.panel1.Location = new Point(12, 12);
       this.panel1.Name = "panel1";
       this.panel1.Size = new Size(479, 576);
       this.panel1.TabIndex = 5;
-      this.AcceptButton = (IButtonControl) this.btnOk;
+      this.AcceptButton = this.btnOk;
       this.AutoScaleMode = AutoScaleMode.None;
       this.BackColor = Color.White;
-      this.CancelButton = (IButtonControl) this.btnCancel;
+      this.CancelButton = this.btnCancel;
       this.ClientSize = new Size(503, 630);
-      this.Controls.Add((Control) this.panel1);
-      this.Controls.Add((Control) this.btnCancel);
-      this.Controls.Add((Control) this.btnOk);
+      this.Controls.Add(this.panel1);
+      this.Controls.Add(this.btnCancel);
+      this.Controls.Add(this.btnOk);
       this.Margin = new Padding(4);
       this.MaximizeBox = false;
       this.MaximumSize = new Size(519, 669);
