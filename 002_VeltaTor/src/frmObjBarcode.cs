@@ -742,32 +742,32 @@ public class frmObjBarcode : Form
 		rAutoInputBarcode.CheckDigit = cmbCheckDigit.SelectedIndex;
 		rAutoInputBarcode.StartCode = cmbStartCode.SelectedIndex;
 		rAutoInputBarcode.StopCode = cmbStopCode.SelectedIndex;
-		bool flag;
+		bool inputTypeChanged;
 		// GS1-128 with option 0 or 3, any GS1 DataBar variant, and YUBAR each have a dedicated
 		// file-column input type. Every other case uses One and also tells the control which
 		// barcode type applies.
 		if (enumBarcode == DalraNor.SakuraBar.REnum.EnumBarcode.GS1_128 && (selectedIndex == 0 || selectedIndex == 3))
 		{
-			flag = rFileColumnInput.InputType != EnumInputType.Medical128;
+			inputTypeChanged = rFileColumnInput.InputType != EnumInputType.Medical128;
 			rFileColumnInput.InputType = EnumInputType.Medical128;
 		}
 		else if (enumBarcode == DalraNor.SakuraBar.REnum.EnumBarcode.GS1DATABAR)
 		{
-			flag = rFileColumnInput.InputType != EnumInputType.GS1DataBar;
+			inputTypeChanged = rFileColumnInput.InputType != EnumInputType.GS1DataBar;
 			rFileColumnInput.InputType = EnumInputType.GS1DataBar;
 		}
 		else if (enumBarcode == DalraNor.SakuraBar.REnum.EnumBarcode.YUBAR)
 		{
-			flag = rFileColumnInput.InputType != EnumInputType.YuBar;
+			inputTypeChanged = rFileColumnInput.InputType != EnumInputType.YuBar;
 			rFileColumnInput.InputType = EnumInputType.YuBar;
 		}
 		else
 		{
-			flag = rFileColumnInput.InputType != 0;
+			inputTypeChanged = rFileColumnInput.InputType != EnumInputType.One;
 			rFileColumnInput.Barcode = enumBarcode;
 			rFileColumnInput.InputType = EnumInputType.One;
 		}
-		if (flag)
+		if (inputTypeChanged)
 		{
 			// In the first pass from SetObject, dataAry has not been read yet. SetObject therefore
 			// calls SetDispData again once the file rows are loaded.

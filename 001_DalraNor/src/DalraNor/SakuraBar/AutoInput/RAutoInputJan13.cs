@@ -239,12 +239,12 @@ public class RAutoInputJan13 : UserControl, IAutoInputBarcode
     {
         // For a width of 5 this gives the format "00000", a maximum of 99999 and a length of 5.
         // The end box only gets the format, not a limit.
-        string text = new string('0', (int)txtFormat.DataValue);
-        string text2 = new string('9', (int)txtFormat.DataValue);
-        txtStartNum.NumberFormat = text;
-        txtStartNum.MaxValue = decimal.Parse(text2);
-        txtStartNum.MaxLength = text2.Length;
-        txtEndNum.NumberFormat = text;
+        string numFormat = new string('0', (int)txtFormat.DataValue);
+        string maxValStr = new string('9', (int)txtFormat.DataValue);
+        txtStartNum.NumberFormat = numFormat;
+        txtStartNum.MaxValue = decimal.Parse(maxValStr);
+        txtStartNum.MaxLength = maxValStr.Length;
+        txtEndNum.NumberFormat = numFormat;
     }
 
     private void txtNum_TextChanged(object sender, EventArgs e)

@@ -229,12 +229,12 @@ public class RAutoInputSSCC : UserControl, IAutoInputBarcode
 
 	private void txtFormat_TextChanged(object sender, EventArgs e)
 	{
-		string text = new string('0', (int)this.txtFormat.DataValue);
-		string text2 = new string('9', (int)this.txtFormat.DataValue);
-		this.txtStartNum.NumberFormat = text;
-		this.txtStartNum.MaxValue = decimal.Parse(text2);
-		this.txtStartNum.MaxLength = text2.Length;
-		this.txtEndNum.NumberFormat = text;
+		string numFormat = new string('0', (int)this.txtFormat.DataValue);
+		string maxValStr = new string('9', (int)this.txtFormat.DataValue);
+		this.txtStartNum.NumberFormat = numFormat;
+		this.txtStartNum.MaxValue = decimal.Parse(maxValStr);
+		this.txtStartNum.MaxLength = maxValStr.Length;
+		this.txtEndNum.NumberFormat = numFormat;
 	}
 
 	private void txt_TextChanged(object sender, EventArgs e)
