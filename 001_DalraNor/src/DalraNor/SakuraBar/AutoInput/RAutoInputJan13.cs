@@ -272,12 +272,12 @@ public class RAutoInputJan13 : UserControl, IAutoInputBarcode
     {
         // This compares the padded text length. A 7-digit prefix plus "00100" passes, but an end
         // that grows past the width fails the second check, for example width 5 ending at 100000.
-        if (txtData.Text.Length + ((Control)txtStartNum).Text.Length != 12)
+        if (txtData.Text.Length + txtStartNum.Text.Length != 12)
         {
             txtStartNum.Focus();
             throw new Exception("開始番号の桁数が不正です。");
         }
-        if (txtData.Text.Length + ((Control)txtEndNum).Text.Length != 12)
+        if (txtData.Text.Length + txtEndNum.Text.Length != 12)
         {
             txtEndNum.Focus();
             throw new Exception("終了番号の桁数が不正です。");
@@ -285,7 +285,7 @@ public class RAutoInputJan13 : UserControl, IAutoInputBarcode
 
         // Only the start number is checked against the verify call. A nonzero result becomes the
         // exception message.
-        string strFullData = txtData.Text + ((Control)txtStartNum).Text;
+        string strFullData = txtData.Text + txtStartNum.Text;
         int num = RSakuraBar.SBarVerifyData(REnum.EnumBarcodes.JAN13, CheckDigit, strFullData);
         if (num != 0)
         {
