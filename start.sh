@@ -7,7 +7,7 @@ set -eu
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 stubs/printer.sh start >/dev/null
-exe=002_VeltaTor/bin/Release/net48/VeltaTor.exe
+exe=VeltaTor/bin/Release/net48/VeltaTor.exe
 if [ -n "${DISPLAY:-}" ]; then
     exec flock -n /tmp/veltator.lock mono "$exe"
 else
