@@ -256,8 +256,9 @@ public class RObjBarcodeSize : IEquatable<RObjBarcodeSize>
         SettingKind = (EnumSettingKind)al[c++];
         EasySize = (int)al[c++];
         ModuleWidth = (decimal)al[c++];
-        // Compares the version as text. For example, "1.02" sorts below "2.00", so WholeSize is
-        // not read and keeps its current value, 32.0 on a new instance.
+        // Compares the layout file's version, which RObjBarcode.LoadData passes on, as text. For
+        // example, "1.01" sorts below "2.00", so WholeSize is not read and keeps its current
+        // value, 32.0 on a new instance.
         if (filever.CompareTo("2.00") >= 0)
         {
             WholeSize = (decimal)al[c++];
