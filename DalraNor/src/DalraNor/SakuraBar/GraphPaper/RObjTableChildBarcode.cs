@@ -73,17 +73,10 @@ public class RObjTableChildBarcode : RObjBarcode, IRObjTableChild, System.IEquat
         get { return this.isDrawTableSelect; }
         set
         {
-            // Focus outranks select: tableFocusColor while focus is drawn, otherwise
-            // tableSelectColor when true and selectColorBk when false.
+            // The focus setter picks FocusColor from both flags, focus outranking select, so it
+            // is run again with the focus flag unchanged.
             this.isDrawTableSelect = value;
-            Color col;
-            if (this.isDrawTableFocus)
-                col = tableFocusColor;
-            else if (this.isDrawTableSelect)
-                col = tableSelectColor;
-            else
-                col = this.selectColorBk;
-            this.FocusColor = col;
+            this.IsDrawTableFocus = this.isDrawTableFocus;
         }
     }
 
