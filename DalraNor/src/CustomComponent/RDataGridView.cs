@@ -8,12 +8,10 @@
  * flag and dialog result and then makes the cell read-only. SetGridFromList splits the first line
  * into headers and the remaining lines into rows through GetRowData and GetStringDelimitsData.
  */
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Text.RegularExpressions;
 
 namespace CustomComponent
 {
@@ -667,47 +665,8 @@ namespace CustomComponent
         /// <returns>分割した文字列リスト</returns>
         private static List<string> GetStringDelimitsData(string str, string sep, bool doTrim)
         {
-            ArrayList results = new ArrayList();
-
-            //セパレータが無い場合にはそのまま返す
-            if (sep.Length <= 0)
-            {
-                // With an empty separator the whole line is one field.
-                results.Add(str);
-                return new List<string>((string[])results.ToArray(typeof(string)));
-            }
-
-            //正規表現パターンの作成
-            string esc = Regex.Escape(sep);
-            Regex r = new Regex("(\"(?:[^\"]|\"\")*\"|[^" + esc.Replace("]", "\\]").Replace("-", "\\-") + "]*)" + esc, RegexOptions.None);
-
-            // Group 1 of the pattern is either a double-quoted field with "" escapes or a run of
-            // characters outside the separator set, and it must be followed by the separator;
-            // adding a separator at the end lets the last field match like the others. For
-            // example, a,"b,c",d with "," becomes a,"b,c",d, and yields a, "b,c" and d.
-            string s = str + sep;
-            for (Match m = r.Match(s); m.Success; m = m.NextMatch())
-            {
-                //文字列整形
-                string result = m.Groups[1].Value;
-                if (doTrim)
-                {
-                    result = result.Trim();
-                }
-                // The length check means a field that is a single " character is kept as it is.
-                if (result.StartsWith("\"") && result.EndsWith("\"") && 2 <= result.Length)
-                {
-                    result = result.Substring(1, result.Length - 2);
-                    // Removes the outer quotes and turns doubled quotes into one; "He said ""hi"""
-                    // becomes He said "hi".
-                    result = result.Replace("\"\"", "\"");
-                }
-
-                results.Add(result);
-            }
-            results.TrimToSize();
-
-            return new List<string>((string[])results.ToArray(typeof(string)));
+            // The same split as the data file reader's, so grid and labels see the same fields.
+            return CustomClass.RFileRead.GetStringDelimitsData(str, sep, doTrim);
         }
 
 
