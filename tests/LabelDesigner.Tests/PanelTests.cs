@@ -25,22 +25,36 @@ public class PanelTests
         typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { e });
     }
 
-    [Fact]
-    public void QrCodeIsDrawnInTheLabelPreview()
+    /// <summary>A 600 by 600 panel with a 300 dpi printer, as frmPreview's panel is before the data.</summary>
+    private static RGraphPaperPanel NewPreviewPanel()
     {
-        using RGraphPaperPanel panel = NewPanel();
+        RGraphPaperPanel panel = NewPanel();
         panel.Size = new Size(600, 600);
         panel.PrinterRealDpiH = panel.PrinterRealDpiV = 300;
-        RObjQR qr = (RObjQR)panel.AddObject(RObjBase.EnumObjectKind.QR, true);
-        qr.UseData = RObjBase.EnumUseData.DirectData;
-        qr.Data = "LABEL-0001";
-        // As frmPreview sets up its panel: the label view (grid off, so only the code is dark), then the data.
+        return panel;
+    }
+
+    /// <summary>As frmPreview shows its panel: the label view (grid off, so only the objects are
+    /// dark), then the data; drawn into a bitmap.</summary>
+    private static Bitmap DrawLabelPreview(RGraphPaperPanel panel)
+    {
         panel.Mode = RGraphPaperPanel.EnumDispMode.PreviewLabel;
         panel.IsDrawGrid = false;
         panel.LoadData(true, out _);
-
-        using Bitmap bmp = new Bitmap(600, 600);
+        Bitmap bmp = new Bitmap(600, 600);
         panel.DrawToBitmap(bmp, new Rectangle(0, 0, 600, 600));
+        return bmp;
+    }
+
+    [Fact]
+    public void QrCodeIsDrawnInTheLabelPreview()
+    {
+        using RGraphPaperPanel panel = NewPreviewPanel();
+        RObjQR qr = (RObjQR)panel.AddObject(RObjBase.EnumObjectKind.QR, true);
+        qr.UseData = RObjBase.EnumUseData.DirectData;
+        qr.Data = "LABEL-0001";
+
+        using Bitmap bmp = DrawLabelPreview(panel);
         Rectangle r = qr.ClientRectangle;
         int dark = Enumerable.Range(r.Left, r.Width).Sum(x => Enumerable.Range(r.Top, r.Height).Count(y => bmp.GetPixel(x, y).GetBrightness() < 0.5f));
         Assert.True(dark > 100, $"{dark} dark pixels in {r}");
@@ -49,21 +63,15 @@ public class PanelTests
     [Fact]
     public void SpacedTextLinesAlignedToTheBottomStackInsteadOfOverlapping()
     {
-        using RGraphPaperPanel panel = NewPanel();
-        panel.Size = new Size(600, 600);
-        panel.PrinterRealDpiH = panel.PrinterRealDpiV = 300;
+        using RGraphPaperPanel panel = NewPreviewPanel();
         RObjText text = (RObjText)panel.AddObject(RObjBase.EnumObjectKind.Text, true);
         text.SetMMRectangle(0, 0, 40, 30);
         text.UseData = RObjBase.EnumUseData.DirectData;
         text.Data = "A\r\nA";
         text.TextAlign = ContentAlignment.BottomLeft;
         text.LineSpace = 3;
-        panel.Mode = RGraphPaperPanel.EnumDispMode.PreviewLabel;
-        panel.IsDrawGrid = false;
-        panel.LoadData(true, out _);
 
-        using Bitmap bmp = new Bitmap(600, 600);
-        panel.DrawToBitmap(bmp, new Rectangle(0, 0, 600, 600));
+        using Bitmap bmp = DrawLabelPreview(panel);
         Rectangle r = text.ClientRectangle;
         bool[] inked = Enumerable.Range(r.Top + 2, r.Height - 4)
             .Select(y => Enumerable.Range(r.Left + 2, r.Width - 4).Any(x => bmp.GetPixel(x, y).GetBrightness() < 0.5f)).ToArray();
