@@ -319,9 +319,10 @@ namespace VeltaTor
 
                 newFileName = fileName + cnt.ToString() + ")";
 
-                // Only the layout file is checked, so printer files of an earlier copy with the
-                // same name are overwritten.
-                if (File.Exists(folderName + newFileName + extName))
+                // Only the layout file is checked, as .sb8 and as .sb6 (a .sb6-only layout is
+                // copied as .sb6), so printer files of an earlier copy with the same name are
+                // overwritten.
+                if (File.Exists(folderName + newFileName + extName) || File.Exists(folderName + newFileName + ".sb6"))
                 {
                     if (cnt > lstName.Items.Count)
                     {

@@ -1,8 +1,9 @@
 /*
  * The settings dialogs' contract: SetObject loads an object, a change is made in the dialog and
  * UpdateObject writes it back; a shape's lines set so also outlast saving and opening the layout.
- * Also the rename dialog, which moves a layout with its printer files, the barcode dialog, which
- * stays open on a wrong entry, and the align window, which lines up the selected objects.
+ * Also the rename dialog, which moves a layout with its printer files, the open dialog's copy,
+ * which gives each copy the next free name, the barcode dialog, which stays open on a wrong
+ * entry, and the align window, which lines up the selected objects.
  */
 using System.Reflection;
 using CustomClass;
@@ -79,6 +80,25 @@ public class DialogTests
         Assert.Equal(Path.Combine(layout, "New.sb8"), form.LayoutDataFilePath);
         Assert.Equal(new[] { "New.sb8" }, Directory.GetFiles(layout).Select(Path.GetFileName));
         Assert.Equal(new[] { "New.prt", "New.prt.printerName" }, Directory.GetFiles(printer).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
+    }
+
+    [Fact]
+    public void CopyOfALayoutKeptOnlyAsSb6TakesTheNextFreeName()
+    {
+        string layout = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "copy-" + Guid.NewGuid())).FullName;
+        File.WriteAllText(Path.Combine(layout, "Old.sb6"), "x");
+
+        using frmOpen form = new frmOpen { LayoutDataFolderPath = layout };
+        ListBox names = Field<ListBox>(form, "lstName");
+        MethodInfo copy = typeof(frmOpen).GetMethod("btnCopy_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+        for (int i = 0; i < 2; i++)
+        {
+            names.SelectedItem = "Old";
+            // The "copied" message is modal, so it is closed from a timer in its own loop.
+            WhenShown<Form>(box => box.Close(), b => b.GetType().Name == "MessageBoxForm");
+            copy.Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+        Assert.Equal(new[] { "Old", "Old コピー(1)", "Old コピー(2)" }, names.Items.Cast<string>());
     }
 
     [Fact]
