@@ -1,6 +1,6 @@
 /*
- * The main window as a user drives it: a layout made through File > New and the Insert menu is
- * saved, tracked for changes and opened again through the open dialog; a barcode is edited
+ * The main window as a user drives it: a layout made through File > New and the Insert menu, a
+ * text's line spacing included, is saved, tracked for changes and opened again through the open dialog; a barcode is edited
  * through its dialog; a text's data and the sheet's label count set in the property grid reach the
  * preview; an option set in Settings > Options outlasts File > New. Modal dialogs are driven from a timer in their own message loop.
  */
@@ -88,7 +88,8 @@ public class MainWindowTests : IDisposable
                 objs[i].MMLeft = 5 + 10 * i;
                 objs[i].MMTop = 3 + 7 * i;
             }
-            saved = objs.Select(o => (object)(o.Kind, o.MMLeft, o.MMTop)).ToArray();
+            ((RObjText)objs[0]).LineSpace = 2;
+            saved = objs.Select(o => (object)(o.Kind, o.MMLeft, o.MMTop, (o as RObjText)?.LineSpace)).ToArray();
             Assert.True(main.IsUpdateData());
             Assert.True(main.SaveFile(false));
             Assert.True(File.Exists(Path.Combine(folder, "Label1.sb8")));
@@ -109,7 +110,7 @@ public class MainWindowTests : IDisposable
                 System.Threading.Thread.Sleep(20);
             }
             Assert.Equal("Label1", main.GetLabelDataName);
-            Assert.Equal(saved, Objects(main).Select(o => (object)(o.Kind, o.MMLeft, o.MMTop)).ToArray());
+            Assert.Equal(saved, Objects(main).Select(o => (object)(o.Kind, o.MMLeft, o.MMTop, (o as RObjText)?.LineSpace)).ToArray());
             Assert.False(main.IsUpdateData());
         }
     }

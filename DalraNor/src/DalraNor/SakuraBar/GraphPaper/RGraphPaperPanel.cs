@@ -5219,7 +5219,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 
         #region "ファイル保存"
         // バージョンを設定
-        private readonly static string version = "9.03";
+        private readonly static string version = "9.04";
 
         /// <summary>
         /// Writes the sheet as XML through XmlSerializer over nested ArrayLists: the version list

@@ -1510,6 +1510,7 @@ namespace DalraNor.SakuraBar.GraphPaper
 			al.Add((int)textAlign);
 			al.Add(expRateH);
 			al.Add(expRateV);
+			al.Add(lineSpace);
 
 			return al;
 		}
@@ -1555,6 +1556,11 @@ namespace DalraNor.SakuraBar.GraphPaper
 			textAlign = (ContentAlignment)al[ct++];
 			expRateH = (int)al[ct++];
 			expRateV = (int)al[ct++];
+			// Line spacing is stored from "9.04"; older files keep no spacing.
+			if (filever.CompareTo("9.04") >= 0)
+			{
+				lineSpace = (decimal)al[ct++];
+			}
 
 			return ct;
 		}
