@@ -1,7 +1,7 @@
 /*
  * The drawing panel as the main window and the preview use it: a QR code shows in the label
- * preview, spaced text lines aligned to the bottom stack there, and a table dragged by one of its
- * cells moves.
+ * preview, spaced text lines aligned to the bottom stack there, a table dragged by one of its
+ * cells moves and a right click before any object is active is ignored.
  */
 using System.Reflection;
 using CustomClass;
@@ -16,12 +16,12 @@ public class PanelTests
         Dock = DockStyle.Fill, GraphKind = RObjBase.EnumObjectKind.Ex, Mode = RGraphPaperPanel.EnumDispMode.Layout,
     };
 
-    /// <summary>Raises a left-button mouse event on the panel at a point. The panel reads the
-    /// pointer from the screen, so the pointer is put there first.</summary>
-    internal static void Mouse(RGraphPaperPanel panel, string on, Point at)
+    /// <summary>Raises a mouse event (left button unless told) on the panel at a point. The panel
+    /// reads the pointer from the screen, so the pointer is put there first.</summary>
+    internal static void Mouse(RGraphPaperPanel panel, string on, Point at, MouseButtons button = MouseButtons.Left)
     {
         Cursor.Position = panel.PointToScreen(at);
-        MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0);
+        MouseEventArgs e = new MouseEventArgs(button, 1, at.X, at.Y, 0);
         typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { e });
     }
 
@@ -97,5 +97,21 @@ public class PanelTests
         Mouse(panel, "OnMouseUp", start + new Size(40, 20));
 
         Assert.True(table.MMLeft > left && table.MMTop > top, $"({left}, {top}) -> ({table.MMLeft}, {table.MMTop})");
+    }
+
+    [Fact]
+    public void RightClickOnAnObjectBeforeAnyIsActiveIsIgnored()
+    {
+        using Form form = new Form { Size = new Size(600, 500) };
+        RGraphPaperPanel panel = NewPanel();
+        form.Controls.Add(panel);
+        form.Show();
+        Application.DoEvents();
+        // Added unselected through the panel's AddObject, so no object is active.
+        RObjBase text = panel.AddObject(RObjBase.EnumObjectKind.Text, false);
+
+        Mouse(panel, "OnMouseDown", text.ClientRectangle.Location + new Size(5, 5), MouseButtons.Right);
+
+        Assert.Null(panel.ActiveObject);
     }
 }

@@ -2139,11 +2139,11 @@ namespace DalraNor.SakuraBar.GraphPaper
                 }
                 else
                 {
-                    // A right click is passed on only for tables, whose cells take it; the
-                    // selection is not changed by it.
+                    // A right click is passed on only to an active table, whose cells take it;
+                    // the selection is not changed by it.
                     if (e.Button == System.Windows.Forms.MouseButtons.Right)
                     {
-                        if (this.activeObject.Kind != RObjBase.EnumObjectKind.Table)
+                        if (this.activeObject == null || this.activeObject.Kind != RObjBase.EnumObjectKind.Table)
                         {
                             return;
                         }
