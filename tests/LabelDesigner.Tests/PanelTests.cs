@@ -1,9 +1,12 @@
 /*
  * The drawing panel as the main window and the preview use it: a QR code shows in the label
  * preview, spaced text lines aligned to the bottom stack there, a table dragged by one of its
- * cells moves and a right click before any object is active is ignored.
+ * cells moves and a right click before any object is active is ignored. The preview's data read
+ * completes when it is started again while the first one ends, and a panel disposed while its
+ * read waits on the window's thread lets the read end.
  */
 using System.Reflection;
+using System.Threading;
 using CustomClass;
 using DalraNor.SakuraBar.GraphPaper;
 
@@ -31,6 +34,21 @@ public class PanelTests
         RGraphPaperPanel panel = NewPanel();
         panel.Size = new Size(600, 600);
         panel.PrinterRealDpiH = panel.PrinterRealDpiV = 300;
+        return panel;
+    }
+
+    /// <summary>A preview panel whose text takes column 1 of a 200-row data file, set up for
+    /// reading it as frmPreview's LoadData does.</summary>
+    private static RGraphPaperPanel NewDataPanel()
+    {
+        string csv = Path.Combine(Path.GetTempPath(), "rows-" + Guid.NewGuid() + ".csv");
+        File.WriteAllLines(csv, Enumerable.Range(1, 200).Select(i => "row" + i));
+        RGraphPaperPanel panel = NewPreviewPanel();
+        panel.FilePath = csv;
+        RObjBase text = panel.AddObject(RObjBase.EnumObjectKind.Text, false);
+        text.UseData = RObjBase.EnumUseData.InsertData;
+        text.Columns = new[] { 1 };
+        panel.LoadData(true, out _);
         return panel;
     }
 
@@ -113,5 +131,72 @@ public class PanelTests
         Mouse(panel, "OnMouseDown", text.ClientRectangle.Location + new Size(5, 5), MouseButtons.Right);
 
         Assert.Null(panel.ActiveObject);
+    }
+
+    [Fact]
+    public void ReadStartedAgainWhileTheFirstEndsIsCompletedToo()
+    {
+        using RGraphPaperPanel panel = NewDataPanel();
+        int completions = 0;
+        using ManualResetEventSlim firstEnding = new ManualResetEventSlim(), firstMayEnd = new ManualResetEventSlim(), secondDone = new ManualResetEventSlim();
+        panel.CompletedLoadDataThread += (s, count, isCompleted) =>
+        {
+            if (isCompleted && Interlocked.Increment(ref completions) == 1)
+            {
+                // The first read holds at its end until the second one is reading.
+                firstEnding.Set();
+                firstMayEnd.Wait(5000);
+            }
+            else if (isCompleted)
+            {
+                secondDone.Set();
+            }
+            else if (firstEnding.IsSet && !firstMayEnd.IsSet)
+            {
+                // The second read's first report lets the first read end, then reads on.
+                firstMayEnd.Set();
+                Thread.Sleep(500);
+            }
+        };
+
+        panel.CallLoadDataThread(true);
+        Assert.True(firstEnding.Wait(5000));
+        panel.CallLoadDataThread(true);
+
+        Assert.True(secondDone.Wait(5000), "the second read did not complete");
+    }
+
+    [Fact]
+    public void PanelDisposedWhileItsReadWaitsOnTheWindowThreadLetsTheReadEnd()
+    {
+        Exception error = null;
+        // The window's own thread, which a panel stuck in Dispose would never leave.
+        Thread window = new Thread(() =>
+        {
+            try
+            {
+                RGraphPaperPanel panel = NewDataPanel();
+                _ = panel.Handle;
+                using ManualResetEventSlim invoking = new ManualResetEventSlim();
+                // As frmPreview does, each report is handed to the window's thread with Invoke.
+                panel.CompletedLoadDataThread += (s, count, isCompleted) =>
+                {
+                    invoking.Set();
+                    panel.Invoke(new Action(() => { }));
+                };
+                panel.CallLoadDataThread(true);
+                invoking.Wait(5000);
+                panel.Dispose();
+            }
+            catch (Exception e)
+            {
+                error = e;
+            }
+        }) { IsBackground = true };
+        window.SetApartmentState(ApartmentState.STA);
+        window.Start();
+
+        Assert.True(window.Join(10000), "Dispose did not return");
+        Assert.Null(error);
     }
 }

@@ -256,8 +256,8 @@ namespace DalraNor.SakuraBar.GraphPaper
         /// </summary>
         private Bitmap bmpBkBuf;
         /// <summary>
-        /// Source for cancelling the file-read task; the task's continuation sets it back to null,
-        /// which is how other code tells that no read is running.
+        /// Source for cancelling the file-read task; the continuation of the task it was made for
+        /// sets it back to null, which is how other code tells that no read is running.
         /// </summary>
         private CancellationTokenSource cancelTokenSourceReadData;
         /// <summary>
@@ -1486,6 +1486,21 @@ namespace DalraNor.SakuraBar.GraphPaper
         {
             if (disposing)
             {
+                // Waits, before anything is released, until the continuations of a running load or
+                // check task have cleared their source fields, so those tasks never see a released
+                // panel. Messages are pumped meanwhile, so a task that waits on this thread through
+                // Invoke can finish.
+                if (cancelTokenSourceReadData != null)
+                {
+                    do
+                    { Application.DoEvents(); } while (Volatile.Read(ref cancelTokenSourceReadData) != null);
+                }
+                if (cancelTokenSourceBarcodeCheck != null)
+                {
+                    do
+                    { Application.DoEvents(); } while (Volatile.Read(ref cancelTokenSourceBarcodeCheck) != null);
+                }
+
                 headerFontLeft.Dispose();
                 headerFontCenter.Dispose();
                 headerFontRight.Dispose();
@@ -1515,20 +1530,6 @@ namespace DalraNor.SakuraBar.GraphPaper
                 labelFirst.Dispose();
                 Controls.Remove(labelEnd);
                 labelEnd.Dispose();
-
-                // Waits until the continuations of a running load or check task have cleared their
-                // source fields, so disposal does not finish while those tasks still use the
-                // panel.
-                if (cancelTokenSourceReadData != null)
-                {
-                    do
-                    { } while (cancelTokenSourceReadData != null);
-                }
-                if (cancelTokenSourceBarcodeCheck != null)
-                {
-                    do
-                    { } while (cancelTokenSourceBarcodeCheck != null);
-                }
             }
         }
 
@@ -4318,14 +4319,23 @@ namespace DalraNor.SakuraBar.GraphPaper
             // スレッドにて実行する処理
             if (this.cancelTokenSourceReadData != null)
             {
-                // A previous source is dropped here without being cancelled.
+                // A previous read is cancelled, so it stops at its next chunk instead of writing
+                // the shared rows over this one's.
+                this.cancelTokenSourceReadData.Cancel();
                 this.cancelTokenSourceReadData.Dispose();
                 this.cancelTokenSourceReadData = null;
             }
-            this.cancelTokenSourceReadData = new CancellationTokenSource();
-            CancellationToken cancelToken = this.cancelTokenSourceReadData.Token;
+            CancellationTokenSource cancelTokenSource = new CancellationTokenSource();
+            this.cancelTokenSourceReadData = cancelTokenSource;
+            CancellationToken cancelToken = cancelTokenSource.Token;
             // Only preview gets the per-chunk callback; printing reads the whole file in one go.
-            Func<List<String>, String, bool> callBackProc = FileReadCallBack;
+            // task がキャンセルされているかどうか
+            // Each read checks its own token, not the field, which a newer read may have replaced.
+            Func<List<String>, String, bool> callBackProc = (readedList, separator) =>
+            {
+                cancelToken.ThrowIfCancellationRequested();
+                return FileReadCallBack(readedList, separator);
+            };
             Action callBackCompleteProc = CompletedLoadData;
             //別スレッドでファイルデータ読込開始
             Task task =
@@ -4333,9 +4343,10 @@ namespace DalraNor.SakuraBar.GraphPaper
                                                  this.isHiddenDataPrint, this.printNumColumn, this.seqDataCount, this.directDataObjectCount,
                                                  isPreview ? callBackProc : null, callBackCompleteProc, cancelToken), cancelToken)
                     .ContinueWith((task) => {
-                        // スレッド終了時処理
-                        this.cancelTokenSourceReadData.Dispose();
-                        this.cancelTokenSourceReadData = null;
+                        // スレッド終了時処理: the field is cleared only while it still holds this
+                        // read's source, not a newer read's.
+                        cancelTokenSource.Dispose();
+                        Interlocked.CompareExchange(ref this.cancelTokenSourceReadData, null, cancelTokenSource);
                     });
             if (isPreview == false)
             {
@@ -4410,9 +4421,6 @@ namespace DalraNor.SakuraBar.GraphPaper
         /// <returns></returns>
         private bool FileReadCallBack(List<String> readedList, string separator)
         {
-            // task がキャンセルされているかどうか 
-            cancelTokenSourceReadData.Token.ThrowIfCancellationRequested();
-
             //印刷枚数指定列があればデータを枚数分コピーする
             if (printNumColumn > 0)
             {
@@ -4518,16 +4526,18 @@ namespace DalraNor.SakuraBar.GraphPaper
                 this.cancelTokenSourceBarcodeCheck.Dispose();
                 this.cancelTokenSourceBarcodeCheck = null;
             }
-            this.cancelTokenSourceBarcodeCheck = new CancellationTokenSource();
-            CancellationToken cancelToken = this.cancelTokenSourceBarcodeCheck.Token;
+            CancellationTokenSource cancelTokenSource = new CancellationTokenSource();
+            this.cancelTokenSourceBarcodeCheck = cancelTokenSource;
+            CancellationToken cancelToken = cancelTokenSource.Token;
             Func<String, String, MessageBoxButtons, MessageBoxIcon, DialogResult> callBackMessageProc = ShowMessageBox;
             Action callBackCompleteProc = OnCompletedCheckBarcodeThread;
             //別スレッドでバーコードデータチェック開始
             Task.Run(() => this.VerifyBarcodesTask(callBackMessageProc, callBackCompleteProc, cancelToken), cancelToken)
                 .ContinueWith((task) => {
-                    // スレッド終了時処理
-                    this.cancelTokenSourceBarcodeCheck.Dispose();
-                    this.cancelTokenSourceBarcodeCheck = null;
+                    // スレッド終了時処理: the field is cleared only while it still holds this
+                    // check's source, so a newer check can still be stopped.
+                    cancelTokenSource.Dispose();
+                    Interlocked.CompareExchange(ref this.cancelTokenSourceBarcodeCheck, null, cancelTokenSource);
                     if (task.IsCanceled == true)
                     {
                         this.OnCompletedCheckBarcodeThread();
