@@ -2,8 +2,8 @@
  * The drawing panel as the main window and the preview use it: a QR code shows in the label
  * preview, spaced text lines aligned to the bottom stack there, a table dragged by one of its
  * cells moves and a right click before any object is active is ignored. The preview's data read
- * completes when it is started again while the first one ends, and a panel disposed while its
- * read waits on the window's thread lets the read end.
+ * completes, and its barcode check can still be stopped, when started again while the first one
+ * ends; a panel disposed while its read waits on the window's thread lets the read end.
  */
 using System.Reflection;
 using System.Threading;
@@ -37,17 +37,17 @@ public class PanelTests
         return panel;
     }
 
-    /// <summary>A preview panel whose text takes column 1 of a 200-row data file, set up for
-    /// reading it as frmPreview's LoadData does.</summary>
-    private static RGraphPaperPanel NewDataPanel()
+    /// <summary>A preview panel whose text (or other object) takes column 1 of a 200-row data
+    /// file, set up for reading it as frmPreview's LoadData does.</summary>
+    private static RGraphPaperPanel NewDataPanel(RObjBase.EnumObjectKind kind = RObjBase.EnumObjectKind.Text)
     {
         string csv = Path.Combine(Path.GetTempPath(), "rows-" + Guid.NewGuid() + ".csv");
         File.WriteAllLines(csv, Enumerable.Range(1, 200).Select(i => "row" + i));
         RGraphPaperPanel panel = NewPreviewPanel();
         panel.FilePath = csv;
-        RObjBase text = panel.AddObject(RObjBase.EnumObjectKind.Text, false);
-        text.UseData = RObjBase.EnumUseData.InsertData;
-        text.Columns = new[] { 1 };
+        RObjBase obj = panel.AddObject(kind, false);
+        obj.UseData = RObjBase.EnumUseData.InsertData;
+        obj.Columns = new[] { 1 };
         panel.LoadData(true, out _);
         return panel;
     }
@@ -164,6 +164,51 @@ public class PanelTests
         panel.CallLoadDataThread(true);
 
         Assert.True(secondDone.Wait(5000), "the second read did not complete");
+    }
+
+    [Fact]
+    public void BarcodeCheckStartedAgainWhileTheFirstEndsCanStillBeStopped()
+    {
+        // Every row ("row1" ...) is a faulty JAN code; the rows are read as printing reads them.
+        using RGraphPaperPanel panel = NewDataPanel(RObjBase.EnumObjectKind.Barcode);
+        panel.LoadData(false, out _);
+        int phase = 1, secondRows = 0;
+        using ManualResetEventSlim firstEnding = new ManualResetEventSlim(), firstMayEnd = new ManualResetEventSlim(), secondHeld = new ManualResetEventSlim(), stopped = new ManualResetEventSlim(), secondDone = new ManualResetEventSlim();
+        panel.CompletedCheckBarcodeThread += s =>
+        {
+            if (phase == 1)
+            {
+                // The first check holds at its end until the second one is checking.
+                firstEnding.Set();
+                firstMayEnd.Wait(5000);
+            }
+            else
+            {
+                secondDone.Set();
+            }
+        };
+        panel.ChangeVerifyPreview += s =>
+        {
+            if (phase == 2 && Interlocked.Increment(ref secondRows) == 1)
+            {
+                // The second check's first faulty row lets the first check end, then waits for Stop.
+                firstMayEnd.Set();
+                secondHeld.Set();
+                stopped.Wait(5000);
+            }
+        };
+
+        panel.PreviewVerifyBarcodes();
+        Assert.True(firstEnding.Wait(5000));
+        phase = 2;
+        panel.PreviewVerifyBarcodes();
+        Assert.True(secondHeld.Wait(5000));
+        Thread.Sleep(500);
+        panel.StopVerifyBarcodesThread();
+        stopped.Set();
+
+        Assert.True(secondDone.Wait(5000));
+        Assert.Equal(1, secondRows);
     }
 
     [Fact]
